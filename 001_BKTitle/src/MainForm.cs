@@ -1,0 +1,374 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using BKTitle.Helper;
+using BKTitle.Model;
+using Yun.WinForm.Metro;
+using Yun.WinForm.Unit;
+
+namespace BKTitle
+{
+    /// <summary>
+    /// 主窗体
+    /// </summary>
+    public partial class MainForm : MetroForm
+    {
+        #region 分词统计
+        /// <summary>
+        /// 请求分词
+        /// </summary>
+        /// <param name="e"></param>
+        private void btnNlpir_Step1_Click(object e)
+        {
+            // The word list is rebuilt on every run, so counts reflect only the titles currently
+            // in the table.
+            poULeoE4DK = new List<string>();
+            for (int r = 0; r < PwXLypDKHW.Rows.Count; r++)
+            {
+                Nlpir n = new Nlpir();
+                string[] str = n.SplitTitle(PwXLypDKHW.Rows[r]["titlename"].ToString().Trim());
+                foreach (string item in str)
+                {
+                    if (item.Trim() != "")
+                    {
+                        // Each word is marshalled to the UI thread one at a time, so the list is
+                        // only ever appended to from that thread; the method itself is expected to
+                        // run off the UI thread, otherwise Invoke would block on its own thread.
+                        this.Invoke(new Action(() =>
+                        {
+                            poULeoE4DK.Add(item);
+                        }));
+                    }
+                }
+                // Called once per title, after its words are queued.
+                Tools.ClearMemory();
+            }
+             
+            // Proportion is each word's count over all collected words, times 100, formatted to
+            // two decimals with a percent sign; for example 3 occurrences out of 40 words gives
+            // "7.50%". The sum of shares may differ from 100% through rounding.
+            var linqResult1 =
+                from word in poULeoE4DK
+                group word by word.ToString() into g
+                select new { Word = g.Key, Count = g.Count(), Proportion= decimal.Parse((decimal.Parse(g.Count().ToString()) / decimal.Parse(poULeoE4DK.Count.ToString()) * 100).ToString()).ToString("f2")+"%" };
+
+            // Materializing the query here runs the grouping once just to test for emptiness; when
+            // no words were collected, no rows are added and the overlay is still hidden below.
+            if (linqResult1.ToList().Count > 0)
+            {
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    try
+                    {
+                        // The query is enumerated again here on the UI thread, so grouping is
+                        // recomputed from the list as it stands at that moment.
+                        foreach (var v in linqResult1)
+                        {
+                            var row = _txtPRModelDataTable.NewRow(); //声明新行  
+                            row[0] = v.Word;
+                            row[1] = v.Count;
+                            row[2] = v.Proportion;
+                            _txtPRModelDataTable.Rows.Add(row); //将声明的新行添加到表中
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(@"绑定数据出错：" + ex.Message);
+                    }
+                }));
+            }
+
+
+
+            // Invoke waits for this step, but the rows above were queued with BeginInvoke earlier,
+            // so they are added before the tab switches to the result page.
+            this.Invoke(new MethodInvoker(() =>
+            {
+                yvaLxgJAdP.HideOpaqueLayer();
+                QflLQd5wie.SelectedIndex = 1;
+            }));
+        }
+
+    #endregion
+
+
+        private void cjend(Task e)
+        {
+            this.Invoke(new Action(CollectFinished));
+        }
+
+
+        private void cjend2(Task e)
+        {
+            this.Invoke(new Action(CollectFinished));
+        }
+
+
+
+        /// <summary>
+        /// 采集收集完成，进行相应操作
+        /// </summary>
+        private void CollectFinished()
+        {
+            StopCollect();
+        }
+
+
+
+
+        /// <summary>
+        /// 异步查询
+        /// </summary>
+        private void SearchData(string keyWord, string parm, int pageMaxIndex, ReSearchType reSearchType, int title_length = 0, bool title_sz = false, bool title_zm = false)
+        {
+            Action<object> action = token =>
+            {
+                lock (MhdL57m9Gu)
+                {
+                }
+
+
+            };
+            System.Action<DataRow, ItemBaseProperty> acti = new Action<DataRow, ItemBaseProperty>((row, model) =>
+            {
+                lock (MhdL57m9Gu)
+                {
+                    // Rows arriving after cancellation is requested are discarded instead of being
+                    // added to the table.
+                    if (!TQTLIWk4Se.Token.IsCancellationRequested)
+                    {
+                        // Rows are added on the UI thread because the table is bound to the form;
+                        // BeginInvoke keeps the worker from waiting for the UI while holding the
+                        // lock.
+                        this.BeginInvoke(new Action(() =>
+                        {
+                            if (row != null)
+                            {
+                                // Titles shorter than the minimum length are dropped; a length of
+                                // zero turns the filter off.
+                                if (title_length > 0 && row["titlename"].ToString().Length < title_length)
+                                {
+                                    return;
+                                }
+
+                                if (title_sz)
+                                {
+                                    row["titlename"] = System.Text.RegularExpressions.Regex.Replace(row["titlename"].ToString(), @"\d", "");
+                                }
+                                if (title_zm)
+                                {
+                                    // Digits are removed before letters when both options are set.
+                                    // The pattern range A-z also covers the punctuation characters
+                                    // that lie between upper and lower case letters.
+                                    row["titlename"] = System.Text.RegularExpressions.Regex.Replace(row["titlename"].ToString(), @"[a-zA-z]", "");
+                                }
+
+                                this.PwXLypDKHW.Rows.Add(row);
+                            }
+                        }));
+                    }
+                }
+            });
+            try
+            {
+                // An exception from starting the search is treated as cancellation and only
+                // written to the console.
+                TaskSearchItem.Start(keyWord, parm, pageMaxIndex, this.PwXLypDKHW, action, acti, TQTLIWk4Se.Token, reSearchType);
+            }
+            catch
+            {
+                Console.WriteLine(@"Task已被取消");
+            }
+        }
+        /// <summary>
+        /// 异步查询
+        /// </summary>
+        private void SearchItemData(string keyWord, string itemid, int pageMaxIndex, int title_length = 0, bool title_sz = false, bool title_zm = false)
+        {
+            Action<object> action = token =>
+            {
+                lock (MhdL57m9Gu)
+                {
+                }
+            };
+            System.Action<DataRow, ItemBaseProperty> acti = new Action<DataRow, ItemBaseProperty>(
+                    (row,model) =>
+                    {
+                        lock (MhdL57m9Gu)
+                        {
+                            if (!TQTLIWk4Se.Token.IsCancellationRequested)
+                            {
+                                this.BeginInvoke(new Action(() =>
+                                {
+                                    if (row != null)
+                                    {
+                                        if (title_length > 0 && row["titlename"].ToString().Length < title_length)
+                                        {
+                                            return;
+                                        }
+
+                                        PwXLypDKHW.Rows.Add(row);
+                                    }
+                                    else
+                                    {
+                                        Dialog.Show(this, "解析失败.请检查3秒采集和重试次数是否设置过低");
+                                        StopCollect();
+                                    }
+                                }));
+                            }
+                        }
+                    });
+            try
+            {
+                ReSearchType reSearchType = ReSearchType.Tk;
+                TaskSearchItem.StartTongkuan(keyWord, itemid, pageMaxIndex, this.PwXLypDKHW, action, acti, TQTLIWk4Se.Token, reSearchType);
+            }
+            catch
+            {
+                Console.WriteLine(@"Task已被取消");
+            }
+        }
+
+        private void ReplaceWord(object word)
+        {
+            var oldstr = word.ToString(); //被替换的词
+            // The repeat count comes straight from the text box; non-numeric text throws here, and
+            // zero or negative performs no replacement.
+            int num = int.Parse(textBox2.Text);
+            for (int i = 0; i < num; i++)
+            {
+                RandomReplaceWord(oldstr);
+            }
+
+            // The overlay is hidden and the split button re-enabled only after all replacements
+            // have run.
+            this.Invoke(new Action(() =>
+            {
+                yvaLxgJAdP.HideOpaqueLayer();
+                label2.Text = "";
+                btnNlpir_Step1.Enabled = true;
+            }));
+        }
+
+        private void button4_Click(object sender, EventArgs e)
+        {
+
+            System.Data.DataRow dl = this._txtPRModelDataTable.NewRow();
+            dl[0] = textBox21.Text;
+            this._txtPRModelDataTable.Rows.Add(dl);
+
+        }
+
+        /// <summary>
+        /// 导入
+        /// </summary>
+        /// <param name="e"></param>
+
+        private void itemButton_Step1_Click(object e)
+        {
+            if (openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                if (openFileDialog1.FileName != "")
+                {
+                    System.Threading.Thread t = new System.Threading.Thread(ImportData);
+                    t.IsBackground = true;
+                    t.Start(openFileDialog1.FileName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 执行文件导入
+        /// </summary>
+        /// <param name="parm"></param>
+        private void ImportData(object parm)
+        {
+            try
+            {
+                DataTable dt = null;
+
+                // The file type is chosen by a substring of the path, not its extension, so ".txt"
+                // anywhere in the name selects text import; anything matching neither check is
+                // read as Excel, starting from sheet 0.
+                if (openFileDialog1.FileName.Contains(".txt"))
+                {
+                    dt = Txt.ImportTxtToDataTable(this.PwXLypDKHW, openFileDialog1.FileName);
+                    this.BeginInvoke(new System.EventHandler((s, e) =>
+                    {
+                        PwXLypDKHW.Merge(dt);
+                        yvaLxgJAdP.HideOpaqueLayer();
+                    }));
+                    return;
+                }
+                else if (openFileDialog1.FileName.Contains(".h"))
+                {
+                    dt = CVShelper.Import(openFileDialog1.FileName, 1, this.PwXLypDKHW, true);
+                    this.BeginInvoke(new System.EventHandler((s, e) =>
+                    {
+                        PwXLypDKHW.Merge(dt);
+                        yvaLxgJAdP.HideOpaqueLayer();
+                    }));
+                    return;
+                }
+                else
+                {
+                    DataTable dt2 = Excel.ImportExcelToDataTable(this.PwXLypDKHW, openFileDialog1.FileName, 0, 1);
+                    this.BeginInvoke(new System.EventHandler((s, e) =>
+                    {
+                        PwXLypDKHW.Merge(dt2);
+                        yvaLxgJAdP.HideOpaqueLayer();
+                    }));
+                    return;
+                }
+            }
+            catch (Exception)
+            {
+                // Any import failure, including a malformed file, ends here and still hides the
+                // overlay so the form is usable again.
+                this.BeginInvoke(new System.EventHandler((s, e) =>
+                {
+                    Form_弹出内容 弹出内容 = new Form_弹出内容("文件打开出错", "请检查指定目录下是否存在以\"混排样式\" \"所选平台\" 开头的文件夹 否则无法识别所属平台类型", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                    弹出内容.ShowDialog();
+                    yvaLxgJAdP.HideOpaqueLayer();
+                }));
+            }
+        }
+
+        /// <summary>
+        /// 导出
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void button1_Click(object sender, EventArgs e)
+        {
+            if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+
+                string xls = saveFileDialog1.FileName;
+
+                // Export runs on a background thread so the form stays responsive; the overlay is
+                // hidden afterwards on the UI thread.
+                System.Threading.Thread t = new System.Threading.Thread(ExportFile);
+                t.IsBackground = true;
+                t.Start(xls);
+            }
+        }
+
+        /// <summary>
+        /// 批量导出文件
+        /// </summary>
+        /// <param name="xls"></param>
+        private void ExportFile(object xls)
+        {
+            CVShelper.Export(PwXLypDKHW, xls.ToString(), "", "");
+            this.BeginInvoke(new System.EventHandler((s, e) =>
+            {
+                yvaLxgJAdP.HideOpaqueLayer();
+            }));
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace CompetitorAnalysis {
+    /// <summary>
+    /// The two marketplaces a shop or listing can belong to.
+    /// </summary>
+    public enum MineralGenre
+    {
+        Taobao,
+        Tmall
+    }
+}

@@ -1,0 +1,98 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace MarketAnalyst
+{
+    public class Form1 : Form
+    {
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(365, 326);
+            this.Name = Loader.Native.NativeInterop.DecryptString(608);
+            this.Text = Loader.Native.NativeInterop.DecryptString(622);
+            this.ResumeLayout(false);
+        }
+
+        private IContainer components;
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+
+            base.Dispose(disposing);
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Form1()
+        {
+            InitializeComponent();
+            SQLiteDBHelper2 sqLiteDBHelper = new SQLiteDBHelper2();
+            string url = Loader.Native.NativeInterop.DecryptString(52);
+            string webContentByCookie = Tools.GetWebContentByCookie(url, Encoding.GetEncoding(Loader.Native.NativeInterop.DecryptString(154)), "");
+            Regex regex = new Regex(Loader.Native.NativeInterop.DecryptString(168));
+            if (regex.IsMatch(webContentByCookie))
+            {
+                MatchCollection matchCollection = regex.Matches(webContentByCookie);
+                // Starts at 1, so the first outer match is never stored.
+                for (int i = 1; i < matchCollection.Count; i++)
+                {
+                    // One id per outer match. Entries inside it use this id as their own id or as
+                    // their parent.
+                    string text = Guid.NewGuid().ToString();
+                    string value = matchCollection[i].Groups[1].Value;
+                    Regex regex2 = new Regex(Loader.Native.NativeInterop.DecryptString(246));
+                    if (regex2.IsMatch(value))
+                    {
+                        MatchCollection matchCollection2 = regex2.Matches(value);
+                        foreach (Match match in matchCollection2)
+                        {
+                            // These entries get an empty code and a fixed parent value.
+                            sqLiteDBHelper.AddDb(text, match.Groups[1].Value, "", Loader.Native.NativeInterop.DecryptString(340));
+                        }
+                    }
+                    Regex regex3 = new Regex(Loader.Native.NativeInterop.DecryptString(346));
+                    if (regex3.IsMatch(value))
+                    {
+                        MatchCollection matchCollection3 = regex3.Matches(value);
+                        for (int j = 0; j < matchCollection3.Count; j++)
+                        {
+                            Regex regex4 = new Regex(Loader.Native.NativeInterop.DecryptString(418));
+                            if (regex4.IsMatch(matchCollection3[j].Groups[1].Value.ToString()))
+                            {
+                                MatchCollection matchCollection4 = regex4.Matches(matchCollection3[j].Groups[1].Value.ToString());
+                                string text2 = "";
+                                for (int k = 0; k < matchCollection4.Count; k++)
+                                {
+                                    // The first match in each section is stored as a group under
+                                    // the outer match, and later matches become its children.
+                                    // text2 is reset for each section, so children never attach to
+                                    // a group from another section.
+                                    if (k == 0)
+                                    {
+                                        text2 = Guid.NewGuid().ToString();
+                                        sqLiteDBHelper.AddDb(text2, matchCollection4[k].Groups[2].Value, matchCollection4[k].Groups[1].Value, text);
+                                    }
+                                    else
+                                    {
+                                        sqLiteDBHelper.AddDb(Guid.NewGuid().ToString(), matchCollection4[k].Groups[2].Value, matchCollection4[k].Groups[1].Value, text2);
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,523 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using TaoWordHelper.Helper;
+using Yun.WinForm.Metro;
+
+namespace TaoWordHelper
+{
+    public partial class MainForm : MetroForm
+    {
+        /// <summary>
+        /// Worker loop that fills each keyword row of dataTable_2, starting at row int_4, so a
+        /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
+        /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
+        /// 1-3. string_3 and string_4 are the start and end dates. It only marshals UI work through
+        /// BeginInvoke, so it is meant to run off the UI thread.
+        /// </summary>
+        private void method_6(List<int> rList, string string_3, string string_4)
+        {
+            DataRow row;
+            string str6;
+            string str2;
+            KeywordQuery query;
+            QueryErrorReport report;
+            MethodInvoker method = null;
+            MethodInvoker invoker2 = null;
+            MethodInvoker invoker3 = null;
+            RowCursor cursor = new RowCursor();
+            // cursor.i is kept on a shared object because the queued delegates (query.ii,
+            // report.il) read it later; they may see a later index than the row that queued them.
+            for (cursor.i = int_4; cursor.i < dataTable_2.Rows.Count; cursor.i++)
+            {
+                try
+                {
+                    query = new KeywordQuery();
+                    query.ig = cursor;
+                    query.ih = this;
+                    row = dataTable_2.Rows[cursor.i];
+                    // bool_1 is the stop flag set by method_8. It is checked before each network
+                    // step so that a stop takes effect within one request rather than at the end
+                    // of a row.
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    // Tabs are removed because imported text or CSV lines can carry them, and they
+                    // would end up inside the URL-encoded keyword.
+                    query.keyword = row["关键词"].ToString().Replace("\t", "").Trim();
+                    BeginInvoke(new MethodInvoker(query.ii));
+                    // Each step runs only when its target cell is still empty. Rows already filled
+                    // are skipped, so re-running after a stop or an error only fetches what is
+                    // missing.
+                    if (rList.Contains(0) && string.IsNullOrEmpty(row["宝贝数量"].ToString()))
+                    {
+                        row["宝贝数量"] = HandlerCount.GrabNumber(query.keyword);
+                        // The multiple is recomputed here because the impression index may already
+                        // be filled from an earlier run. Step 1 recomputes it again when it
+                        // fetches impressions.
+                        row["倍数"] = TaskSubWay.GetVal(dataTable_2.Rows[cursor.i]["展现指数"].ToString(), row["宝贝数量"].ToString());
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    if (rList.Contains(1) && string.IsNullOrEmpty(row["展现指数"].ToString()))
+                    {
+                        List<Hashtable> list;
+                        // The keyword is wrapped as a one-element JSON array before URL encoding
+                        // because this endpoint takes bidwordstr as a list. The other endpoints
+                        // take the bare keyword.
+                        str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), string_3, string_4, Tools.subway_token });
+                        str6 = Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
+                        // int_2 and int_3 are passed through to HdTranList unchanged. Only the
+                        // first entry of the result is used.
+                        list = HandlerSubWay.HdTranList(str6, int_2, int_3);
+                        if ((list != null) && (list.Count > 0))
+                        {
+                            row["展现指数"] = list[0]["impression"].ToString();
+                            row["点击指数"] = list[0]["click"].ToString();
+                            row["点击率"] = list[0]["ctr"].ToString();
+                            row["点击转化率"] = list[0]["cvr"].ToString();
+                            row["市场均价"] = list[0]["avgPrice"].ToString();
+                            row["竞争度"] = list[0]["competition"].ToString();
+                            row["倍数"] = TaskSubWay.GetVal(list[0]["impression"].ToString(), row["宝贝数量"].ToString());
+                            // Cost per order is computed as GetVal(avgPrice, cvr) × 100. For
+                            // example, a GetVal result of "0.5" stores 50. decimal.Parse throws if
+                            // GetVal returns a non-number, and the catch below then reports the
+                            // whole row as failed.
+                            row["市场每笔订单流量成本"] = decimal.Parse(TaskSubWay.GetVal(list[0]["avgPrice"].ToString(), list[0]["cvr"].ToString())) * 100M;
+                            row["竞争点击数"] = TaskSubWay.GetVal(list[0]["click"].ToString(), list[0]["competition"].ToString());
+                        }
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    if (rList.Contains(2) && string.IsNullOrEmpty(row["优先类目"].ToString()))
+                    {
+                        str6 = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), string_3, Tools.subway_token);
+                        // Only string_3 is sent here, as the single theDate; string_4 is not used
+                        // by this step.
+                        row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    // The emptiness check looks only at the off-site share, but both networks are
+                    // filled from one response. A row that got on-site data but no off-site data
+                    // is therefore fetched again on the next run.
+                    if (rList.Contains(3) && string.IsNullOrEmpty(row["展现占比(站外)"].ToString()))
+                    {
+                        List<Hashtable> list2;
+                        // perspectiveType 1 asks for the on-site/off-site split. The response is
+                        // matched by network code: "1" is on-site and "2" is off-site. Step 4 uses
+                        // type 2 with codes "3" (PC) and "4" (mobile).
+                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 1 });
+                        // The token and the _referer path go in the POST body, while the filters
+                        // go in the query string.
+                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
+                        if ((list2 != null) && (list2.Count > 0))
+                        {
+                            foreach (Hashtable item in list2)
+                            {
+                                if (item["network"].ToString() == "1")
+                                {
+                                    row["展现占比(站内)"] = item["impressionRate"].ToString();
+                                    row["展现指数(站内)"] = item["impression"].ToString();
+                                    row["点击指数(站内)"] = item["click"].ToString();
+                                    row["点击率(站内)"] = item["ctr"].ToString();
+                                    row["点击转化率(站内)"] = item["cvr"].ToString();
+                                    row["市场均价(站内)"] = item["avgPrice"].ToString();
+                                    row["竞争度(站内)"] = item["competition"].ToString();
+                                }
+                                else if (item["network"].ToString() == "2")
+                                {
+                                    row["展现占比(站外)"] = item["impressionRate"].ToString();
+                                    row["展现指数(站外)"] = item["impression"].ToString();
+                                    row["点击指数(站外)"] = item["click"].ToString();
+                                    row["点击率(站外)"] = item["ctr"].ToString();
+                                    row["点击转化率(站外)"] = item["cvr"].ToString();
+                                    row["市场均价(站外)"] = item["avgPrice"].ToString();
+                                    row["竞争度(站外)"] = item["competition"].ToString();
+                                }
+                            }
+                        }
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    // As in step 3, only the PC share is tested even though both PC and mobile
+                    // columns are written.
+                    if (rList.Contains(4) && string.IsNullOrEmpty(row["展现占比(PC)"].ToString()))
+                    {
+                        List<Hashtable> list3;
+                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 2 });
+                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
+                        if ((list3 != null) && (list3.Count > 0))
+                        {
+                            foreach (Hashtable item in list3)
+                            {
+                                if (item["network"].ToString() == "3")
+                                {
+                                    row["展现占比(PC)"] = item["impressionRate"].ToString();
+                                    row["展现指数(PC)"] = item["impression"].ToString();
+                                    row["点击指数(PC)"] = item["click"].ToString();
+                                    row["点击率(PC)"] = item["ctr"].ToString();
+                                    row["点击转化率(PC)"] = item["cvr"].ToString();
+                                    row["市场均价(PC)"] = item["avgPrice"].ToString();
+                                    row["竞争度(PC)"] = item["competition"].ToString();
+                                    row["市场每笔订单流量成本(PC)"] = decimal.Parse(TaskSubWay.GetVal(item["avgPrice"].ToString(), item["cvr"].ToString())) * 100M;
+                                }
+                                else if (item["network"].ToString() == "4")
+                                {
+                                    row["展现占比(无线)"] = item["impressionRate"].ToString();
+                                    row["展现指数(无线)"] = item["impression"].ToString();
+                                    row["点击指数(无线)"] = item["click"].ToString();
+                                    row["点击率(无线)"] = item["ctr"].ToString();
+                                    row["点击转化率(无线)"] = item["cvr"].ToString();
+                                    row["市场均价(无线)"] = item["avgPrice"].ToString();
+                                    row["竞争度(无线)"] = item["competition"].ToString();
+                                    row["市场每笔订单流量成本(无线)"] = decimal.Parse(TaskSubWay.GetVal(item["avgPrice"].ToString(), item["cvr"].ToString())) * 100M;
+                                }
+                            }
+                        }
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    if (rList.Contains(5) && string.IsNullOrEmpty(row["第1页"].ToString()))
+                    {
+                        // The second argument is the result offset: 0, 44 and 88 select pages 1, 2
+                        // and 3, which means 44 items per page.
+                        row["第1页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 0);
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    if (rList.Contains(6) && string.IsNullOrEmpty(row["第2页"].ToString()))
+                    {
+                        row["第2页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 44);
+                    }
+                    if (bool_1)
+                    {
+                        break;
+                    }
+                    if (rList.Contains(7) && string.IsNullOrEmpty(row["第3页"].ToString()))
+                    {
+                        row["第3页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 88);
+                    }
+                    // int_4 counts completed rows and is the resume point. It is incremented only
+                    // when a row runs through without an exception, so a failed row is not counted
+                    // and the next run starts from it again.
+                    int_4++;
+                    // Every 10 completed rows method_20 is queued on the UI thread.
+                    if ((int_4 % 10) == 0)
+                    {
+                        if (method == null)
+                        {
+                            method = new MethodInvoker(method_20);
+                        }
+                        BeginInvoke(method);
+                    }
+                    // When autosave is on (bool_2), a backup is queued every 500 rows, which
+                    // matches the 500-row interval described in mButton5_Click.
+                    if (bool_2 && ((int_4 % 500) == 0))
+                    {
+                        if (invoker2 == null)
+                        {
+                            invoker2 = new MethodInvoker(method_21);
+                        }
+                        BeginInvoke(invoker2);
+                    }
+                    Tools.ClearMemory();
+                    // Non-VIP users stop at exactly 1000 completed rows. The check uses ==, so it
+                    // only fires when int_4 reaches 1000 during this loop.
+                    if ((Tools.VIP <= 0) && (int_4 == 1000))
+                    {
+                        if (invoker3 == null)
+                        {
+                            invoker3 = new MethodInvoker(NgoktSkkvL);
+                        }
+                        BeginInvoke(invoker3);
+                        break;
+                    }
+                }
+                catch (Exception exception)
+                {
+                    report = new QueryErrorReport();
+                    report.ij = cursor;
+                    report.ex = exception;
+                    report.ik = this;
+                    BeginInvoke(new MethodInvoker(report.il));
+                }
+            }
+            // method_22 is queued whether the loop finished, was stopped, or hit the VIP limit.
+            BeginInvoke(new MethodInvoker(method_22));
+        }
+
+        private void method_7()
+        {
+            try
+            {
+                // int_4 (rows done) and DateTime.Now.Ticks are part of the file name, so
+                // successive backups do not overwrite each other. This assumes the Excel folder
+                // under the application directory exists. Any error is swallowed, so a failed
+                // backup never interrupts the query.
+                string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + int_4 + "_" + DateTime.Now.Ticks + ".csv";
+                CVShelper.Export(dataTable_2, excelPath, "");
+            }
+            catch
+            {
+            }
+        }
+
+        private void method_8()
+        {
+            try
+            {
+                Tools.ClearMemory();
+                // Setting bool_1 is what ends method_6; it stops at its next check, not
+                // immediately. The buttons are re-enabled and the context menu restored so the
+                // user can edit the grid again.
+                bool_1 = true;
+                btn_SubWay_Search.Text = "开始查询";
+                lblsubway.Text = "已停止";
+                btn_Tag3_Clear.Enabled = true;
+                btn_Tag3_Excel.Enabled = true;
+                btn_Tag3_Import.Enabled = true;
+                btn_Next_Tag4.Enabled = true;
+                mButton7.Enabled = true;
+                dgv_Select.ContextMenuStrip = contextMenuStrip_Tag3;
+            }
+            catch
+            {
+            }
+        }
+
+        private void 跳转到淘宝搜索页面ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The keyword is appended unencoded and opened in the default browser. The empty
+                // catch covers having no current row.
+                Process.Start("http://s.taobao.com/search?q=" + dgv_Select.CurrentRow.Cells[0].Value.ToString().Trim());
+            }
+            catch
+            {
+            }
+        }
+
+        private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The loop runs backwards because removing a row shrinks SelectedRows.
+                for (int i = dgv_Select.SelectedRows.Count - 1; i >= 0; i--)
+                {
+                    DataGridViewRow dataGridViewRow = dgv_Select.SelectedRows[i];
+                    dgv_Select.Rows.Remove(dataGridViewRow);
+                    Tools.ClearMemory();
+                }
+                // AcceptChanges makes the deletions final so the removed rows leave dataTable_2
+                // instead of lingering as Deleted.
+                dataTable_2.AcceptChanges();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void 复制ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                string text = "";
+                if (dgv_Select.SelectedRows.Count > 0)
+                {
+                    // Keywords are collected in reverse order of SelectedRows. When nothing is
+                    // selected, an empty string is put on the clipboard.
+                    for (int i = dgv_Select.SelectedRows.Count - 1; i >= 0; i--)
+                    {
+                        text = text + dgv_Select.SelectedRows[i].Cells[0].Value.ToString() + "\r\n";
+                    }
+                }
+                Clipboard.SetDataObject(text);
+            }
+            catch
+            {
+            }
+        }
+
+        private void zYltJwuoFr_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Tools.VIP <= 0)
+                {
+                    new Form_弹出内容("提示", "对不起,该功能仅限于VIP用户使用", 300, 150, HorizontalAlignment.Center).ShowDialog();
+                }
+                else
+                {
+                    // An empty subway cookie means the user is not logged in. The login window
+                    // must return OK before the lookup continues.
+                    if (Tools.cookie_subway == "")
+                    {
+                        Web_直通车 web_直通车 = new Web_直通车();
+                        if (web_直通车.ShowDialog() != DialogResult.OK)
+                        {
+                            return;
+                        }
+                    }
+                    List<string> texts = new List<string>
+			{
+				dgv_Select.CurrentRow.Cells[0].Value.ToString().Trim()
+			};
+                    new Form_地域透视(this, texts, dgv_Select.CurrentRow.Cells[0].Value.ToString().Trim()).ShowDialog();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void btn_Next_Tag4_Click(object sender, EventArgs e)
+        {
+            // If the user answers No, the rows are merged into the existing title list instead of
+            // replacing it.
+            if (dataTable_3.Rows.Count > 0 && MessageBox.Show("是否覆盖标题列表关键词？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+                dataTable_3.Rows.Clear();
+            }
+            dataTable_3.Merge(dataTable_2);
+            mTabC_Nav.SelectedIndex = 3;
+        }
+
+        private void btn_Tag3_Excel_Click(object sender, EventArgs e)
+        {
+            if (dataTable_2.Rows.Count > 0)
+            {
+                SaveFileDialog saveFileDialog1 = new SaveFileDialog();
+                saveFileDialog1.Filter = "导出文件|*.csv";
+                saveFileDialog1.FilterIndex = 0;
+                saveFileDialog1.Title = "导出文件到";
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                {
+                    tuikZaleXK.ShowOpaqueLayer(dgv_Select, 125, true);
+                    string xls = saveFileDialog1.FileName;
+                    // The export runs on a background thread so the UI stays responsive; the
+                    // overlay is hidden back on the UI thread. An export exception is not caught
+                    // on this thread.
+                    new Thread(delegate (object param0)
+                    {
+                        CVShelper.Export(dataTable_2, xls, "");
+                        this.BeginInvoke(new MethodInvoker(() =>
+                        {
+                            this.tuikZaleXK.HideOpaqueLayer();
+                        }));
+                    }).Start();
+                }
+            }
+        }
+
+        private void btn_Tag3_Import_Click(object sender, EventArgs e)
+        {
+            ImportContext context = new ImportContext();
+            context.iq = this;
+            context.openFileDialog1 = new OpenFileDialog();
+            context.openFileDialog1.Filter = "导入文件|*.txt;*.xlsx;*.xls;*.csv;";
+            context.openFileDialog1.FilterIndex = 0;
+            context.openFileDialog1.Title = "导入文件";
+            if (context.openFileDialog1.ShowDialog() == DialogResult.OK)
+            {
+                ImportTask task = new ImportTask();
+                task.ir = context;
+                // The overlay is shown before the thread starts. task.it is expected to load the
+                // file and then remove it.
+                opaqueCommand_0.ShowOpaqueLayer(dgv_Select, 125, true);
+                task.fileName = context.openFileDialog1.FileName.ToString();
+                new Thread(new ParameterizedThreadStart(task.it)).Start();
+            }
+        }
+
+        private void btn_Tag3_Clear_Click(object sender, EventArgs e)
+        {
+            if (dataTable_2.Rows.Count > 0 && MessageBox.Show("确认要清空列表吗？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            {
+                dataTable_2.Rows.Clear();
+            }
+        }
+
+        private void mButton5_Click(object sender, EventArgs e)
+        {
+            StringBuilder stringBuilder = new StringBuilder();
+            stringBuilder.Append("VIP用户权限：\r\n\r\n");
+            stringBuilder.Append("直通车流量透视(站内/站外)\r\n");
+            stringBuilder.Append("直通车流量透视(PC/移动)\r\n");
+            stringBuilder.Append("地域透视\r\n");
+            stringBuilder.Append("第2页、第3页\r\n\r\n");
+            stringBuilder.Append("功能说明：\r\n\r\n");
+            stringBuilder.Append("宝贝数量：通过关键词搜索出全网宝贝个数\r\n");
+            stringBuilder.Append("直通车流量解析：通过直通车流量解析功能,搜索关键词数据\r\n");
+            stringBuilder.Append("优先类目：通过直通车流量解析功能,搜索关键词优先类目\r\n");
+            stringBuilder.Append("直通车流量透视(站内/站外)(VIP)：通过直通车流量透视,查询关键词淘宝站内/站外数据\r\n");
+            stringBuilder.Append("直通车流量透视(PC/无线)(VIP)：通过直通车流量透视,查询关键词淘宝PC/无线数据,VIP用户才能使用\r\n");
+            stringBuilder.Append("第1页、第2页、第3页：通过关键词搜索按销量排序,获取每页最后一个宝贝的销量\r\n\r\n");
+            stringBuilder.Append("其他：\r\n\r\n");
+            stringBuilder.Append("自动备份：例如断电断网等造成软件关闭,程序设定每隔500条系统会自动保存\r\n保存路径:" + AppDomain.CurrentDomain.BaseDirectory + "Excel");
+            new Form_弹出内容("说明", stringBuilder.ToString(), 630, 450, HorizontalAlignment.Left).ShowDialog();
+        }
+
+        private void btn_Set_Click(object sender, EventArgs e)
+        {
+            Tools.FormSet.InitForm(this, dgv_Select, dgv_Title);
+            Tools.FormSet.ShowDialog();
+        }
+
+        private void mButton7_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Tools.VIP <= 0)
+                {
+                    new Form_弹出内容("提示", "对不起,该功能仅限于VIP用户使用", 300, 150, HorizontalAlignment.Center).ShowDialog();
+                    return;
+                }
+                if (Tools.cookie_subway == "")
+                {
+                    Web_直通车 web_直通车 = new Web_直通车();
+                    if (web_直通车.ShowDialog() != DialogResult.OK)
+                    {
+                        return;
+                    }
+                }
+                // This works on a copy, so removing columns does not touch the grid's table.
+                // Removing index 1 forty-four times deletes columns 1-44 and keeps column 0 (the
+                // keyword) plus anything after column 44. It throws if the table has fewer than 45
+                // columns, and the empty catch then silently does nothing.
+                DataTable table = (dgv_Select.DataSource as DataTable).Copy();
+                for (int i = 1; i <= 44; i++)
+                {
+                    table.Columns.RemoveAt(1);
+                }
+                new Form_地域透视列表(this, table).ShowDialog();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+    }
+}
