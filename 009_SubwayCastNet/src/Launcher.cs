@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+/// <summary>
+/// 按第一个参数选择要启动的工具，其余参数交给该工具。
+/// </summary>
+static class Launcher
+{
+    const string Names = "competitor USER CODE | bktitle | hotitems | market | oldcustomers | subway | taoword";
+
+    public static void Run(string[] args)
+    {
+        string tool = args.Length > 0 ? args[0] : "";
+        string[] rest = args.Skip(1).ToArray();
+        switch (tool)
+        {
+            default:
+                Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
+                break;
+        }
+    }
+}
