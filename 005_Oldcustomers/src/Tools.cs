@@ -391,5 +391,8 @@ namespace Oldcustomers
             string html = HT["failureMessage"].ToString();
             return html;
         }
+
+        /// <summary>淘宝Cookies（关键词拓展）</summary>
+        public static string cookie_tabao = "";
     }
 }

@@ -4,8 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using Newtonsoft;
-using Yun.Net;
-using Yun.Extensions;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
 using System.ServiceModel;
@@ -18,6 +16,9 @@ using NPOI.SS.Formula;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using System.Data;
+using Tools = Oldcustomers.Tools;
+using HandlerWord = Oldcustomers.Tools;
+using DBHelper = SubwayCastNet.SQLiteDBHelper;
 
 namespace SubwayCastNet
 {

@@ -67,8 +67,9 @@ namespace SubwayCastNet
         /// <returns></returns>
         public static System.Text.Encoding GetType(FileStream fs)
         {
-            // This is the system ANSI code page. It is used when none of the checks below match.
-            Encoding result_code = Encoding.Default;//用于存储文本文件的编码格式
+            // GB2312, the ANSI code page of the Chinese Windows the files come from (Encoding.Default
+            // is UTF-8 under Mono). It is used when none of the checks below match.
+            Encoding result_code = Encoding.GetEncoding("gb2312");//用于存储文本文件的编码格式
             BinaryReader BinaryReader = new BinaryReader(fs, Encoding.Default);
             int valu;
             // The whole file is read into memory in one call.
