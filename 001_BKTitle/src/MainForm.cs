@@ -6,9 +6,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using BKTitle.Helper;
-using BKTitle.Model;
 using Yun.WinForm.Metro;
 using Yun.WinForm.Unit;
+using Tools = Oldcustomers.Tools;
+using Txt = SubwayCastNet.Txt;
+using CVShelper = MarketAnalyst.Helper.CVShelper;
 
 namespace BKTitle
 {
@@ -162,9 +164,7 @@ namespace BKTitle
                                 if (title_zm)
                                 {
                                     // Digits are removed before letters when both options are set.
-                                    // The pattern range A-z also covers the punctuation characters
-                                    // that lie between upper and lower case letters.
-                                    row["titlename"] = System.Text.RegularExpressions.Regex.Replace(row["titlename"].ToString(), @"[a-zA-z]", "");
+                                    row["titlename"] = System.Text.RegularExpressions.Regex.Replace(row["titlename"].ToString(), @"[a-zA-Z]", "");
                                 }
 
                                 this.PwXLypDKHW.Rows.Add(row);
@@ -276,6 +276,7 @@ namespace BKTitle
                 {
                     System.Threading.Thread t = new System.Threading.Thread(ImportData);
                     t.IsBackground = true;
+                    yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
                     t.Start(openFileDialog1.FileName);
                 }
             }
@@ -304,7 +305,7 @@ namespace BKTitle
                     }));
                     return;
                 }
-                else if (openFileDialog1.FileName.Contains(".h"))
+                else if (openFileDialog1.FileName.Contains(".csv"))
                 {
                     dt = CVShelper.Import(openFileDialog1.FileName, 1, this.PwXLypDKHW, true);
                     this.BeginInvoke(new System.EventHandler((s, e) =>
@@ -354,6 +355,7 @@ namespace BKTitle
                 // hidden afterwards on the UI thread.
                 System.Threading.Thread t = new System.Threading.Thread(ExportFile);
                 t.IsBackground = true;
+                yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
                 t.Start(xls);
             }
         }
@@ -370,5 +372,117 @@ namespace BKTitle
                 yvaLxgJAdP.HideOpaqueLayer();
             }));
         }
+
+        #region 按钮
+        /// <summary>
+        /// 关键词采集
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            string keyWord = txtKeyword.Text.Trim();
+            string parm = ((DropDown)cmbSort.SelectedItem).ID;
+            int pageMaxIndex = (int)numPages.Value;
+            int titleLength = (int)numLength.Value;
+            bool titleSz = chkDigit.Checked;
+            bool titleZm = chkLetter.Checked;
+            BeginCollect();
+            Task.Factory.StartNew(() => SearchData(keyWord, parm, pageMaxIndex, ReSearchType.Title, titleLength, titleSz, titleZm)).ContinueWith(cjend);
+        }
+
+        /// <summary>
+        /// 同款采集
+        /// </summary>
+        private void btnTongkuan_Click(object sender, EventArgs e)
+        {
+            string keyWord = txtKeyword.Text.Trim();
+            string itemid = txtItemId.Text.Trim();
+            int pageMaxIndex = (int)numPages.Value;
+            int titleLength = (int)numLength.Value;
+            BeginCollect();
+            Task.Factory.StartNew(() => SearchItemData(keyWord, itemid, pageMaxIndex, titleLength)).ContinueWith(cjend2);
+        }
+
+        /// <summary>
+        /// 开始采集：新的取消标记，采集按钮不可用
+        /// </summary>
+        private void BeginCollect()
+        {
+            TQTLIWk4Se = new CancellationTokenSource();
+            btnSearch.Enabled = false;
+            btnTongkuan.Enabled = false;
+            btnStop.Enabled = true;
+        }
+
+        /// <summary>
+        /// 停止采集：取消采集任务，恢复按钮
+        /// </summary>
+        private void StopCollect()
+        {
+            TQTLIWk4Se.Cancel();
+            btnSearch.Enabled = true;
+            btnTongkuan.Enabled = true;
+            btnStop.Enabled = false;
+        }
+
+        private void btnStop_Click(object sender, EventArgs e)
+        {
+            StopCollect();
+        }
+
+        /// <summary>
+        /// 分词统计：遮罩后在后台线程统计
+        /// </summary>
+        private void btnNlpir_Step1_Click(object sender, EventArgs e)
+        {
+            yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+            _txtPRModelDataTable.Clear();
+            System.Threading.Thread t = new System.Threading.Thread(btnNlpir_Step1_Click);
+            t.IsBackground = true;
+            t.Start(e);
+        }
+
+        private void itemButton_Step1_Click(object sender, EventArgs e)
+        {
+            itemButton_Step1_Click(sender);
+        }
+
+        /// <summary>
+        /// 替换选中的词：在后台线程按替换次数执行
+        /// </summary>
+        private void btnReplace_Click(object sender, EventArgs e)
+        {
+            if (dgvWord.CurrentRow == null)
+            {
+                return;
+            }
+            string word = dgvWord.CurrentRow.Cells[0].Value.ToString();
+            yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+            label2.Text = "正在替换：" + word;
+            btnNlpir_Step1.Enabled = false;
+            System.Threading.Thread t = new System.Threading.Thread(ReplaceWord);
+            t.IsBackground = true;
+            t.Start(word);
+        }
+
+        private readonly Random random = new Random();
+
+        /// <summary>
+        /// 随机取一个含有该词的标题，把其中的该词换成词表里随机的另一个词
+        /// </summary>
+        private void RandomReplaceWord(string oldstr)
+        {
+            this.Invoke(new Action(() =>
+            {
+                DataRow[] titles = PwXLypDKHW.Select().Where(r => r["titlename"].ToString().Contains(oldstr)).ToArray();
+                string[] words = _txtPRModelDataTable.Select().Select(r => r[0].ToString()).Where(w => w != "" && w != oldstr).ToArray();
+                if (titles.Length == 0 || words.Length == 0)
+                {
+                    return;
+                }
+                DataRow title = titles[random.Next(titles.Length)];
+                title["titlename"] = title["titlename"].ToString().Replace(oldstr, words[random.Next(words.Length)]);
+            }));
+        }
+        #endregion
     }
 }
