@@ -81,7 +81,7 @@ namespace Oldcustomers
 
         /// <summary>获取网页内容</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static String GetWebContentByCookie(String url, String cookie, Encoding encode)
+        public static String GetWebContentByCookie(String url, String cookie, Encoding encode, String referer = null)
         {
             // On any failure the method returns the exception text instead of page content, so
             // callers cannot tell an error from a page by type alone.
@@ -102,6 +102,7 @@ namespace Oldcustomers
                 myReq.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.2; .NET CLR 1.1.4322; alibuy_security)";
                 myReq.Credentials = CredentialCache.DefaultCredentials;
                 myReq.AllowAutoRedirect = true;
+                myReq.Referer = referer;
                 // Raises the per-host connection cap, which otherwise limits parallel requests to
                 // the same server.
                 myReq.ServicePoint.ConnectionLimit = 1024;
@@ -147,7 +148,7 @@ namespace Oldcustomers
 
         /// <summary>HttpWebRequest Post方式提交</summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static String PostWebContentByCookie(String Url, String Context, String cookie, Encoding encode)
+        public static String PostWebContentByCookie(String Url, String Context, String cookie, Encoding encode, String referer = null)
         {
             // Errors are appended to the result as the exception message, so a failed post returns
             // text rather than throwing.
@@ -166,6 +167,7 @@ namespace Oldcustomers
                     webReq.Headers[HttpRequestHeader.Cookie] = cookie;
                 }
                 webReq.Method = "POST";
+                webReq.Referer = referer;
                 webReq.ContentType = "application/x-www-form-urlencoded";
                 webReq.ContentLength = bs.Length;
                 Stream reqStream = webReq.GetRequestStream();
@@ -173,8 +175,7 @@ namespace Oldcustomers
                 reqStream.Close();
                 HttpWebResponse wr = (HttpWebResponse)webReq.GetResponse();
                 Stream stream = wr.GetResponseStream();
-                // The reply is always decoded as GB2312; the encode parameter is not used.
-                StreamReader sr = new StreamReader(stream, Encoding.GetEncoding("gb2312"));
+                StreamReader sr = new StreamReader(stream, encode);
                 ret += sr.ReadToEnd();
                 stream.Close();
                 sr.Close();
@@ -394,5 +395,32 @@ namespace Oldcustomers
 
         /// <summary>淘宝Cookies（关键词拓展）</summary>
         public static string cookie_tabao = "";
+
+        /// <summary>直通车Cookies（淘词助手，由 Web_直通车 登录窗口取得）</summary>
+        public static string cookie_subway = "";
+
+        /// <summary>直通车token（淘词助手，随 cookie_subway 一起取得）</summary>
+        public static string subway_token = "";
+
+        /// <summary>HttpWebRequest Post方式提交（带来源页）</summary>
+        public static String PostWebContentByCookie(String Url, String Context, String cookie, String referer, Encoding encode)
+        {
+            return PostWebContentByCookie(Url, Context, cookie, encode, referer);
+        }
+
+        private static TaoWordHelper.Form_设置 formSet;
+
+        /// <summary>列设置窗口（淘词助手两个表格共用，首次使用时创建）</summary>
+        public static TaoWordHelper.Form_设置 FormSet
+        {
+            get
+            {
+                if (formSet == null || formSet.IsDisposed)
+                {
+                    formSet = new TaoWordHelper.Form_设置();
+                }
+                return formSet;
+            }
+        }
     }
 }

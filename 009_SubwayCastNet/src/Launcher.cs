@@ -19,6 +19,10 @@ static class Launcher
                 Application.EnableVisualStyles();
                 Application.Run(new SubwayCastNet.MainForm());
                 break;
+            case "taoword":
+                Application.EnableVisualStyles();
+                Application.Run(new TaoWordHelper.MainForm());
+                break;
             default:
                 Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
                 break;

@@ -9,11 +9,43 @@ using System.Threading;
 using System.Windows.Forms;
 using TaoWordHelper.Helper;
 using Yun.WinForm.Metro;
+using CVShelper = MarketAnalyst.Helper.CVShelper;
+using Form_弹出内容 = BKTitle.Form_弹出内容;
+using OpaqueCommand = OpponentSubway.OpaqueCommand;
+using Tools = Oldcustomers.Tools;
 
 namespace TaoWordHelper
 {
     public partial class MainForm : MetroForm
     {
+        public MainForm()
+        {
+            InitializeComponent();
+            foreach (string name in new string[] { "关键词", "宝贝数量", "倍数", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度", "市场每笔订单流量成本", "竞争点击数", "优先类目" })
+            {
+                dataTable_2.Columns.Add(name);
+            }
+            foreach (string network in new string[] { "(站内)", "(站外)", "(PC)", "(无线)" })
+            {
+                foreach (string name in new string[] { "展现占比", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度" })
+                {
+                    dataTable_2.Columns.Add(name + network);
+                }
+                if (network == "(PC)" || network == "(无线)")
+                {
+                    dataTable_2.Columns.Add("市场每笔订单流量成本" + network);
+                }
+            }
+            dataTable_2.Columns.Add("第1页");
+            dataTable_2.Columns.Add("第2页");
+            dataTable_2.Columns.Add("第3页");
+            dataTable_3 = dataTable_2.Clone();
+            dgv_Select.DataSource = dataTable_2;
+            dgv_Title.DataSource = dataTable_3;
+            dtp_End.Value = DateTime.Today.AddDays(-1);
+            dtp_Start.Value = DateTime.Today.AddDays(-7);
+        }
+
         /// <summary>
         /// Worker loop that fills each keyword row of dataTable_2, starting at row int_4, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
@@ -328,7 +360,7 @@ namespace TaoWordHelper
                 for (int i = dgv_Select.SelectedRows.Count - 1; i >= 0; i--)
                 {
                     DataGridViewRow dataGridViewRow = dgv_Select.SelectedRows[i];
-                    dgv_Select.Rows.Remove(dataGridViewRow);
+                    ((DataRowView)dataGridViewRow.DataBoundItem).Delete();
                     Tools.ClearMemory();
                 }
                 // AcceptChanges makes the deletions final so the removed rows leave dataTable_2
@@ -519,5 +551,178 @@ namespace TaoWordHelper
             }
         }
 
+        /// <summary>
+        /// 开始查询 / 停止查询：未登录直通车时先登录；勾选的步骤中 VIP 项目只对 VIP 用户查询；从 int_4 行接着查，全部查完后从头开始
+        /// </summary>
+        private void btn_SubWay_Search_Click(object sender, EventArgs e)
+        {
+            if (btn_SubWay_Search.Text != "开始查询")
+            {
+                method_8();
+                return;
+            }
+            if (Tools.cookie_subway == "")
+            {
+                Web_直通车 web_直通车 = new Web_直通车();
+                if (web_直通车.ShowDialog() != DialogResult.OK)
+                {
+                    return;
+                }
+            }
+            if (int_4 >= dataTable_2.Rows.Count)
+            {
+                int_4 = 0;
+            }
+            if ((Tools.VIP <= 0) && (int_4 >= 1000))
+            {
+                NgoktSkkvL();
+                return;
+            }
+            List<int> rList = new List<int>();
+            MCheckBox[] steps = new MCheckBox[] { chk_Step0, chk_Step1, chk_Step2, chk_Step3, chk_Step4, chk_Step5, chk_Step6, chk_Step7 };
+            for (int i = 0; i < steps.Length; i++)
+            {
+                if (steps[i].Checked && (Tools.VIP > 0 || (i != 3 && i != 4 && i != 6 && i != 7)))
+                {
+                    rList.Add(i);
+                }
+            }
+            string string_3 = dtp_Start.Value.ToString("yyyy-MM-dd");
+            string string_4 = dtp_End.Value.ToString("yyyy-MM-dd");
+            bool_1 = false;
+            btn_SubWay_Search.Text = "停止查询";
+            btn_Tag3_Clear.Enabled = false;
+            btn_Tag3_Excel.Enabled = false;
+            btn_Tag3_Import.Enabled = false;
+            btn_Next_Tag4.Enabled = false;
+            mButton7.Enabled = false;
+            dgv_Select.ContextMenuStrip = null;
+            new Thread(() => method_6(rList, string_3, string_4)) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 每查完10条刷新表格
+        /// </summary>
+        private void method_20()
+        {
+            dgv_Select.Refresh();
+        }
+
+        /// <summary>
+        /// 自动备份（每500条），在后台线程写文件
+        /// </summary>
+        private void method_21()
+        {
+            new Thread(method_7) { IsBackground = true }.Start();
+        }
+
+        /// <summary>
+        /// 查询结束：未被停止时恢复按钮并显示完成
+        /// </summary>
+        private void method_22()
+        {
+            if (!bool_1)
+            {
+                method_8();
+                lblsubway.Text = "查询完成";
+            }
+        }
+
+        /// <summary>
+        /// 非VIP用户查满1000条
+        /// </summary>
+        private void NgoktSkkvL()
+        {
+            new Form_弹出内容("提示", "对不起,非VIP用户最多查询1000条关键词", 300, 150, HorizontalAlignment.Center).ShowDialog();
+        }
+
+        private void chk_AutoSave_CheckedChanged(object sender, EventArgs e)
+        {
+            bool_2 = chk_AutoSave.Checked;
+        }
+
+        private sealed class RowCursor
+        {
+            public int i;
+        }
+
+        /// <summary>
+        /// 显示正在查询的关键词
+        /// </summary>
+        private sealed class KeywordQuery
+        {
+            public RowCursor ig;
+            public MainForm ih;
+            public string keyword;
+
+            public void ii()
+            {
+                ih.lblsubway.Text = "正在查询(" + (ig.i + 1) + "/" + ih.dataTable_2.Rows.Count + ")：" + keyword;
+            }
+        }
+
+        /// <summary>
+        /// 显示查询出错的行
+        /// </summary>
+        private sealed class QueryErrorReport
+        {
+            public RowCursor ij;
+            public Exception ex;
+            public MainForm ik;
+
+            public void il()
+            {
+                ik.lblsubway.Text = "第" + (ij.i + 1) + "行查询出错：" + ex.Message;
+            }
+        }
+
+        private sealed class ImportContext
+        {
+            public MainForm iq;
+            public OpenFileDialog openFileDialog1;
+        }
+
+        /// <summary>
+        /// 导入 .txt（每行一个关键词）、.csv（导出的格式，首行为列名）、.xls/.xlsx（第一个工作表，首行为列名）到列表
+        /// </summary>
+        private sealed class ImportTask
+        {
+            public ImportContext ir;
+            public string fileName;
+
+            public void it(object state)
+            {
+                DataTable table = ir.iq.dataTable_2.Clone();
+                string error = null;
+                try
+                {
+                    switch (System.IO.Path.GetExtension(fileName).ToLower())
+                    {
+                        case ".txt":
+                            table = SubwayCastNet.Txt.ImportTxtToDataTable(table, fileName);
+                            break;
+                        case ".csv":
+                            table = CVShelper.Import(fileName, table.Columns.Count, table, true);
+                            break;
+                        default:
+                            table = BKTitle.Helper.Excel.ImportExcelToDataTable(table, fileName, 0, 1);
+                            break;
+                    }
+                }
+                catch (Exception exception)
+                {
+                    error = exception.Message;
+                }
+                ir.iq.BeginInvoke(new MethodInvoker(() =>
+                {
+                    ir.iq.dataTable_2.Merge(table);
+                    ir.iq.opaqueCommand_0.HideOpaqueLayer();
+                    if (error != null)
+                    {
+                        MessageBox.Show(error, "导入失败");
+                    }
+                }));
+            }
+        }
     }
 }
