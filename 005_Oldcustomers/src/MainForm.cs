@@ -9,7 +9,7 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using Loading;
+using OpaqueCommand = OpponentSubway.OpaqueCommand;
 using Newtonsoft.Json;
 using Oldcustomers.DataTools;
 using Oldcustomers.Properties;
@@ -299,24 +299,24 @@ namespace Oldcustomers
                         Hashtable reshtable = Tools.GetMember_Details(row["吉祥物"].ToString());
                         if (reshtable != null)
                         {
-                            row["买家昵称"] = reshtable["realName"].ToString();
-                            if (reshtable["cc"].ToString().Contains("messageBox"))
+                            row["买家昵称"] = reshtable["name"].ToString();
+                            if (reshtable["title"].ToString().Contains("messageBox"))
                             {
                                 row["会员等级"] = "";
                             }
                             else
                             {
-                                row["会员等级"] = reshtable["mmm"].ToString();
+                                row["会员等级"] = reshtable["jx"].ToString();
                             }
                             // Looks up the region code in the map loaded in the constructor; an
                             // unknown code throws and ends the fetch.
                             row["买家地址"] = Tools.City[reshtable["rng"].ToString()];
                             // int.Parse throws on a non-numeric value, which likewise ends the
                             // fetch.
-                            row["头像"] = Tools.GetTaobaoVipBelive(int.Parse(reshtable["zc"].ToString()));
-                            row["聊天记录"] = Tools.GetTaobaoVipVeliveText(int.Parse(reshtable["alw"].ToString()));
+                            row["头像"] = Tools.GetTaobaoVipBelive(int.Parse(reshtable["timeDate"].ToString()));
+                            row["聊天记录"] = Tools.GetTaobaoVipVeliveText(int.Parse(reshtable["timeDate"].ToString()));
                             row["已付款订单"] = Tools.GetTaobaoVipBeliveOrder(row["买家昵称"].ToString());
-                            row["代付款订单"] = reshtable["operator"].ToString();
+                            row["代付款订单"] = reshtable["num"].ToString();
                         }
                         // "2" is the ID of the 累计付款 option in comboBox1; only then is the spend
                         // column filled from the order data.
@@ -458,11 +458,11 @@ namespace Oldcustomers
                         && int.TryParse(((DropDown)comBox_cuspan_fiter.SelectedItem).ID, out idFiter))
                     {
                         // cur ends up as the larger ID and Max as the smaller, the reverse of the
-                        // field comments. Example: picking 12 and 3 gives Max=3, cur=12 and the
-                        // filter "聊天记录 like '%3%' or 聊天记录 like '%12%'".
+                        // field comments. 聊天记录 holds the tier text, so picking 12 and 3 gives
+                        // Max=3, cur=12 and the filter "聊天记录 like '%三心%' or 聊天记录 like '%两皇%'".
                         cur = idCuspan > idFiter ? idCuspan : idFiter;
                         Max = idCuspan > idFiter ? idFiter : idCuspan;
-                        filter = "((聊天记录 like '%" + Max + "%') or (聊天记录 like '%" + cur + "%'))";
+                        filter = "((聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(Max) + "%') or (聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(cur) + "%'))";
                     }
                 }
                 // The backup must be taken before the worker thread replaces dtData_q5_ask, or

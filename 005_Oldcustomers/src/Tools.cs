@@ -307,11 +307,11 @@ namespace Oldcustomers
             Hashtable HT = new Hashtable();
             HT.Add("title", DataTools.Function.matchSubVal(html, @"title=""(.*?)"""));  //状态名
             HT.Add("num", DataTools.Function.matchSubVal(html, @"class=""c-num"">+(.*?)</span>"));   //状态次数
-            // A "-" is appended so the matched text is never empty when passed on.
-            HT.Add("timeDate", GetShopLevel(DataTools.Function.matchSubVal(html, "searchToken=(.*?)\"") + "-"));
+            HT.Add("timeDate", GetShopLevel(html));  //信用等级
             // Same match as "title", keeping only the part before the first space.
             HT.Add("name", DataTools.Function.matchSubVal(html, @"title=""(.*?)""").Split(' ')[0]); //姓名
             HT.Add("jx", DataTools.Function.matchSubVal(html, @"nofollow"">(.*?)\(").Split(' ')[0]);     //级别
+            HT.Add("rng", DataTools.Function.matchSubVal(html, @"data-region=""(.*?)"""));  //地区编码
             return HT;
         }
 

@@ -15,6 +15,10 @@ static class Launcher
         string[] rest = args.Skip(1).ToArray();
         switch (tool)
         {
+            case "oldcustomers":
+                Application.EnableVisualStyles();
+                Application.Run(new Oldcustomers.MainForm());
+                break;
             default:
                 Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
                 break;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -33,14 +34,15 @@ namespace Tests
             }
         }
 
-        /// <summary>Closes every modal dialog that opens while the action runs (ShowDialog would block the test).</summary>
+        /// <summary>Closes every modal dialog that opens while the action runs (ShowDialog would block the test),
+        /// the topmost first (a dialog shown from another dialog's modal loop closes before its owner).</summary>
         public static void DismissDialogs(Action action, Action<Form> seen = null)
         {
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms)
-                    if (f.Modal) { seen?.Invoke(f); f.Close(); break; }
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (top != null) { seen?.Invoke(top); top.Close(); }
             };
             timer.Start();
             try { action(); } finally { timer.Stop(); timer.Dispose(); }
