@@ -27,6 +27,10 @@ static class Launcher
                 Application.EnableVisualStyles();
                 Application.Run(new TaoWordHelper.MainForm());
                 break;
+            case "oldcustomers":
+                Application.EnableVisualStyles();
+                Application.Run(new Oldcustomers.MainForm());
+                break;
             default:
                 Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
                 break;
