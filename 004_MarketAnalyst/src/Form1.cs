@@ -4,6 +4,8 @@ using System.Drawing;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using SQLiteDBHelper2 = SubwayCastNet.SQLiteDBHelper;
+using Tools = Oldcustomers.Tools;
 
 namespace MarketAnalyst
 {

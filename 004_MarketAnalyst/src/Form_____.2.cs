@@ -9,7 +9,7 @@ using Yun.WinForm.Metro;
 using System.Threading;
 using MarketAnalyst.Helper;
 using System.Linq;
-using MarketAnalyst.Utils;
+using ItemBaseProperty = BKTitle.Helper.ItemBaseProperty;
 namespace MarketAnalyst
 {
     public partial class Form_数据分析 : TabPageBase
@@ -230,7 +230,7 @@ namespace MarketAnalyst
                 // in more than one of them and they need not add up to the total.
                 this.MatchCountLabel1.Text = MiningData.Count(t => IsShopTypeZero(t)).ToString();
                 this.MatchCountLabel2.Text = MiningData.Count(t => IsShopTypeTwo(t)).ToString();
-                this.MatchCountLabel3.Text = MiningData.Count(t => IsThirdMatch(t)).ToString();
+                this.MatchCountLabel3.Text = MiningData.Count(t => IsShopTypeOne(t)).ToString();
             }
         }
 

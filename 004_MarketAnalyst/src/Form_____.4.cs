@@ -5,35 +5,12 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 
-using Gma.Win.Tools.Util;
-
 using Loader.Native;
 
-using MarketAnalyst.EnumData;
 using MarketAnalyst.Properties;
-using MarketAnalyst.Service;
 
-using Yun.Business;
 using Yun.WinForm.Metro;
-using Yun.Common.Util;
-using Yun.Common.Json;
-using Yun.Common.Auth;
-using Yun.Common.Collection;
-
-using Yun.Kylin.Do.Com;
-using Yun.Kylin.Do.Main;
-using Yun.Kylin.Util;
-using MarketAnalyst.Client;
-using Yun.Kylin.Com;
-using Yun.Common.Algorithm;
-using Yun.Common.File;
-using Yun.Common.Data;
-using Yun.WinForm.Common;
-using Yun.WinForm.Grid;
-using Yun.WinForm.Data;
-using Yun.WinForm.Form;
 using System.Windows.Forms.DataVisualization.Charting;
-using Yun.Kylin.UI;
 
 namespace MarketAnalyst
 {

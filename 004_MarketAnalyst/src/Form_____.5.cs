@@ -1,5 +1,4 @@
 using MarketAnalyst.Helper;
-using MarketAnalyst.Helper.Collection;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
 using NPOI.HSSF.UserModel;
@@ -7,7 +6,7 @@ using NPOI.XSSF.UserModel;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using MarketAnalyst.Model;
+using ItemBaseProperty = BKTitle.Helper.ItemBaseProperty;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace MarketAnalyst

@@ -3,22 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Enterprise;
-using InG;
 using Newtonsoft.Json;
 using System.Linq;
-using IXLATO.IXLATO_DB;
 using IXLATO;
-using IXLATO.IXLATO_File;
-using IXLATO.IXLATO_NPOI;
 using System.Data.OleDb;
-using AirFramework;
 using System.Security.Cryptography;
-using MarketAnalyst.Util;
-using MarketAnalyst.Entity;
-using MarketAnalyst.AirCollection.UC;
 using static MarketAnalyst.Global;
-using MarketAnalyst.Utils;
 using System.Reflection;
 using Loader.Native;
 namespace MarketAnalyst
@@ -314,7 +304,7 @@ namespace MarketAnalyst
             {
                 // Runs on the UI thread and rebinds the chart from dt_TypeList after the worker
                 // has added its rows.
-                Owner.BindStatisticsChart(Owner.dt_TypeList, "QXSJ");
+                Owner.ShowPieChart(Owner.dt_TypeList, "QXSJ");
             }
 
             private static GroupKey<string> SelectCategory(DataRow t)

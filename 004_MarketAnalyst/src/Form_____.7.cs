@@ -100,7 +100,7 @@ namespace MarketAnalyst
                         Dr[3] = X.Proportion;
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45724));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45724));
                 }
             }
 
@@ -125,7 +125,7 @@ namespace MarketAnalyst
                         Dr[3] = X.Proportion;
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45736));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45736));
                 }
             }
 
@@ -178,7 +178,7 @@ namespace MarketAnalyst
                             Builder.Owner.dt_TypeList.Rows.Add(Dr);
                         }
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45752));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45752));
                 }
 
                 private sealed class CategoryNameMatcher
@@ -250,7 +250,7 @@ namespace MarketAnalyst
                         Dr[3] = NClist1.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45796));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45796));
                 }
 
                 private static int SelectCount(CategoryStatistic<double, int, int, decimal> t)
@@ -332,7 +332,7 @@ namespace MarketAnalyst
                         Dr[3] = NClist1.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45808));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45808));
                 }
 
                 private static int SelectCount(CategoryStatistic<double, int, int, decimal> t)
@@ -407,7 +407,7 @@ namespace MarketAnalyst
                         Dr[3] = NClist1.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
-                    Builder.Owner.SoPBK3FLTJ(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45820));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45820));
                 }
 
                 private static int SelectCount(CategoryStatistic<int, int, int, decimal> t)

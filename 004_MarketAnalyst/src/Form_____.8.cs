@@ -49,7 +49,7 @@ namespace MarketAnalyst
                         }
                     }
                     // Binding happens once, after all category rows are added.
-                    Builder.Owner.BindTable(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45882));
+                    Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45882));
                 }
             }
         }

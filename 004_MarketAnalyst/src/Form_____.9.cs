@@ -6,6 +6,7 @@ namespace MarketAnalyst
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Yun.WinForm.Metro;
+    using Tools = Oldcustomers.Tools;
 
     /// <summary>
     /// Column-visibility dialog. Most boxes are reached by the names "STK"+n rather than through
@@ -372,7 +373,7 @@ namespace MarketAnalyst
             this.wwpSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.wwpSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.wwpSTK.Location = new System.Drawing.Point(12, 118);
-            this.wwpSTK.Name = "wwpSTK";
+            this.wwpSTK.Name = "STK42";
             this.wwpSTK.Size = new System.Drawing.Size(89, 21);
             this.wwpSTK.TabIndex = 238;
             this.wwpSTK.Text = "外盘______";
@@ -386,7 +387,7 @@ namespace MarketAnalyst
             this.stockg.CheckState = System.Windows.Forms.CheckState.Checked;
             this.stockg.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.stockg.Location = new System.Drawing.Point(455, 91);
-            this.stockg.Name = "stockg";
+            this.stockg.Name = "STK40";
             this.stockg.Size = new System.Drawing.Size(75, 21);
             this.stockg.TabIndex = 237;
             this.stockg.Text = "股市：";
@@ -400,7 +401,7 @@ namespace MarketAnalyst
             this.sumSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.sumSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.sumSTK.Location = new System.Drawing.Point(536, 91);
-            this.sumSTK.Name = "sumSTK";
+            this.sumSTK.Name = "STK41";
             this.sumSTK.Size = new System.Drawing.Size(75, 21);
             this.sumSTK.TabIndex = 236;
             this.sumSTK.Text = "综合：";
@@ -446,7 +447,7 @@ namespace MarketAnalyst
             this.zdjSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zdjSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.zdjSTK.Location = new System.Drawing.Point(336, 256);
-            this.zdjSTK.Name = "zdjSTK";
+            this.zdjSTK.Name = "STK39";
             this.zdjSTK.Size = new System.Drawing.Size(75, 21);
             this.zdjSTK.TabIndex = 233;
             this.zdjSTK.Text = "战斗机机";
@@ -460,7 +461,7 @@ namespace MarketAnalyst
             this.atrSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.atrSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.atrSTK.Location = new System.Drawing.Point(255, 256);
-            this.atrSTK.Name = "atrSTK";
+            this.atrSTK.Name = "STK38";
             this.atrSTK.Size = new System.Drawing.Size(75, 21);
             this.atrSTK.TabIndex = 232;
             this.atrSTK.Text = "ATR：";
@@ -474,7 +475,7 @@ namespace MarketAnalyst
             this.obvSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.obvSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.obvSTK.Location = new System.Drawing.Point(93, 256);
-            this.obvSTK.Name = "obvSTK";
+            this.obvSTK.Name = "STK36";
             this.obvSTK.Size = new System.Drawing.Size(63, 21);
             this.obvSTK.TabIndex = 231;
             this.obvSTK.Text = "OBV：";
@@ -488,7 +489,7 @@ namespace MarketAnalyst
             this.crSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.crSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.crSTK.Location = new System.Drawing.Point(174, 256);
-            this.crSTK.Name = "crSTK";
+            this.crSTK.Name = "STK37";
             this.crSTK.Size = new System.Drawing.Size(63, 21);
             this.crSTK.TabIndex = 230;
             this.crSTK.Text = "CR：";
@@ -502,7 +503,7 @@ namespace MarketAnalyst
             this.vrSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.vrSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vrSTK.Location = new System.Drawing.Point(12, 256);
-            this.vrSTK.Name = "vrSTK";
+            this.vrSTK.Name = "STK35";
             this.vrSTK.Size = new System.Drawing.Size(63, 21);
             this.vrSTK.TabIndex = 229;
             this.vrSTK.Text = "VR：";
@@ -516,7 +517,7 @@ namespace MarketAnalyst
             this.manSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.manSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.manSTK.Location = new System.Drawing.Point(474, 229);
-            this.manSTK.Name = "manSTK";
+            this.manSTK.Name = "STK34";
             this.manSTK.Size = new System.Drawing.Size(51, 21);
             this.manSTK.TabIndex = 228;
             this.manSTK.Text = "MAn";
@@ -530,7 +531,7 @@ namespace MarketAnalyst
             this.ma5STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma5STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma5STK.Location = new System.Drawing.Point(405, 229);
-            this.ma5STK.Name = "ma5STK";
+            this.ma5STK.Name = "STK33";
             this.ma5STK.Size = new System.Drawing.Size(63, 21);
             this.ma5STK.TabIndex = 227;
             this.ma5STK.Text = "MA5";
@@ -544,7 +545,7 @@ namespace MarketAnalyst
             this.ma3STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma3STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma3STK.Location = new System.Drawing.Point(336, 229);
-            this.ma3STK.Name = "ma3STK";
+            this.ma3STK.Name = "STK32";
             this.ma3STK.Size = new System.Drawing.Size(63, 21);
             this.ma3STK.TabIndex = 226;
             this.ma3STK.Text = "MA3";
@@ -558,7 +559,7 @@ namespace MarketAnalyst
             this.ma250STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma250STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma250STK.Location = new System.Drawing.Point(255, 229);
-            this.ma250STK.Name = "ma250STK";
+            this.ma250STK.Name = "STK31";
             this.ma250STK.Size = new System.Drawing.Size(75, 21);
             this.ma250STK.TabIndex = 225;
             this.ma250STK.Text = "MA250";
@@ -572,7 +573,7 @@ namespace MarketAnalyst
             this.ma100STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma100STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma100STK.Location = new System.Drawing.Point(174, 229);
-            this.ma100STK.Name = "ma100STK";
+            this.ma100STK.Name = "STK30";
             this.ma100STK.Size = new System.Drawing.Size(75, 21);
             this.ma100STK.TabIndex = 224;
             this.ma100STK.Text = "MA100";
@@ -586,7 +587,7 @@ namespace MarketAnalyst
             this.ma50STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma50STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma50STK.Location = new System.Drawing.Point(93, 229);
-            this.ma50STK.Name = "ma50STK";
+            this.ma50STK.Name = "STK29";
             this.ma50STK.Size = new System.Drawing.Size(75, 21);
             this.ma50STK.TabIndex = 223;
             this.ma50STK.Text = "MA50";
@@ -600,7 +601,7 @@ namespace MarketAnalyst
             this.ma20STK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ma20STK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ma20STK.Location = new System.Drawing.Point(12, 229);
-            this.ma20STK.Name = "ma20STK";
+            this.ma20STK.Name = "STK28";
             this.ma20STK.Size = new System.Drawing.Size(75, 21);
             this.ma20STK.TabIndex = 222;
             this.ma20STK.Text = "MA20";
@@ -614,7 +615,7 @@ namespace MarketAnalyst
             this.vol10d.CheckState = System.Windows.Forms.CheckState.Checked;
             this.vol10d.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vol10d.Location = new System.Drawing.Point(282, 145);
-            this.vol10d.Name = "vol10d";
+            this.vol10d.Name = "STK27";
             this.vol10d.Size = new System.Drawing.Size(75, 21);
             this.vol10d.TabIndex = 221;
             this.vol10d.Text = "VOL10D";
@@ -628,7 +629,7 @@ namespace MarketAnalyst
             this.vol5d.CheckState = System.Windows.Forms.CheckState.Checked;
             this.vol5d.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vol5d.Location = new System.Drawing.Point(192, 145);
-            this.vol5d.Name = "vol5d";
+            this.vol5d.Name = "STK26";
             this.vol5d.Size = new System.Drawing.Size(75, 21);
             this.vol5d.TabIndex = 220;
             this.vol5d.Text = "VOL5D";
@@ -642,7 +643,7 @@ namespace MarketAnalyst
             this.vol3d.CheckState = System.Windows.Forms.CheckState.Checked;
             this.vol3d.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vol3d.Location = new System.Drawing.Point(111, 145);
-            this.vol3d.Name = "vol3d";
+            this.vol3d.Name = "STK25";
             this.vol3d.Size = new System.Drawing.Size(71, 21);
             this.vol3d.TabIndex = 219;
             this.vol3d.Text = "VOL3D";
@@ -656,7 +657,7 @@ namespace MarketAnalyst
             this.vol.CheckState = System.Windows.Forms.CheckState.Checked;
             this.vol.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.vol.Location = new System.Drawing.Point(12, 145);
-            this.vol.Name = "vol";
+            this.vol.Name = "STK24";
             this.vol.Size = new System.Drawing.Size(51, 21);
             this.vol.TabIndex = 218;
             this.vol.Text = "VOL";
@@ -670,7 +671,7 @@ namespace MarketAnalyst
             this.marketvalue.CheckState = System.Windows.Forms.CheckState.Checked;
             this.marketvalue.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.marketvalue.Location = new System.Drawing.Point(536, 118);
-            this.marketvalue.Name = "marketvalue";
+            this.marketvalue.Name = "STK23";
             this.marketvalue.Size = new System.Drawing.Size(51, 21);
             this.marketvalue.TabIndex = 217;
             this.marketvalue.Text = "市值(亿)";
@@ -684,7 +685,7 @@ namespace MarketAnalyst
             this.zf3.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zf3.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.zf3.Location = new System.Drawing.Point(455, 118);
-            this.zf3.Name = "zf3";
+            this.zf3.Name = "STK22";
             this.zf3.Size = new System.Drawing.Size(51, 21);
             this.zf3.TabIndex = 216;
             this.zf3.Text = "ZF3";
@@ -698,7 +699,7 @@ namespace MarketAnalyst
             this.zf1.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zf1.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.zf1.Location = new System.Drawing.Point(386, 118);
-            this.zf1.Name = "zf1";
+            this.zf1.Name = "STK21";
             this.zf1.Size = new System.Drawing.Size(51, 21);
             this.zf1.TabIndex = 215;
             this.zf1.Text = "ZF1";
@@ -712,7 +713,7 @@ namespace MarketAnalyst
             this.lxdflzSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.lxdflzSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lxdflzSTK.Location = new System.Drawing.Point(282, 118);
-            this.lxdflzSTK.Name = "lxdflzSTK";
+            this.lxdflzSTK.Name = "STK20";
             this.lxdflzSTK.Size = new System.Drawing.Size(63, 21);
             this.lxdflzSTK.TabIndex = 214;
             this.lxdflzSTK.Text = "连续大幅拉涨";
@@ -726,7 +727,7 @@ namespace MarketAnalyst
             this.dldjSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.dldjSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dldjSTK.Location = new System.Drawing.Point(192, 118);
-            this.dldjSTK.Name = "dldjSTK";
+            this.dldjSTK.Name = "STK19";
             this.dldjSTK.Size = new System.Drawing.Size(63, 21);
             this.dldjSTK.TabIndex = 213;
             this.dldjSTK.Text = "地量地价";
@@ -740,7 +741,7 @@ namespace MarketAnalyst
             this.drztSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.drztSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.drztSTK.Location = new System.Drawing.Point(111, 118);
-            this.drztSTK.Name = "drztSTK";
+            this.drztSTK.Name = "STK18";
             this.drztSTK.Size = new System.Drawing.Size(77, 21);
             this.drztSTK.TabIndex = 212;
             this.drztSTK.Text = "单日涨停";
@@ -754,7 +755,7 @@ namespace MarketAnalyst
             this.zf7d.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zf7d.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.zf7d.Location = new System.Drawing.Point(386, 91);
-            this.zf7d.Name = "zf7d";
+            this.zf7d.Name = "STK17";
             this.zf7d.Size = new System.Drawing.Size(63, 21);
             this.zf7d.TabIndex = 211;
             this.zf7d.Text = "7日共涨幅";
@@ -768,7 +769,7 @@ namespace MarketAnalyst
             this.scjySTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.scjySTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.scjySTK.Location = new System.Drawing.Point(281, 91);
-            this.scjySTK.Name = "scjySTK";
+            this.scjySTK.Name = "STK16";
             this.scjySTK.Size = new System.Drawing.Size(99, 21);
             this.scjySTK.TabIndex = 210;
             this.scjySTK.Text = "首次交易时间";
@@ -782,7 +783,7 @@ namespace MarketAnalyst
             this.djjcSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.djjcSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.djjcSTK.Location = new System.Drawing.Point(191, 91);
-            this.djjcSTK.Name = "djjcSTK";
+            this.djjcSTK.Name = "STK15";
             this.djjcSTK.Size = new System.Drawing.Size(75, 21);
             this.djjcSTK.TabIndex = 209;
             this.djjcSTK.Text = "地价建仓";
@@ -796,7 +797,7 @@ namespace MarketAnalyst
             this.dlslSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.dlslSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.dlslSTK.Location = new System.Drawing.Point(111, 91);
-            this.dlslSTK.Name = "dlslSTK";
+            this.dlslSTK.Name = "STK14";
             this.dlslSTK.Size = new System.Drawing.Size(75, 21);
             this.dlslSTK.TabIndex = 208;
             this.dlslSTK.Text = "地量梭量";
@@ -810,7 +811,7 @@ namespace MarketAnalyst
             this.zjwpSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.zjwpSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.zjwpSTK.Location = new System.Drawing.Point(12, 91);
-            this.zjwpSTK.Name = "zjwpSTK";
+            this.zjwpSTK.Name = "STK13";
             this.zjwpSTK.Size = new System.Drawing.Size(75, 21);
             this.zjwpSTK.TabIndex = 207;
             this.zjwpSTK.Text = "最近外盘";
@@ -824,7 +825,7 @@ namespace MarketAnalyst
             this.ipoSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ipoSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ipoSTK.Location = new System.Drawing.Point(282, 64);
-            this.ipoSTK.Name = "ipoSTK";
+            this.ipoSTK.Name = "STK12";
             this.ipoSTK.Size = new System.Drawing.Size(51, 21);
             this.ipoSTK.TabIndex = 206;
             this.ipoSTK.Text = "IPO：";
@@ -838,7 +839,7 @@ namespace MarketAnalyst
             this.addSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.addSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.addSTK.Location = new System.Drawing.Point(192, 64);
-            this.addSTK.Name = "addSTK";
+            this.addSTK.Name = "STK11";
             this.addSTK.Size = new System.Drawing.Size(75, 21);
             this.addSTK.TabIndex = 205;
             this.addSTK.Text = "ADD：";
@@ -852,7 +853,7 @@ namespace MarketAnalyst
             this.industry.CheckState = System.Windows.Forms.CheckState.Checked;
             this.industry.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.industry.Location = new System.Drawing.Point(12, 8);
-            this.industry.Name = "industry";
+            this.industry.Name = "STK1";
             this.industry.Size = new System.Drawing.Size(51, 21);
             this.industry.TabIndex = 165;
             this.industry.Text = "行业";
@@ -866,7 +867,7 @@ namespace MarketAnalyst
             this.limitdown.CheckState = System.Windows.Forms.CheckState.Checked;
             this.limitdown.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.limitdown.Location = new System.Drawing.Point(111, 64);
-            this.limitdown.Name = "limitdown";
+            this.limitdown.Name = "STK6";
             this.limitdown.Size = new System.Drawing.Size(46, 21);
             this.limitdown.TabIndex = 163;
             this.limitdown.Text = "跌停";
@@ -880,7 +881,7 @@ namespace MarketAnalyst
             this.attention.CheckState = System.Windows.Forms.CheckState.Checked;
             this.attention.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.attention.Location = new System.Drawing.Point(126, 8);
-            this.attention.Name = "attention";
+            this.attention.Name = "STK3";
             this.attention.Size = new System.Drawing.Size(51, 21);
             this.attention.TabIndex = 160;
             this.attention.Text = "关注";
@@ -894,7 +895,7 @@ namespace MarketAnalyst
             this.concept.CheckState = System.Windows.Forms.CheckState.Checked;
             this.concept.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.concept.Location = new System.Drawing.Point(183, 8);
-            this.concept.Name = "concept";
+            this.concept.Name = "STK4";
             this.concept.Size = new System.Drawing.Size(63, 21);
             this.concept.TabIndex = 159;
             this.concept.Text = "概念";
@@ -908,7 +909,7 @@ namespace MarketAnalyst
             this.ymSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ymSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ymSTK.Location = new System.Drawing.Point(12, 64);
-            this.ymSTK.Name = "ymSTK";
+            this.ymSTK.Name = "STK5";
             this.ymSTK.Size = new System.Drawing.Size(64, 21);
             this.ymSTK.TabIndex = 158;
             this.ymSTK.Text = "YM：";
@@ -922,7 +923,7 @@ namespace MarketAnalyst
             this.limitup.CheckState = System.Windows.Forms.CheckState.Checked;
             this.limitup.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.limitup.Location = new System.Drawing.Point(69, 8);
-            this.limitup.Name = "limitup";
+            this.limitup.Name = "STK2";
             this.limitup.Size = new System.Drawing.Size(51, 21);
             this.limitup.TabIndex = 157;
             this.limitup.Text = "涨停";
@@ -944,7 +945,7 @@ namespace MarketAnalyst
             this.asxssSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.asxssSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.asxssSTK.Location = new System.Drawing.Point(386, 145);
-            this.asxssSTK.Name = "asxssSTK";
+            this.asxssSTK.Name = "STK43";
             this.asxssSTK.Size = new System.Drawing.Size(51, 21);
             this.asxssSTK.TabIndex = 239;
             this.asxssSTK.Text = "";
@@ -958,7 +959,7 @@ namespace MarketAnalyst
             this.lszyzgSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.lszyzgSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lszyzgSTK.Location = new System.Drawing.Point(455, 145);
-            this.lszyzgSTK.Name = "lszyzgSTK";
+            this.lszyzgSTK.Name = "STK44";
             this.lszyzgSTK.Size = new System.Drawing.Size(51, 21);
             this.lszyzgSTK.TabIndex = 240;
             this.lszyzgSTK.Text = "";
@@ -972,7 +973,7 @@ namespace MarketAnalyst
             this.ljzyzgSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ljzyzgSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ljzyzgSTK.Location = new System.Drawing.Point(536, 145);
-            this.ljzyzgSTK.Name = "ljzyzgSTK";
+            this.ljzyzgSTK.Name = "STK45";
             this.ljzyzgSTK.Size = new System.Drawing.Size(51, 21);
             this.ljzyzgSTK.TabIndex = 241;
             this.ljzyzgSTK.Text = "";
@@ -986,7 +987,7 @@ namespace MarketAnalyst
             this.ktsSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.ktsSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.ktsSTK.Location = new System.Drawing.Point(12, 172);
-            this.ktsSTK.Name = "ktsSTK";
+            this.ktsSTK.Name = "STK46";
             this.ktsSTK.Size = new System.Drawing.Size(51, 21);
             this.ktsSTK.TabIndex = 242;
             this.ktsSTK.Text = "";
@@ -1000,7 +1001,7 @@ namespace MarketAnalyst
             this.jrdfSTK.CheckState = System.Windows.Forms.CheckState.Checked;
             this.jrdfSTK.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.jrdfSTK.Location = new System.Drawing.Point(111, 172);
-            this.jrdfSTK.Name = "jrdfSTK";
+            this.jrdfSTK.Name = "STK47";
             this.jrdfSTK.Size = new System.Drawing.Size(51, 21);
             this.jrdfSTK.TabIndex = 243;
             this.jrdfSTK.Text = "";

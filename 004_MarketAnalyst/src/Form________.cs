@@ -9,6 +9,10 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using MarketAnalyst.Helper;
 using Yun.WinForm.Metro;
+using BKTitle;
+using MineralModel = OpponentSubway.MineralModel;
+using OpaqueCommand = OpponentSubway.OpaqueCommand;
+using Tools = Oldcustomers.Tools;
 
 namespace MarketAnalyst
 {
@@ -181,7 +185,7 @@ namespace MarketAnalyst
                     return;
                 }
 
-                // The month filter needs no range boxes. Every other filter needs both ends filled
+                // The month range is checked by the calculation. Every other filter needs both ends filled
                 // in, with the start not greater than the end.
                 if (cbx_Select.Text != "月份")
                 {
@@ -260,16 +264,12 @@ namespace MarketAnalyst
             // Any change of filter type empties the grid, so no rows from the previous filter are
             // left on screen.
             dtNew.Rows.Clear();
-            if (cbx_Select.Text == "月份")
-            {
-                ComboBoxPanel.Visible = false;
-            }
-            else if (cbx_Select.Text == "信用代码/编码" || cbx_Select.Text == "信用代码/金额")
+            if (cbx_Select.Text == "月份" || cbx_Select.Text == "信用代码/编码" || cbx_Select.Text == "信用代码/金额")
             {
                 txt_ChainageS.Items.Clear();
                 txt_ChainageE.Items.Clear();
 
-                // The credit and amount filters take free typed text, so the boxes are editable
+                // The month, credit and amount filters take free typed text, so the boxes are editable
                 // and start with no items.
                 txt_ChainageS.DropDownStyle = ComboBoxStyle.DropDown;
                 txt_ChainageE.DropDownStyle = ComboBoxStyle.DropDown;
@@ -481,10 +481,9 @@ namespace MarketAnalyst
 
             if (_selectType == "信用代码/编码")
             {
-                // The credit bounds are read from the selected items' IDs, so they stay -1 until
-                // both boxes hold a selected DropDown item.
-                _creditS = Convert.ToInt32(((DropDown)txt_ChainageS.SelectedItem).ID);
-                _creditE = Convert.ToInt32(((DropDown)txt_ChainageE.SelectedItem).ID);
+                // The credit bounds are the whole numbers typed in the two range boxes.
+                _creditS = Convert.ToInt32(_selectText1);
+                _creditE = Convert.ToInt32(_selectText2);
             }
 
             // The filter and export controls stay disabled while the worker runs. RestoreControls

@@ -8,6 +8,8 @@ using System.Threading;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
+using Property = BKTitle.Helper.Property;
+using Tools = Oldcustomers.Tools;
 
 
 namespace MarketAnalyst
@@ -197,7 +199,7 @@ namespace MarketAnalyst
                                 pstr = row["属性名"].ToString().Split(' ');
                                 if (pstr.Length < 2)
                                 {
-                                    pstr = row["属性"].ToString().Split(',');
+                                    pstr = row["属性名"].ToString().Split(',');
                                 }
 
                                 foreach (string str in pstr)

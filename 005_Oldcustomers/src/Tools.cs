@@ -394,5 +394,20 @@ namespace Oldcustomers
 
         /// <summary>淘宝Cookies（关键词拓展）</summary>
         public static string cookie_tabao = "";
+
+        /// <summary>获取网页内容（编码在 Cookie 前）</summary>
+        public static String GetWebContentByCookie(String url, Encoding encode, String cookie)
+        {
+            return GetWebContentByCookie(url, cookie, encode);
+        }
+
+        /// <summary>市场分析：显示设置里选中的列名，以 | 分隔</summary>
+        public static string HeadStr = "";
+
+        /// <summary>市场分析：采集到的宝贝</summary>
+        public static List<BKTitle.Helper.ItemBaseProperty> propertyList;
+
+        /// <summary>生e经 Cookies</summary>
+        public static string cookie_sejing = "";
     }
 }

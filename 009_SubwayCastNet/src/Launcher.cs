@@ -23,6 +23,10 @@ static class Launcher
                 Application.EnableVisualStyles();
                 Application.Run(new BKTitle.MainForm());
                 break;
+            case "market":
+                Application.EnableVisualStyles();
+                Application.Run(new MarketAnalyst.MainForm());
+                break;
             default:
                 Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
                 break;

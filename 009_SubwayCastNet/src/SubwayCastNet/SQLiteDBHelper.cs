@@ -20,6 +20,7 @@ namespace SubwayCastNet
             "CREATE TABLE IF NOT EXISTS ZTC_PC (关键词 TEXT)",
             "CREATE TABLE IF NOT EXISTS ZTC_PH (关键词 TEXT)",
             "CREATE TABLE IF NOT EXISTS ZTC_Index (关键词 TEXT)",
+            "CREATE TABLE IF NOT EXISTS Category (Id TEXT, Name TEXT, Code TEXT, ParentId TEXT)",
         };
 
         private static readonly object SchemaLock = new object();
@@ -67,6 +68,12 @@ namespace SubwayCastNet
             using (var connection = Open())
             using (var command = Command(connection, sql, values))
                 return command.ExecuteNonQuery();
+        }
+
+        /// <summary>类目树加一个类目：编号、名称、类目代码、上级编号</summary>
+        public void AddDb(string id, string name, string code, string parentId)
+        {
+            ExecuteNonQuery("insert into Category (Id, Name, Code, ParentId) values (@p0, @p1, @p2, @p3)", id, name, code, parentId);
         }
 
         /// <summary>按关键字模糊查询的第 page 页（从 0 起），每页 pageSize 行</summary>
