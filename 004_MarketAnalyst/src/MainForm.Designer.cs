@@ -138,7 +138,7 @@ namespace MarketAnalyst
             this.dgv_Select.ReadOnly = true;
             this.dgv_Select.RowHeadersVisible = false;
             this.dgv_Select.RowTemplate.Height = 23;
-            this.dgv_Select.Size = new System.Drawing.Size(1030, 150);
+            this.dgv_Select.Size = new System.Drawing.Size(1030, 120);
             this.dgv_Select.TabIndex = 1;
             // 
             // colTitle
@@ -182,10 +182,10 @@ namespace MarketAnalyst
             this.tabMain.Controls.Add(this.tabAttribute);
             this.tabMain.Controls.Add(this.tabTime);
             this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabMain.Location = new System.Drawing.Point(0, 190);
+            this.tabMain.Location = new System.Drawing.Point(0, 160);
             this.tabMain.Name = "tabMain";
             this.tabMain.SelectedIndex = 0;
-            this.tabMain.Size = new System.Drawing.Size(1030, 650);
+            this.tabMain.Size = new System.Drawing.Size(1030, 580);
             this.tabMain.TabIndex = 2;
             // 
             // tabData
@@ -193,7 +193,7 @@ namespace MarketAnalyst
             this.tabData.Controls.Add(this.panelData);
             this.tabData.Location = new System.Drawing.Point(4, 22);
             this.tabData.Name = "tabData";
-            this.tabData.Size = new System.Drawing.Size(1022, 624);
+            this.tabData.Size = new System.Drawing.Size(1022, 554);
             this.tabData.TabIndex = 0;
             this.tabData.Text = "数据分析";
             this.tabData.UseVisualStyleBackColor = true;
@@ -203,7 +203,7 @@ namespace MarketAnalyst
             this.panelData.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelData.Location = new System.Drawing.Point(0, 0);
             this.panelData.Name = "panelData";
-            this.panelData.Size = new System.Drawing.Size(1022, 624);
+            this.panelData.Size = new System.Drawing.Size(1022, 554);
             this.panelData.TabIndex = 0;
             // 
             // tabAttribute
@@ -211,7 +211,7 @@ namespace MarketAnalyst
             this.tabAttribute.Controls.Add(this.panelAttribute);
             this.tabAttribute.Location = new System.Drawing.Point(4, 22);
             this.tabAttribute.Name = "tabAttribute";
-            this.tabAttribute.Size = new System.Drawing.Size(1022, 624);
+            this.tabAttribute.Size = new System.Drawing.Size(1022, 554);
             this.tabAttribute.TabIndex = 1;
             this.tabAttribute.Text = "属性分析";
             this.tabAttribute.UseVisualStyleBackColor = true;
@@ -221,7 +221,7 @@ namespace MarketAnalyst
             this.panelAttribute.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelAttribute.Location = new System.Drawing.Point(0, 0);
             this.panelAttribute.Name = "panelAttribute";
-            this.panelAttribute.Size = new System.Drawing.Size(1022, 624);
+            this.panelAttribute.Size = new System.Drawing.Size(1022, 554);
             this.panelAttribute.TabIndex = 0;
             // 
             // tabTime
@@ -229,7 +229,7 @@ namespace MarketAnalyst
             this.tabTime.Controls.Add(this.panelTime);
             this.tabTime.Location = new System.Drawing.Point(4, 22);
             this.tabTime.Name = "tabTime";
-            this.tabTime.Size = new System.Drawing.Size(1022, 624);
+            this.tabTime.Size = new System.Drawing.Size(1022, 554);
             this.tabTime.TabIndex = 2;
             this.tabTime.Text = "上下架时间分布";
             this.tabTime.UseVisualStyleBackColor = true;
@@ -239,14 +239,14 @@ namespace MarketAnalyst
             this.panelTime.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelTime.Location = new System.Drawing.Point(0, 0);
             this.panelTime.Name = "panelTime";
-            this.panelTime.Size = new System.Drawing.Size(1022, 624);
+            this.panelTime.Size = new System.Drawing.Size(1022, 554);
             this.panelTime.TabIndex = 0;
             // 
             // MainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1030, 840);
+            this.ClientSize = new System.Drawing.Size(1030, 740);
             this.Controls.Add(this.tabMain);
             this.Controls.Add(this.dgv_Select);
             this.Controls.Add(this.panelTop);
