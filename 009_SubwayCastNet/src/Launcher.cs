@@ -35,6 +35,10 @@ static class Launcher
                 Application.EnableVisualStyles();
                 Application.Run(new HotItems.MainForm());
                 break;
+            case "market":
+                Application.EnableVisualStyles();
+                Application.Run(new MarketAnalyst.MainForm());
+                break;
             default:
                 Console.WriteLine("用法: start.sh TOOL [args]  工具: " + Names);
                 break;
