@@ -394,5 +394,11 @@ namespace Oldcustomers
 
         /// <summary>淘宝Cookies（关键词拓展）</summary>
         public static string cookie_tabao = "";
+
+        /// <summary>当前时间戳（毫秒）</summary>
+        public static long DateTimeToStamp()
+        {
+            return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+        }
     }
 }

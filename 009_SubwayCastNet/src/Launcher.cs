@@ -15,6 +15,10 @@ static class Launcher
         string[] rest = args.Skip(1).ToArray();
         switch (tool)
         {
+            case "competitor":
+                AssemblyLoading.AssemblyResolver.EnsureRegistered();
+                AppLauncher.StartupHelper.Main(rest);
+                break;
             case "subway":
                 Application.EnableVisualStyles();
                 Application.Run(new SubwayCastNet.MainForm());

@@ -66,6 +66,12 @@ namespace Yun.WinForm.Metro
     /// <summary>A text box with an optional icon and its own password character.</summary>
     public class MTextBox : TextBox
     {
+        /// <summary>The skin draws the box over its background image, so a transparent back colour is allowed.</summary>
+        public MTextBox()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Image Icon { get; set; }
         public Rectangle IconRect { get; set; }
         public Size OffsetSize { get; set; }

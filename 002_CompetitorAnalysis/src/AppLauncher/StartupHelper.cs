@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using CompetitorAnalysis;
 using System.Reflection;
 using System.Threading;
+using Tools = Oldcustomers.Tools;
 
 namespace AppLauncher
 {

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Threading;
 
 
+using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public class Category : Form

@@ -1,4 +1,3 @@
-using CompetitorAnalysis.ScreenAd.UC;
 using IXLATO.Collections;
 using System;
 using System.Collections.Generic;
@@ -8,11 +7,9 @@ using System.Windows.Forms;
 using System.Data;
 using System.Net;
 using System.Threading;
-using CompetitorAnalysis.ScreenAd.ShaiXn.Tz;
-using CompetitorAnalysis.ScreenAd;
 using CompetitorAnalysis.DataTools;
-using CompetitorAnalysis.DataTools.Product;
-using CompetitorAnalysis.DataTools.Comment;
+using Function = Oldcustomers.DataTools.Function;
+using Tools = Oldcustomers.Tools;
 
 namespace CompetitorAnalysis
 {
@@ -120,13 +117,13 @@ namespace CompetitorAnalysis
         #endregion
 
         /// <summary>
-        /// Keeps only rows whose PicUrl is longer than 3 characters. A null PicUrl would throw
+        /// Keeps only rows whose 图片 (review picture) is longer than 3 characters. A null 图片 would throw
         /// here. The filtered copy is applied on the UI thread, and the call blocks until it
         /// finishes.
         /// </summary>
         private void FilterLongRows(object e)
         {
-            var list = ItemTable.AsEnumerable().Where(n => n.Field<string>("PicUrl").Length > 3);
+            var list = ItemTable.AsEnumerable().Where(n => n.Field<string>("图片").Length > 3);
             // CopyToDataTable throws on an empty sequence, so this count check must stay before
             // it.
             if (list.ToList().Count > 0)
@@ -140,9 +137,9 @@ namespace CompetitorAnalysis
 
         private void FilterExcludedRows(object e)
         {
-            // Keeps rows whose PicUrl does not contain the given host; the empty-result guard
+            // Keeps rows whose 图片 does not contain the given host; the empty-result guard
             // below is needed for the same CopyToDataTable reason.
-            IEnumerable<DataRow> list = ItemTable.AsEnumerable().Where(n => !n.Field<string>("PicUrl").Contains("http://gju.tmall.com"));
+            IEnumerable<DataRow> list = ItemTable.AsEnumerable().Where(n => !n.Field<string>("图片").Contains("http://gju.tmall.com"));
             if (list.ToList().Count > 0)
             {
                 ExcludedItemsUpdater updater = new ExcludedItemsUpdater();
@@ -168,7 +165,7 @@ namespace CompetitorAnalysis
 
         private void EnableSecondaryButtons()
         {
-            OZPeFSkte3.Enabled = true;
+            ScanActionButton.Enabled = true;
             ScanButton.Enabled = true;
             RefreshButton.Enabled = true;
             ReportButton.Enabled = true;
@@ -214,9 +211,9 @@ namespace CompetitorAnalysis
                     Form.Invoke(new MethodInvoker(ShowUserDialog));
                     return;
                 }
-                string searchUrl = shopUrl + "";
-                string content = Tools.GetWebContentByCookie(searchUrl, "", Encoding.GetEncoding(""));
-                string path = Function.matchSubVal(content, "", 0, 1);
+                string searchUrl = shopUrl + "/index.htm";
+                string content = Tools.GetWebContentByCookie(searchUrl, "", Encoding.GetEncoding("GBK"));
+                string path = Function.matchSubVal(content, "href=\"(/search\\.htm\\?[^\"]*)\"", 0, 1);
                 // Stored analysis rows for this seller are deleted before the new crawl, so a
                 // crawl that fails partway leaves only partial data.
                 Form.DbHelper.DelHisAnalysis(Form.sellerName);
@@ -225,7 +222,7 @@ namespace CompetitorAnalysis
 
             private void ShowUserDialog()
             {
-                Yun.WinForm.Unit.Dialog.Show(Form, "");
+                Yun.WinForm.Unit.Dialog.Show(Form, "没有找到卖家：" + Form.sellerName);
                 Form.vfnMbymAZK();
             }
         }
@@ -347,9 +344,9 @@ namespace CompetitorAnalysis
                 {
                     RateLoadState state = new RateLoadState();
                     state.Loader = this;
-                    state.GoodsId = itemlist[i][""].ToString();
-                    string sellerId = itemlist[i][""].ToString();
-                    string type = itemlist[i][""].ToString();
+                    state.GoodsId = itemlist[i]["goodsId"].ToString();
+                    string sellerId = itemlist[i]["sellerId"].ToString();
+                    string type = itemlist[i]["type"].ToString();
                     // Goods that already have stored review log rows are not crawled again, only
                     // their count is reported.
                     state.CommitCount = Host.DbHelper.QueryCommitRateLog(state.GoodsId).Rows.Count;
@@ -430,17 +427,17 @@ namespace CompetitorAnalysis
 
                 public void ReportExistingCount()
                 {
-                    Loader.Host.oB3M2sXQPO("" + GoodsId + "" + CommitCount + "");
+                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "已有" + CommitCount + "条记录");
                 }
 
                 public void ReportPage()
                 {
-                    Loader.Host.oB3M2sXQPO("" + GoodsId + "" + PageNumber + "");
+                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "正在采集第" + PageNumber + "页评价");
                 }
 
                 public void ReportDone()
                 {
-                    Loader.Host.oB3M2sXQPO("" + GoodsId + "");
+                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "评价采集完成");
                 }
             }
 

@@ -7,7 +7,6 @@ using System.IO;
 using System.Web;
 using System.Drawing;
 using System.Data;
-using System.Data.SQLite;
 using System.Data.SqlClient;
 using System.Reflection;
 
@@ -21,15 +20,13 @@ using System.Windows.Forms.DataVisualization;
 using IXLATO;
 using IXLATO.Collections;
 using Yun.WinForm;
-using Yun.WinForm.DataTable;
 using Yun.WinForm.Metro;
-using Yun.WinForm.Docking;
-using Yun.WinForm.tools;
-using Yun.WinForm.Metro.skin.buttons;
 using CompetitorAnalysis.DataTools;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.EventUserModel;
 using StringResources;
+using CVShelper = MarketAnalyst.Helper.CVShelper;
+using Tools = Oldcustomers.Tools;
 #endregion
 
 

@@ -13,6 +13,7 @@ using IXLATO.Collections;
 using IXLATO.Json;
 using System.Security.Cryptography;
 using CompetitorAnalysis.DataTools;
+using Tools = Oldcustomers.Tools;
 
 namespace CompetitorAnalysis
 {
@@ -45,7 +46,7 @@ namespace CompetitorAnalysis
                             break;
                         }
                         // A fresh timestamp is appended to each request URL.
-                        string url = string.Format("http://rate.taobao.com/ShopService4C.htm?IsNeedHeadInfo=true&userNumId={1}&beginPage={0}&endPage={0}&t=" + Tools.DateTimeToStamp() + "&category=0&_ksTS=1390016864635_273&callback=jsonp274", end, start, userid);
+                        string url = string.Format("http://rate.taobao.com/ShopService4C.htm?IsNeedHeadInfo=true&userNumId={1}&beginPage={0}&endPage={0}&t=" + Tools.DateTimeToStamp() + "&category=0&_ksTS=1390016864635_273&callback=jsonp274", start, userid);
                         var citycontent = Tools.GetWebContentByCookie(url, "http://rate.taobao.com", Encoding.GetEncoding("GB2312"));
                         var hashindex = JsonIxlato.ToHashObject(HandlerItems.GetShopItemsJson(citycontent));
                         var items = (hashindex["comments"] as HashObject[]);
@@ -233,7 +234,7 @@ namespace CompetitorAnalysis
                 // user can start again, and the error is shown and logged.
                 this.Invoke(new MethodInvoker(delegate()
                 {
-                    this.cbtnGetData.Enabled = true;
+                    this.ItemsButton.Enabled = true;
 
                     MessageBox.Show("发生异常，使用VIP工具避免！");
                     MessageBox.Show(ex.ToString());

@@ -774,7 +774,7 @@ namespace CompetitorAnalysis
 			this.CategoryTabButton1.Text = StringResources.StringLookup.Ap3iAHKTqR(39546);
 			this.CategoryTabButton1.UseVisualStyleBackColor = false;
 			this.CategoryTabButton1.Click += new System.EventHandler(this.CategoryTabButton1_Click);
-			this.CategoryTagPicture.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.tag1));
+			this.CategoryTagPicture.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.Tag1));
 			this.CategoryTagPicture.Location = new System.Drawing.Point(0, 6);
 			this.CategoryTagPicture.Name = StringResources.StringLookup.Ap3iAHKTqR(39562);
 			this.CategoryTagPicture.Size = new System.Drawing.Size(66, 20);
@@ -1301,7 +1301,7 @@ namespace CompetitorAnalysis
 			this.SpareTabButton1.TabIndex = 9;
 			this.SpareTabButton1.Text = StringResources.StringLookup.Ap3iAHKTqR(41402);
 			this.SpareTabButton1.UseVisualStyleBackColor = false;
-			this.SpareTagPicture2.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.tag2));
+			this.SpareTagPicture2.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.Tag2));
 			this.SpareTagPicture2.Location = new System.Drawing.Point(0, 5);
 			this.SpareTagPicture2.Name = StringResources.StringLookup.Ap3iAHKTqR(41422);
 			this.SpareTagPicture2.Size = new System.Drawing.Size(66, 20);
@@ -1324,7 +1324,7 @@ namespace CompetitorAnalysis
 			this.SpareTabButton2.TabIndex = 8;
 			this.SpareTabButton2.Text = StringResources.StringLookup.Ap3iAHKTqR(41486);
 			this.SpareTabButton2.UseVisualStyleBackColor = false;
-			this.SpareTagPicture1.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.tag1));
+			this.SpareTagPicture1.Image = ((System.Drawing.Image)(CompetitorAnalysis.Properties.Resources.Tag1));
 			this.SpareTagPicture1.Location = new System.Drawing.Point(0, 5);
 			this.SpareTagPicture1.Name = StringResources.StringLookup.Ap3iAHKTqR(41506);
 			this.SpareTagPicture1.Size = new System.Drawing.Size(66, 20);

@@ -6,6 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System;
 using System.Windows.Forms.DataVisualization;
 using Yun.WinForm.Metro;
+using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public partial class UdDistForm : Form
@@ -269,7 +270,7 @@ namespace CompetitorAnalysis
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(41, 12);
             this.label9.TabIndex = 13;
-            this.label9.Text = "周五：";
+            this.label9.Text = "周一：";
             // 
             // Monday
             // 
@@ -289,7 +290,7 @@ namespace CompetitorAnalysis
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(41, 12);
             this.label12.TabIndex = 15;
-            this.label12.Text = "周六：";
+            this.label12.Text = "周二：";
             // 
             // Tuesday
             // 
@@ -309,7 +310,7 @@ namespace CompetitorAnalysis
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(41, 12);
             this.label8.TabIndex = 17;
-            this.label8.Text = "周日：";
+            this.label8.Text = "周三：";
             // 
             // Friday
             // 
@@ -329,7 +330,7 @@ namespace CompetitorAnalysis
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(41, 12);
             this.label10.TabIndex = 19;
-            this.label10.Text = "周三：";
+            this.label10.Text = "周四：";
             // 
             // Wednesday
             // 
@@ -349,7 +350,7 @@ namespace CompetitorAnalysis
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(41, 12);
             this.label14.TabIndex = 21;
-            this.label14.Text = "周一：";
+            this.label14.Text = "周五：";
             // 
             // Thursday
             // 
@@ -369,7 +370,7 @@ namespace CompetitorAnalysis
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(41, 12);
             this.label11.TabIndex = 23;
-            this.label11.Text = "周二：";
+            this.label11.Text = "周六：";
             // 
             // Saturday
             // 
@@ -389,7 +390,7 @@ namespace CompetitorAnalysis
             this.label20.Name = "label20";
             this.label20.Size = new System.Drawing.Size(41, 12);
             this.label20.TabIndex = 25;
-            this.label20.Text = "周四：";
+            this.label20.Text = "周日：";
             // 
             // Sunday
             // 

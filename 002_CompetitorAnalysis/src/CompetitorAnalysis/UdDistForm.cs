@@ -7,6 +7,7 @@ using Yun.WinForm.Metro;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.DataVisualization;
 
+using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public partial class UdDistForm : System.Windows.Forms.Form
