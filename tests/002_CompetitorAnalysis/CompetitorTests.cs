@@ -58,22 +58,41 @@ namespace Tests
             db.AddHisAnalysis(id, "宝贝" + id, seller, end, "", "", 10, 0, 5, 1, 20m, 18m, "0.90", "", 1, category == "连衣裙" ? "50010850" : "50024094", category,
                 "//img.alicdn.com/" + id + ".jpg", "https://item.taobao.com/item.htm?id=" + id, "2200000009", listed, 0, 0, 1, 0, 0);
 
+        /// <summary>Runs the start in a domain of its own, so it reads the program's config afresh
+        /// (another test's file dialog may have moved the directory Mono read it from).</summary>
+        public class Start : MarshalByRefObject
+        {
+            public string[] Run()
+            {
+                MethodInfo main = typeof(MainForm).Assembly.GetType("AppLauncher.StartupHelper").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+                var boxes = new List<string>();
+                Ui.DismissDialogs(() => main.Invoke(null, new object[] { new[] { "demo", "demo" } }), box => boxes.Add(BoxText(box)));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainForm);
+                int reports = WebLog().Split('\n').Count(l => l.StartsWith("ErrorLog productname=#43658"));
+                using (var broken = new Form())
+                {
+                    bool thrown = false;
+                    broken.Paint += (sender, e) => { if (!thrown) { thrown = true; throw new InvalidOperationException("C0"); } };
+                    broken.Show();
+                    Ui.WaitFor(() => WebLog().Split('\n').Count(l => l.StartsWith("ErrorLog productname=#43658")) > reports, 20000, "the ErrorLog report");
+                }
+                return boxes.ToArray();
+            }
+        }
+
         [Fact]
         public void C0_start_shows_the_login_refusal_runs_no_form_and_reports_errors_through_ErrorLog()
         {
-            MethodInfo main = typeof(MainForm).Assembly.GetType("AppLauncher.StartupHelper").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
-            var boxes = new List<string>();
-            Ui.DismissDialogs(() => main.Invoke(null, new object[] { new[] { "demo", "demo" } }), box => boxes.Add(BoxText(box)));
-
-            Assert.Contains("#43258", boxes.Single().Split('|'));
-            Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is MainForm && f != form);
-            int reports = WebLog().Split('\n').Count(l => l.StartsWith("ErrorLog productname=#43658"));
-            using (var broken = new Form())
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomain domain = AppDomain.CreateDomain("start", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = Path.Combine(dir, "Tests.dll.config") });
+            try
             {
-                bool thrown = false;
-                broken.Paint += (sender, e) => { if (!thrown) { thrown = true; throw new InvalidOperationException("C0"); } };
-                broken.Show();
-                Ui.WaitFor(() => WebLog().Split('\n').Count(l => l.StartsWith("ErrorLog productname=#43658")) > reports, 20000, "the ErrorLog report");
+                var start = (Start)domain.CreateInstanceAndUnwrap(typeof(Start).Assembly.FullName, typeof(Start).FullName);
+                Assert.Contains("#43258", start.Run().Single().Split('|'));
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
             }
         }
 
@@ -160,11 +179,13 @@ namespace Tests
             db.AddCommitRateLog("520000000057", "华为Mate60手机壳 透明硅胶", "35.10", "740", "3.7", "740", "25974.00");
             Tab("MonitorTabPage");
             Click("MonitorButton1");
-            Ui.WaitFor(() => Get<Label>("StatusLabel").Text == "加载完成！", 20000, "the stored list");
             DataTable list = Get<DataTable>("gi7HSBftw8");
+            Ui.WaitFor(() => list.Rows.Count > 0 && Log.Contains("加载完成！"), 20000, "the stored list");
             Assert.Equal(new object[] { "520000000057", "华为Mate60手机壳 透明硅胶" }, new object[] { list.Rows.Cast<DataRow>().Single()["商品ID"], list.Rows[0]["标题"] });
 
-            Get<DataGridView>("MonitorListGrid").Rows[0].Selected = true;
+            var grid = Get<DataGridView>("MonitorListGrid");
+            Ui.WaitFor(() => grid.Rows.Count == 1, 10000, "the list row");
+            grid.Rows[0].Selected = true;
             ClickMenu("MonitorListMenuItem1");
             Ui.WaitFor(() => Rates.Rows.Count == 2 && Items.Rows.Count == 2, 20000, "the item's log");
             Assert.Equal(new[] { "736", "740" }, Rates.Rows.Cast<DataRow>().Select(r => (string)r["#48742"]));
