@@ -437,5 +437,11 @@ namespace Oldcustomers
 
         /// <summary>生e经 Cookies</summary>
         public static string cookie_sejing = "";
+
+        /// <summary>当前时间戳（毫秒）</summary>
+        public static long DateTimeToStamp()
+        {
+            return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
+        }
     }
 }
