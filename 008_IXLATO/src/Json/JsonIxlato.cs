@@ -8,13 +8,13 @@ namespace IXLATO.Json
     public class JsonIxlato
     {
         /// <summary>
-        /// JSON 字符串转 HashObject；JSONP 或夹在页面中的 JSON 取最外层的 {...}
+        /// JSON 字符串转 HashObject；JSONP 或夹在页面中的 JSON 取最外层的 {...}；日期样的字符串保持原文
         /// </summary>
         public static HashObject ToHashObject(string json)
         {
             int start = json.IndexOf('{');
             int end = json.LastIndexOf('}');
-            return (HashObject)ToValue(JObject.Parse(json.Substring(start, end - start + 1)));
+            return (HashObject)ToValue(JsonConvert.DeserializeObject<JObject>(json.Substring(start, end - start + 1), new JsonSerializerSettings { DateParseHandling = DateParseHandling.None }));
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace IXLATO.Weixin
                 // throws and anything else returns "".
                 if (result.ContainsKey("UserId"))
                 {  
-                    userCode = result.GetStringValue("USERID");
+                    userCode = result.GetStringValue("UserId");
                 }
                 else if (result.ContainsKey("OpenId"))
                 {  
