@@ -10,7 +10,8 @@ namespace Examples
             switch (args.Length > 0 ? args[0] : "")
             {
                 case "shopitem": ShopItemExample.Run(); break;
-                default: Console.WriteLine("examples: shopitem"); break;
+                case "handlerword": HandlerWordExample.Run(args.Length > 1 ? args[1] : "小米14"); break;
+                default: Console.WriteLine("examples: shopitem, handlerword [KEYWORD]"); break;
             }
         }
     }

@@ -437,5 +437,11 @@ namespace Oldcustomers
 
         /// <summary>生e经 Cookies</summary>
         public static string cookie_sejing = "";
+
+        /// <summary>获取网页内容（编码在前，带 Cookie 与来源页；现有 GET 总是跟随跳转）</summary>
+        public static String GetWebContentByCookie(String url, Encoding encode, String cookie, String referer, bool allowAutoRedirect)
+        {
+            return GetWebContentByCookie(url, cookie, encode, referer);
+        }
     }
 }

@@ -1,10 +1,5 @@
-using EntityModel.Tmall;
 using Newtonsoft.Json;
 using NPOI.HSSF.Util;
-using Number;
-using OpponentSubway.Base.Http;
-using OpponentSubway.Handlers;
-using OpponentSubway.Tmall;
 using IXLATO.Http;
 using IXLATO.Json;
 using System;
@@ -19,6 +14,8 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
+using Hander = MarketAnalyst.Hander;
+using Tools = Oldcustomers.Tools;
 
 
 namespace OpponentSubway
@@ -310,9 +307,9 @@ namespace OpponentSubway
             {
                 try
                 {
-                    // Only entries whose audiVideoFlag is the text "false" are bound. An entry
+                    // Only entries whose audiVideoFlag is false are bound. An entry
                     // without the key throws and is skipped without advancing num.
-                    if (dictionary2["audiVideoFlag"].ToString().Equals("false"))
+                    if (false.Equals(dictionary2["audiVideoFlag"]))
                     {
                         if (this.isStop)
                         {
@@ -354,7 +351,7 @@ namespace OpponentSubway
                 string strContext;
                 IXLATO.Http.HttpItem httpItem = new IXLATO.Http.HttpItem();
                 httpItem.URL = strHerf;
-                strContext = OpponentSubway.Base.Http.HttpHelper.GetHtml(httpItem, 0);
+                strContext = IXLATO.Http.HttpHelper.GetHtml(httpItem, 0);
                 string HTML = strContext.Replace("<em>", "").Replace("</em>", "").Replace("<br />", "");
                 IXLATO.Collections.HashObject hashObject = IXLATO.Json.JsonIxlato.ToHashObject(HTML);
                 var str1 = (hashObject["data"] as IXLATO.Collections.HashObject)["itemId"];
@@ -461,9 +458,8 @@ namespace OpponentSubway
         private string ExtractPageConfigLoose(string htmlContext)
         {
             string str = "";
-            // This is the looser fallback. Its parentheses are unescaped, so they form an empty
-            // regex group instead of matching literal brackets.
-            Regex regex = new Regex("g_page_config = (?<Url>.*?);.*?g_srp_loadCss();", RegexOptions.Multiline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
+            // This is the looser fallback: the config ends at the first ";".
+            Regex regex = new Regex("g_page_config = (?<Url>.*?);.*?g_srp_loadCss\\(\\);", RegexOptions.Singleline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
             new List<string>();
             if (regex.IsMatch(htmlContext))
             {
@@ -485,14 +481,14 @@ namespace OpponentSubway
             string str = "";
             // The strict pattern needs the config object to end in "}" right before the ";" that
             // precedes the g_srp_loadCss() call.
-            Regex regex = new Regex(@"g_page_config = (?<Url>.*?});.*?g_srp_loadCss\(\);", RegexOptions.Multiline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
+            Regex regex = new Regex(@"g_page_config = (?<Url>.*?});.*?g_srp_loadCss\(\);", RegexOptions.Singleline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
             new List<string>();
             if (regex.IsMatch(htmlContext))
             {
                 MatchCollection matchs = regex.Matches(htmlContext);
                 foreach (Match match in matchs)
                 {
-                    str = match.Groups[1].Value + "}";
+                    str = match.Groups[1].Value;
                     break;
                 }
             }
@@ -512,7 +508,7 @@ namespace OpponentSubway
                 url = url.Replace("//img.alicdn.com/bao/uploaded", "");
                 if (!url.Contains("https"))
                 {
-                    url = "https://img.alicdn.com/bao/uploaded" + url;
+                    url = "https://img.alicdn.com/bao/uploaded/" + url.TrimStart('/');
                 }
 
                 // CDN pictures are saved to disk and loaded from the file. Other hosts are decoded

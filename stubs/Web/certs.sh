@@ -1,20 +1,22 @@
 #!/usr/bin/env bash
-# Certificates of the web stand-in (called by web_start in web.sh). Makes, when missing, a local CA and one
-# leaf certificate for the stand-in host names in stubs/Web/certs/ (git-ignored), and lets Mono trust the CA.
+# Certificates of the web stand-in (called by web_start in web.sh). Makes, when missing or short of a name, a local CA
+# and one leaf certificate for the stand-in host names in stubs/Web/certs/ (git-ignored), and lets Mono trust the CA.
 # The leaf is also written as PKCS#12 in the legacy 3DES/SHA1 form Mono reads; Mono wants serverAuth and a SAN.
 set -e
 cd "$(dirname "$0")"
 mkdir -p certs
 cd certs
-if [ ! -f CA.pem ] || [ ! -f CA.key ] || [ ! -f leaf.pfx ]; then
+sans="taobao.com *.taobao.com *.simba.taobao.com *.m.taobao.com tmall.com *.tmall.com *.m.tmall.com 1688.com *.1688.com"
+sans="$sans *.m.1688.com alicdn.com *.alicdn.com *.taobaocdn.com tbcdn.cn *.tbcdn.cn qq.com *.qq.com"
+sans="$sans *.weixin.qq.com login.service.example *.example"
+# Made anew when a file is missing or the leaf lacks a name of the list.
+if [ ! -f CA.pem ] || [ ! -f CA.key ] || [ ! -f leaf.pfx ] \
+  || [ "$(openssl x509 -in leaf.pem -noout -ext subjectAltName 2>/dev/null | tail -1 | tr -d ' ')" != "$(printf 'DNS:%s,' $sans | sed 's/,$//')" ]; then
   rm -f CA.* leaf.*
   # A new subject each time: Mono's store files CAs by subject hash, so a remade CA under an old name is lost.
   openssl req -x509 -newkey rsa:2048 -nodes -sha256 -days 3650 -keyout CA.key -out CA.pem \
     -subj "/CN=Web stand-in CA $(date +%Y%m%d%H%M%S)-$RANDOM" \
     -addext "basicConstraints=critical,CA:TRUE" -addext "keyUsage=critical,keyCertSign,cRLSign" 2>/dev/null
-  sans="taobao.com *.taobao.com *.simba.taobao.com *.m.taobao.com tmall.com *.tmall.com 1688.com *.1688.com"
-  sans="$sans *.m.1688.com alicdn.com *.alicdn.com *.taobaocdn.com tbcdn.cn *.tbcdn.cn qq.com *.qq.com"
-  sans="$sans *.weixin.qq.com login.service.example *.example"
   printf 'basicConstraints=CA:FALSE\nkeyUsage=critical,digitalSignature,keyEncipherment\nextendedKeyUsage=serverAuth\nsubjectAltName=%s\n' \
     "$(printf 'DNS:%s,' $sans | sed 's/,$//')" > leaf.ext
   openssl req -newkey rsa:2048 -nodes -keyout leaf.key -out leaf.csr -subj "/CN=taobao.com" 2>/dev/null

@@ -4,6 +4,7 @@
 // (<li title="VALUE">NAME:&nbsp;VALUE</li>) and "g_config = {...};" with the ids, prices, the listing time
 // ("yyyy-MM-dd HH:mm:ss"; a listing runs 7 days, so it is delisted 7 days later) and the collect count.
 // An id that no item has gets 404.
+// https://detail.m.tmall.com/item.htm?id=ID is the mobile detail JSON of the same item (see MobileDetail).
 using System.Linq;
 using System.Text;
 using System.Web;
@@ -16,10 +17,11 @@ namespace Web.Sites
     {
         public override Response Handle(Request req)
         {
-            if (!req.HostIs("item.taobao.com", "detail.tmall.com") || req.Path != "/item.htm") return null;
+            if (!req.HostIs("item.taobao.com", "detail.tmall.com", "detail.m.tmall.com") || req.Path != "/item.htm") return null;
 
             JToken item = Data.Get("items").FirstOrDefault(i => (string)i["id"] == req["id"]);
             if (item == null) return Response.NotFound();
+            if (req.HostIs("detail.m.tmall.com")) return Response.Json(MobileDetail(item));
             JToken shop = TaobaoSearch.Shop((string)item["nick"]);
 
             var page = new StringBuilder();
@@ -44,6 +46,28 @@ namespace Web.Sites
             };
             page.Append("</ul>\n<script>\ng_config = ").Append(config.ToString(Formatting.None)).Append(";\n</script>\n</body></html>");
             return Response.Text(page.ToString());
+        }
+
+        /// <summary>The mobile detail JSON: data {itemId, title, item.props[0].propAttributes (one {name: value} per
+        /// prop), apiStack[0].value {price.price.priceText (list price), price.priceText[0].priceText (price paid),
+        /// trade.trade (the month's sales)}}.</summary>
+        static JObject MobileDetail(JToken item)
+        {
+            var price = new JObject
+            {
+                ["price"] = new JObject { ["priceText"] = TaobaoSearch.Money(item["price"]) },
+                ["priceText"] = new JArray(new JObject { ["priceText"] = TaobaoSearch.Money(item["promoPrice"]) })
+            };
+            return new JObject
+            {
+                ["data"] = new JObject
+                {
+                    ["itemId"] = item["id"],
+                    ["title"] = item["title"],
+                    ["item"] = new JObject { ["props"] = new JArray(new JObject { ["propAttributes"] = new JArray(((JObject)item["props"]).Properties().Select(p => new JObject { [p.Name] = p.Value })) }) },
+                    ["apiStack"] = new JArray(new JObject { ["value"] = new JObject { ["price"] = price, ["trade"] = new JObject { ["trade"] = ((int)item["sales"]).ToString() } } })
+                }
+            };
         }
     }
 }

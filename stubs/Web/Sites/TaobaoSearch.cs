@@ -6,6 +6,7 @@
 // mods.itemlist.data.auctions[] (one object per item, with Taobao's field names, see Auction) and
 // mods.pager.data {pageSize, totalPage, currentPage, totalCount}. A same-style list for an id that no item has
 // gets Taobao's "item not found" page instead (no g_page_config).
+//   &layout=layers   the layered form of the page (see Layers), as 006's HandlerWord reads it
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,12 +36,13 @@ namespace Web.Sites
             List<JToken> items = Sort(found.Where(i => ((string)i["title"]).Contains(keyword)), req["sort"]).ToList();
 
             int offset = int.TryParse(req["s"], out int s) ? Math.Max(0, s) : 0;
+            List<JToken> page = items.Skip(offset).Take(PageSize).ToList();
             var config = new JObject
             {
                 ["pageName"] = "mainsrp",
                 ["mods"] = new JObject
                 {
-                    ["itemlist"] = new JObject { ["data"] = new JObject { ["auctions"] = new JArray(items.Skip(offset).Take(PageSize).Select(i => Auction(i, keyword))) } },
+                    ["itemlist"] = new JObject { ["data"] = new JObject { ["auctions"] = new JArray(page.Select(i => Auction(i, keyword))) } },
                     ["pager"] = new JObject
                     {
                         ["data"] = new JObject
@@ -53,9 +55,31 @@ namespace Web.Sites
                     }
                 }
             };
+            if (req["layout"] == "layers") Layers((JObject)config["mods"], page, keyword);
             return Response.Text("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>" + HttpUtility.HtmlEncode(keyword) + " - 淘宝搜索</title></head>\n<body>\n<script>\n"
                 + "g_page_config = " + config.ToString(Formatting.None) + ";\n"
                 + "g_srp_loadCss();\n</script>\n</body></html>");
+        }
+
+        /// <summary>The layered page: mods.data.auctions.list (the page's items), mods.itemlist.data.auctions as
+        /// {list: {list: {list: [the page's items]}}, auctionNewWares: {data: {mods: [the page's items with 新款 in the
+        /// title]}}}. Each item is its Auction plus item_id, real_title (the title) and sale_price (view_price).</summary>
+        static void Layers(JObject mods, List<JToken> page, string keyword)
+        {
+            JArray Wares(IEnumerable<JToken> items) => new JArray(items.Select(i =>
+            {
+                JObject a = Auction(i, keyword);
+                a["item_id"] = i["id"];
+                a["real_title"] = i["title"];
+                a["sale_price"] = a["view_price"];
+                return a;
+            }));
+            mods["data"] = new JObject { ["auctions"] = new JObject { ["list"] = Wares(page) } };
+            mods["itemlist"]["data"]["auctions"] = new JObject
+            {
+                ["list"] = new JObject { ["list"] = new JObject { ["list"] = Wares(page) } },
+                ["auctionNewWares"] = new JObject { ["data"] = new JObject { ["mods"] = Wares(page.Where(i => ((string)i["title"]).Contains("新款"))) } }
+            };
         }
 
         static IEnumerable<JToken> Sort(IEnumerable<JToken> items, string sort)
@@ -107,7 +131,7 @@ namespace Web.Sites
         /// <summary>The data.json shop of that nick.</summary>
         public static JToken Shop(string nick) => Data.Get("shops").First(s => (string)s["nick"] == nick);
 
-        static string Money(JToken value) => ((decimal)value).ToString("0.00", CultureInfo.InvariantCulture);
+        internal static string Money(JToken value) => ((decimal)value).ToString("0.00", CultureInfo.InvariantCulture);
 
         static int Score(JToken shop, string name) => (int)Math.Round((decimal)shop["scores"][name] * 100);
     }
