@@ -11,7 +11,8 @@ namespace Examples
             {
                 case "shopitem": ShopItemExample.Run(); break;
                 case "ixlato": IxlatoExample.Run(args.Length > 1 ? args[1] : ""); break;
-                default: Console.WriteLine("examples: shopitem, ixlato CODE"); break;
+                case "handlerword": HandlerWordExample.Run(args.Length > 1 ? args[1] : "小米14"); break;
+                default: Console.WriteLine("examples: shopitem, ixlato CODE, handlerword [KEYWORD]"); break;
             }
         }
     }

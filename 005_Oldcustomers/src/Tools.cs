@@ -443,5 +443,11 @@ namespace Oldcustomers
         {
             return (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalMilliseconds;
         }
+
+        /// <summary>获取网页内容（编码在前，带 Cookie 与来源页；现有 GET 总是跟随跳转）</summary>
+        public static String GetWebContentByCookie(String url, Encoding encode, String cookie, String referer, bool allowAutoRedirect)
+        {
+            return GetWebContentByCookie(url, cookie, encode, referer);
+        }
     }
 }
