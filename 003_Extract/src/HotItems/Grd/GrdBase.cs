@@ -1,13 +1,10 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using IXLATO.Collections;
-using NPOI.HSSF.UserModel;
-using NPOI.SS.UserModel;
 using Tools = Oldcustomers.Tools;
 
 namespace HotItems.Grd
@@ -102,34 +99,8 @@ namespace HotItems.Grd
         /// </summary>
         public virtual void ExportExcel(string filename)
         {
-            DataColumn[] columns = GridTable.Columns.Cast<DataColumn>().Where(c => c.DataType != typeof(Bitmap)).ToArray();
-            IWorkbook book = new HSSFWorkbook();
-            ISheet sheet = book.CreateSheet(Fm.Text);
-            IRow header = sheet.CreateRow(0);
-            for (int c = 0; c < columns.Length; c++)
-            {
-                header.CreateCell(c).SetCellValue(columns[c].ColumnName);
-            }
-            for (int r = 0; r < GridTable.Rows.Count; r++)
-            {
-                IRow row = sheet.CreateRow(r + 1);
-                for (int c = 0; c < columns.Length; c++)
-                {
-                    object value = GridTable.Rows[r][columns[c]];
-                    if (columns[c].DataType == typeof(string) || value == DBNull.Value)
-                    {
-                        row.CreateCell(c).SetCellValue(value.ToString());
-                    }
-                    else
-                    {
-                        row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
-                    }
-                }
-            }
-            using (FileStream stream = File.Create(filename))
-            {
-                book.Write(stream);
-            }
+            int[] images = GridTable.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(Bitmap)).Select(c => c.Ordinal).ToArray();
+            Oldcustomers.DataTools.ReadExcel.Export(GridTable, images, filename);
         }
 
         /// <summary>
