@@ -184,7 +184,7 @@ namespace Tests
             Assert.Equal(new object[] { "520000000057", "华为Mate60手机壳 透明硅胶" }, new object[] { list.Rows.Cast<DataRow>().Single()["商品ID"], list.Rows[0]["标题"] });
 
             var grid = Get<DataGridView>("MonitorListGrid");
-            Ui.WaitFor(() => grid.Rows.Count == 1, 10000, "the list row");
+            Assert.Equal(1, grid.Rows.Count);
             grid.Rows[0].Selected = true;
             ClickMenu("MonitorListMenuItem1");
             Ui.WaitFor(() => Rates.Rows.Count == 2 && Items.Rows.Count == 2, 20000, "the item's log");

@@ -1,6 +1,6 @@
 // Web stand-in: the mobile item detail, https://hws.m.taobao.com/cache/wdetail/5.0/?id=ID, as JSON:
-// data.itemInfoModel (itemId, title, picsPath, categoryId, categoryName, location, favcount, listTime, delistTime =
-// listTime + 7 days, skuCount = colours x sizes), data.seller (userNumId, nick, shopId, type "B" for Tmall else "C",
+// data.itemInfoModel (title, picsPath, categoryId, categoryName, location, favcount, listTime, delistTime =
+// listTime + 7 days, skuCount = colours x sizes), data.seller (userNumId, nick, type "B" for Tmall else "C",
 // creditLevel), data.priceUnits (price, promoPrice) and data.trade (totalSoldQuantity = month sales, commentCount,
 // postage: free from 49 yuan, else 8). An id that no item has gets ret ERRCODE_QUERY_DETAIL_FAIL and empty data.
 using System;
@@ -27,7 +27,6 @@ namespace Web.Sites
             {
                 ["itemInfoModel"] = new JObject
                 {
-                    ["itemId"] = item["id"],
                     ["title"] = item["title"],
                     ["picsPath"] = new JArray(item["pic"]),
                     ["categoryId"] = item["cid"],
@@ -42,7 +41,6 @@ namespace Web.Sites
                 {
                     ["userNumId"] = shop["userId"],
                     ["nick"] = shop["nick"],
-                    ["shopId"] = shop["shopId"],
                     ["type"] = (bool)shop["tmall"] ? "B" : "C",
                     ["creditLevel"] = shop["credit"]
                 },

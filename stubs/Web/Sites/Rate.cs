@@ -1,13 +1,13 @@
 // Web stand-in: the review host https://rate.taobao.com (and https://rate.tmall.com), computed from the "reviews"
 // of data.json (score 4-5 is a good review, 3 normal, 1-2 bad; photos = number of pictures; append = follow-up text):
 // - /detailCommon.htm?auctionNumId=ID: the item's review summary, JSONP json_tbc_rate_summary({"data": {...}}):
-//   count {total, good, normal, bad, additional, pic}, itemScore (mean score, one decimal), deal (month sales),
+//   count {good, normal, bad, additional, pic}, itemScore (mean score, one decimal), deal (month sales),
 //   salesAmount (deal x promoPrice), merit and service (the shop's desc/serv scores).
 // - /feedRateList.htm?auctionNumId=ID&currentPageNum=P&pageSize=N&rateType=1|0|-1|(all): the item's reviews newest
-//   first, a page at a time: {maxPage, currentPageNum, total, comments: [{rateId, date, content, rate, user {nick},
-//   photos [{url}], appendComment, auction {aucNumId, title, link, thumbnail, price, sellCount}}]}.
+//   first, a page at a time: {maxPage, currentPageNum, comments: [{date, content, rate, photos [{url}],
+//   auction {title, link, thumbnail, price, sellCount}}]}.
 // - /ShopService4C.htm?userNumId=UID&beginPage=OFFSET: the newest reviews of the shop's items, 100 from the offset,
-//   JSONP in GBK: {"comments": [{auctionNumId, auctionTitle, auctionPrice, auctionPicUrl, content, date, rate}]}.
+//   JSONP in GBK: {"comments": [{auctionNumId, auctionTitle, auctionPrice, auctionPicUrl}]}.
 // - /user-rate-UID.htm: the seller's credit page (GBK) with the rank icon newrank/s_{red|blue|cap|crown}_N.gif
 //   (credit 1-5 red hearts, 6-10 blue diamonds, 11-15 blue crowns, 16-20 gold crowns); an unknown UID gets 404.
 using System;
@@ -46,7 +46,6 @@ namespace Web.Sites
             {
                 ["count"] = new JObject
                 {
-                    ["total"] = reviews.Count,
                     ["good"] = reviews.Count(r => Type(r) == "1"),
                     ["normal"] = reviews.Count(r => Type(r) == "0"),
                     ["bad"] = reviews.Count(r => Type(r) == "-1"),
@@ -72,16 +71,12 @@ namespace Web.Sites
             int page = int.TryParse(req["currentPageNum"], out int p) && p > 0 ? p : 1;
             var comments = new JArray(reviews.Skip((page - 1) * pageSize).Take(pageSize).Select(r => new JObject
             {
-                ["rateId"] = r["id"],
                 ["date"] = Date(r).ToString("yyyy年MM月dd日 HH:mm"),
                 ["content"] = r["content"],
                 ["rate"] = Type(r),
-                ["user"] = new JObject { ["nick"] = r["nick"] },
                 ["photos"] = new JArray(Enumerable.Range(1, (int)r["photos"]).Select(k => new JObject { ["url"] = "//img.alicdn.com/bao/uploaded/review/" + r["id"] + "_" + k + ".jpg" })),
-                ["appendComment"] = (string)r["append"] == "" ? null : new JObject { ["content"] = r["append"] },
                 ["auction"] = new JObject
                 {
-                    ["aucNumId"] = item["id"],
                     ["title"] = item["title"],
                     ["link"] = "//item.taobao.com/item.htm?id=" + item["id"],
                     ["thumbnail"] = item["pic"],
@@ -93,7 +88,6 @@ namespace Web.Sites
             {
                 ["maxPage"] = (reviews.Count + pageSize - 1) / pageSize,
                 ["currentPageNum"] = page,
-                ["total"] = reviews.Count,
                 ["comments"] = comments
             };
             return Response.Jsonp(req["callback"], feed);
@@ -112,10 +106,7 @@ namespace Web.Sites
                     ["auctionNumId"] = item["id"],
                     ["auctionTitle"] = item["title"],
                     ["auctionPrice"] = Money((decimal)item["promoPrice"]),
-                    ["auctionPicUrl"] = item["pic"],
-                    ["content"] = r["content"],
-                    ["date"] = Date(r).ToString("yyyy.MM.dd"),
-                    ["rate"] = Type(r)
+                    ["auctionPicUrl"] = item["pic"]
                 };
             }));
             return Response.Jsonp(req["callback"], new JObject { ["comments"] = comments }, "gbk");

@@ -1,7 +1,7 @@
 // Web stand-in: Taobao's shop search, https://shopsearch.taobao.com/search?app=shopsearch&q=NICK (how the
 // competitor tool finds a seller). The page carries "g_page_config = {...};" whose mods.shoplist.data.shopItems
 // lists the data.json shops whose nick contains q: uid, nick, shopUrl (//shopSHOPID.taobao.com or
-// //shopSHOPID.tmall.com), isTmall and the number of items.
+// //shopSHOPID.tmall.com) and isTmall.
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -20,8 +20,7 @@ namespace Web.Sites
                 ["uid"] = s["userId"],
                 ["nick"] = s["nick"],
                 ["shopUrl"] = ShopPages.Url(s),
-                ["isTmall"] = s["tmall"],
-                ["procnt"] = Data.Get("items").Count(i => i["nick"].Equals(s["nick"]))
+                ["isTmall"] = s["tmall"]
             }));
             var config = new JObject { ["mods"] = new JObject { ["shoplist"] = new JObject { ["data"] = new JObject { ["shopItems"] = shops } } } };
             return Response.Text("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>店铺搜索</title></head>\n<body>\n<script>\ng_page_config = "
