@@ -185,9 +185,9 @@ namespace MarketAnalyst
                     return;
                 }
 
-                // The month range is checked by the calculation. Every other filter needs both ends filled
-                // in, with the start not greater than the end.
-                if (cbx_Select.Text != "月份")
+                // Every filter needs both ends filled in; every filter but the month also needs the start
+                // not greater than the end.
+                if (cbx_Select.Text != "月份" || txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                 {
                     if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                     {
@@ -421,7 +421,7 @@ namespace MarketAnalyst
                 return;
             }
 
-            if (cbx_Select.Text != "月份")
+            if (cbx_Select.Text != "月份" || txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
             {
                 if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                 {
@@ -986,7 +986,7 @@ namespace MarketAnalyst
                         }
                         monday = monday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         mondaySum += monday.Count();
-                        count += mondaySum;
+                        count += monday.Count();
                         // Invoke is synchronous, so the delegate reads the current i before the
                         // loop moves on. Switching this to BeginInvoke would let it read a later
                         // i.
@@ -1001,8 +1001,8 @@ namespace MarketAnalyst
                             monday = monday.Where(x => x.Credit == -1);
                         else
                             monday = monday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        mondaySum += monday.Sum(x => x.Credit);
-                        count += mondaySum;
+                        mondaySum += monday.Count();
+                        count += monday.Count();
                         if (monday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Monday"] = monday.Count(); }));
                     }
@@ -1010,8 +1010,8 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         monday = monday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        mondaySum += monday.Sum(x => x.Credit);
-                        count += mondaySum;
+                        mondaySum += monday.Count();
+                        count += monday.Count();
                         if (monday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Monday"] = monday.Count(); }));
                     }
@@ -1043,7 +1043,7 @@ namespace MarketAnalyst
                     {
                         tuesday = tuesday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         tuesdaySum += tuesday.Count();
-                        count += tuesdaySum;
+                        count += tuesday.Count();
                         this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Tuesday"] = tuesday.Count(); }));
                     }
 
@@ -1053,8 +1053,8 @@ namespace MarketAnalyst
                             tuesday = tuesday.Where(x => x.Credit == -1);
                         else
                             tuesday = tuesday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        tuesdaySum += tuesday.Sum(x => x.Credit);
-                        count += tuesdaySum;
+                        tuesdaySum += tuesday.Count();
+                        count += tuesday.Count();
                         if (tuesday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Tuesday"] = tuesday.Count(); }));
                     }
@@ -1062,8 +1062,8 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         tuesday = tuesday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        tuesdaySum += tuesday.Sum(x => x.Credit);
-                        count += tuesdaySum;
+                        tuesdaySum += tuesday.Count();
+                        count += tuesday.Count();
                         if (tuesday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Tuesday"] = tuesday.Count(); }));
                     }
@@ -1092,8 +1092,8 @@ namespace MarketAnalyst
                     {
                         wednesday = wednesday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         wednesdaySum += wednesday.Count();
-                        count += wednesdaySum;
-                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Wednesday"] = wednesdaySum; }));
+                        count += wednesday.Count();
+                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Wednesday"] = wednesday.Count(); }));
                     }
 
                     if (_selectType == "信用代码/编码")
@@ -1102,8 +1102,8 @@ namespace MarketAnalyst
                             wednesday = wednesday.Where(x => x.Credit == -1);
                         else
                             wednesday = wednesday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        wednesdaySum += wednesday.Sum(x => x.Credit);
-                        count += wednesdaySum;
+                        wednesdaySum += wednesday.Count();
+                        count += wednesday.Count();
                         if (wednesday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Wednesday"] = wednesday.Count(); }));
                     }
@@ -1111,8 +1111,8 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         wednesday = wednesday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        wednesdaySum += wednesday.Sum(x => x.Credit);
-                        count += wednesdaySum;
+                        wednesdaySum += wednesday.Count();
+                        count += wednesday.Count();
                         if (wednesday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Wednesday"] = wednesday.Count(); }));
                     }
@@ -1141,8 +1141,8 @@ namespace MarketAnalyst
                     {
                         thursday = thursday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         thursdaySum += thursday.Count();
-                        count += thursdaySum;
-                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Thursday"] = thursdaySum; }));
+                        count += thursday.Count();
+                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Thursday"] = thursday.Count(); }));
                     }
 
                     if (_selectType == "信用代码/编码")
@@ -1152,7 +1152,7 @@ namespace MarketAnalyst
                         else
                             thursday = thursday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
                         thursdaySum += thursday.Count();
-                        count += thursdaySum;
+                        count += thursday.Count();
                         if (thursday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Thursday"] = thursday.Count(); }));
                     }
@@ -1161,7 +1161,7 @@ namespace MarketAnalyst
                     {
                         thursday = thursday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
                         thursdaySum += thursday.Count();
-                        count += thursdaySum;
+                        count += thursday.Count();
                         if (thursday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Thursday"] = thursday.Count(); }));
                     }
@@ -1191,8 +1191,8 @@ namespace MarketAnalyst
                     {
                         friday = friday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         fridaySum += friday.Count();
-                        count += fridaySum;
-                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Friday"] = fridaySum; }));
+                        count += friday.Count();
+                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Friday"] = friday.Count(); }));
                     }
 
                     if (_selectType == "信用代码/编码")
@@ -1201,8 +1201,8 @@ namespace MarketAnalyst
                             friday = friday.Where(x => x.Credit == -1);
                         else
                             friday = friday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        fridaySum += friday.Sum(x => x.Credit);
-                        count += fridaySum;
+                        fridaySum += friday.Count();
+                        count += friday.Count();
                         if (friday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Friday"] = friday.Count(); }));
                     }
@@ -1210,10 +1210,10 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         friday = friday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        fridaySum += friday.Sum(x => x.Credit);
-                        count += fridaySum;
+                        fridaySum += friday.Count();
+                        count += friday.Count();
                         if (friday.Count() > 0)
-                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Friday"] = friday.Max(x => x.Price); }));
+                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Friday"] = friday.Count(); }));
                     }
 
                     if (_selectType == "时间里程")
@@ -1241,8 +1241,8 @@ namespace MarketAnalyst
                     {
                         saturday = saturday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         saturdaySum += saturday.Count();
-                        count += saturdaySum;
-                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Saturday"] = saturdaySum; }));
+                        count += saturday.Count();
+                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Saturday"] = saturday.Count(); }));
                     }
 
                     if (_selectType == "信用代码/编码")
@@ -1251,8 +1251,8 @@ namespace MarketAnalyst
                             saturday = saturday.Where(x => x.Credit == -1);
                         else
                             saturday = saturday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        saturdaySum += saturday.Sum(x => x.Credit);
-                        count += saturdaySum;
+                        saturdaySum += saturday.Count();
+                        count += saturday.Count();
                         if (saturday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Saturday"] = saturday.Count(); }));
                     }
@@ -1260,10 +1260,10 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         saturday = saturday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        saturdaySum += saturday.Sum(x => x.Credit);
-                        count += saturdaySum;
+                        saturdaySum += saturday.Count();
+                        count += saturday.Count();
                         if (saturday.Count() > 0)
-                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Saturday"] = saturday.Max(x => x.Price); }));
+                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Saturday"] = saturday.Count(); }));
                     }
 
                     if (_selectType == "时间里程")
@@ -1291,8 +1291,8 @@ namespace MarketAnalyst
                     {
                         sunday = sunday.Where(x => x.MonthNumber >= Convert.ToDecimal(_selectText1) && x.MonthNumber <= Convert.ToDecimal(_selectText2));
                         sundaySum += sunday.Count();
-                        count += sundaySum;
-                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Sunday"] = sundaySum; }));
+                        count += sunday.Count();
+                        this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Sunday"] = sunday.Count(); }));
                     }
 
                     if (_selectType == "信用代码/编码")
@@ -1301,8 +1301,8 @@ namespace MarketAnalyst
                             sunday = sunday.Where(x => x.Credit == -1);
                         else
                             sunday = sunday.Where(x => x.Credit > -1 && x.Credit >= _creditS && x.Credit <= _creditE);
-                        sundaySum += sunday.Sum(x => x.Credit);
-                        count += sundaySum;
+                        sundaySum += sunday.Count();
+                        count += sunday.Count();
                         if (sunday.Count() > 0)
                             this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Sunday"] = sunday.Count(); }));
                     }
@@ -1310,10 +1310,10 @@ namespace MarketAnalyst
                     if (_selectType == "信用代码/金额")
                     {
                         sunday = sunday.Where(x => x.Price >= Convert.ToDecimal(_selectText1) && x.Price <= Convert.ToDecimal(_selectText2));
-                        sundaySum += sunday.Sum(x => x.Credit);
-                        count += sundaySum;
+                        sundaySum += sunday.Count();
+                        count += sunday.Count();
                         if (sunday.Count() > 0)
-                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Sunday"] = sunday.Max(x => x.Price); }));
+                            this.MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows[i]["Sunday"] = sunday.Count(); }));
                     }
 
                     if (_selectType == "时间里程")

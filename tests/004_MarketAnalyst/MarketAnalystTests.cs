@@ -157,6 +157,43 @@ namespace Tests
         }
 
         [Fact]
+        public void M4_each_filter_maps_its_count_into_every_day_and_totals_the_days_and_an_empty_month_range_is_refused()
+        {
+            Collect("连衣裙");
+            Tools.VIP = 1;
+            var items = Collected.Rows.Cast<DataRow>().Select(r => new { t = DateTime.Parse((string)r["m_dDownDate"]), month = (int)r["Credit_Code"], price = (decimal)r["m_dAmount"], credit = (int)r["Credit_Grade"] }).ToArray();
+            var filters = new[]
+            {
+                Tuple.Create("月份", "200", "600", items.Select(i => i.month >= 200 && i.month <= 600).ToArray()),
+                Tuple.Create("信用代码/编码", "10", "20", items.Select(i => i.credit >= 10 && i.credit <= 20).ToArray()),
+                Tuple.Create("信用代码/金额", "60", "160", items.Select(i => i.price >= 60 && i.price <= 160).ToArray()),
+            };
+            foreach (var filter in filters)
+            {
+                DataTable map = TimeMap("rdb_6H", filter.Item1, filter.Item2, filter.Item3);
+                var kept = items.Where((i, n) => filter.Item4[n]).ToArray();
+                for (int hour = 0; hour < 24; hour++)
+                {
+                    bool InSlot(DateTime t) => t.Hour * 60 + t.Minute > hour * 60 && t.Hour * 60 + t.Minute <= hour * 60 + 60;
+                    var days = Enumerable.Range(0, 7).Select(d => new { all = items.Count(i => InSlot(i.t) && ((int)i.t.DayOfWeek + 6) % 7 == d), kept = kept.Count(i => InSlot(i.t) && ((int)i.t.DayOfWeek + 6) % 7 == d) }).ToArray();
+                    var cells = days.Select(d => d.all == 0 || (d.kept == 0 && filter.Item1 != "月份") ? "" : d.kept.ToString());
+                    int total = days.Sum(d => d.kept);
+                    Assert.Equal(cells.Concat(new[] { total == 0 ? "" : total.ToString() }), Days.Concat(new[] { "Total" }).Select(c => map.Rows[hour][c].ToString()));
+                }
+                var sums = Enumerable.Range(0, 7).Select(d => kept.Count(i => i.t.Hour * 60 + i.t.Minute > 0 && ((int)i.t.DayOfWeek + 6) % 7 == d));
+                Assert.Equal(sums.Concat(new[] { sums.Sum() }).Select(n => n.ToString()), Days.Concat(new[] { "Total" }).Select(c => map.Rows[24][c].ToString()));
+            }
+
+            var seen = new List<string>();
+            var page = Get<Form_上下架时间分布>(form, "timePage");
+            Get<ComboBox>(page, "cbx_Select").SelectedItem = "月份";
+            Get<ComboBox>(page, "txt_ChainageS").Text = "";
+            Ui.DismissDialogs(() => Get<Button>(page, "btn_Select").PerformClick(), f => seen.Add(f.Text));
+            Assert.Equal(new[] { "错误提示" }, seen);
+            Assert.True(Get<ComboBox>(page, "cbx_Select").Enabled);
+        }
+
+        [Fact]
         public void Slot_sizes_give_48_or_96_rows_and_each_filter_counts_only_the_items_in_its_range()
         {
             Tools.VIP = 1;
