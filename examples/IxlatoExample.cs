@@ -4,6 +4,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using IXLATO.Condition;
+using IXLATO.CustomException;
 using IXLATO.Date;
 using IXLATO.Json;
 using IXLATO.Sockets;
@@ -33,13 +34,22 @@ namespace Examples
             }
             listen.Cancel();
 
-            string userid = Access.GetUserID(code);
-            string openid = Access.UseridToOpenid(userid);
-            Console.WriteLine("userid=" + userid + " openid=" + openid + " back=" + Access.OpenidToUserid(openid));
-            Console.WriteLine(JsonIxlato.ToJson(MessageCenter.SendTextMessage(userid, "您好")));
-
             var rule = new Rules(Rules.GtEqual, DateIxlato.ToTimeStamp(DateTime.Today));
             Console.WriteLine("CreateTime " + string.Format(rule.Compare, "@CreateTime") + " -- @CreateTime=" + rule.Value + " (" + DateIxlato.ToDateTime((string)rule.Value) + ")");
+
+            try
+            {
+                // a member's UserId, or the OpenId of someone outside the corp (no member's userid: 60111)
+                string userid = Access.GetUserID(code), openid;
+                try { openid = Access.UseridToOpenid(userid); }
+                catch (SWeixinException ex) when (ex.Code == "60111") { Console.WriteLine("openid=" + userid + " (no member)"); return; }
+                Console.WriteLine("userid=" + userid + " openid=" + openid + " back=" + Access.OpenidToUserid(openid));
+                Console.WriteLine(JsonIxlato.ToJson(MessageCenter.SendTextMessage(userid, "您好")));
+            }
+            catch (SWeixinException ex)
+            {
+                Console.WriteLine("Weixin error " + ex.Message);
+            }
         }
     }
 }
