@@ -34,8 +34,7 @@ namespace Oldcustomers
             // A child closed or disposed before the tick is not shown again.
             if (!childForm.IsDisposed)
             {
-                DialogResult = childForm.DialogResult;
-                childForm.ShowDialog();
+                DialogResult = childForm.ShowDialog();
             }
         }
 

@@ -184,8 +184,6 @@ namespace Oldcustomers
 
         private void dtgv_lookkh_RowsAdded(object sender, DataGridViewRowsAddedEventArgs e)
         {
-            // RowsAdded fires per grid change, so the count label tracks rows as the worker's
-            // queued adds land.
             label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
         }
 
@@ -335,6 +333,8 @@ namespace Oldcustomers
                         BeginInvoke(new MethodInvoker(() =>
                         {
                             dtData_q5_ask.Rows.Add(row);
+                            // Mono raises no RowsAdded for rows added to the bound table
+                            label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
                             PrintText("添加：" + row["买家昵称"].ToString());
                             Tools.ClearMemory();
                         }));
@@ -608,6 +608,7 @@ namespace Oldcustomers
                     Tools.lf = new LayerForm(this, alter);
                     Tools.lf.ShowDialog();
                     alter.TopMost = false;
+                    return;
                 }
                 this.isStart_ms = !this.isStart_ms;
                 btn_send.Text = !isStart_ms ? "开始发送" : "暂停";

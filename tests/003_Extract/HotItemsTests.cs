@@ -111,13 +111,20 @@ namespace Tests
         }
 
         [Fact]
-        public void Search_without_the_sign_in_cookie_ends_at_once_and_asks_to_sign_in()
+        public void Search_without_the_sign_in_cookie_opens_the_sign_in_first_and_searches_once_signed_in()
         {
             Tools.Cookie_smf = "";
-            Search("连衣裙");
-            Assert.Equal("请先登录淘宝", Find<Label>("lblSearchState").Text);
+            // closed by its close box: the overlay goes with it, nothing is searched and the form works again
+            var seen = new List<string>();
+            Ui.DismissDialogs(() => { Find<Button>("btnSearch").PerformClick(); Ui.WaitFor(() => seen.Contains("登录淘宝"), 30000, "the sign-in"); }, d => seen.Add(d.Text));
+            Assert.Equal(new[] { "登录淘宝" }, seen.SkipWhile(t => t != "登录淘宝"));
+            Assert.True(form.Enabled && Find<Button>("btnSearch").Enabled);
             Assert.Empty(Rows("dgvSearch"));
-            Assert.True(Find<Button>("btnSearch").Enabled);
+
+            // the window returns OK with the cookie it took, as WindowsWeb does once signed in
+            Ui.DismissDialogs(() => Search("手机壳"), d => { Tools.Cookie_smf = "cookie2=signed-in"; d.DialogResult = DialogResult.OK; });
+            Assert.Equal("完成，共2个货源", Find<Label>("lblSearchState").Text);
+            Assert.Equal(2, Rows("dgvSearch").Length);
         }
 
         [Fact]
@@ -135,6 +142,8 @@ namespace Tests
         [Fact]
         public void H2_analysis_of_an_item_fills_its_same_style_items_offers_title_words_and_both_charts()
         {
+            // a second analysis shows its item alone
+            Analyse("520000000051");
             List<string> states = Analyse("520000000001");
 
             JToken[] sameStyle = Items.Where(i => (string)i["sameStyle"] == "g0" && (string)i["id"] != "520000000001").ToArray();

@@ -23,11 +23,13 @@ namespace Tests
         static List<string> Log(Form f) => C<ListBox>(f, "lb_shuchu").Items.Cast<object>().Select(x => x.ToString()).ToList();
         static string Message(Form dialog) => dialog is WindowsAlter ? dialog.Text + ": " + C<Label>(dialog, "labelMessage").Text : dialog.Text;
 
-        /// <summary>Clicks and closes the dialogs that open until one reads as expected (title: message).</summary>
-        static void Dialog(Action click, Func<string, bool> expected)
+        /// <summary>Clicks and closes the dialogs that open until one reads as expected (title: message); returns
+        /// the ones it closed from that one on (an overlay left open after its dialog closed is one of them).</summary>
+        static List<string> Dialog(Action click, Func<string, bool> expected)
         {
             var seen = new List<string>();
             Ui.DismissDialogs(() => { click(); Ui.WaitFor(() => seen.Any(expected), 30000, "the dialog"); }, d => seen.Add(Message(d)));
+            return seen.SkipWhile(m => !expected(m)).ToList();
         }
 
         static MainForm Open(string cookie = "unb=2200000001; _tb_token_=tok5", string token = "tok5")
@@ -64,6 +66,7 @@ namespace Tests
 
                 Search(f);
                 Assert.Equal("搜索", search.Text);
+                Assert.Equal("数据列表共22条", C<Label>(f, "label5").Text);
                 DataRow[] rows = Table(f).Rows.Cast<DataRow>().ToArray();
                 // 25 buyers of the shop: three bought only in October; the other shop's buyers are not listed
                 Assert.Equal(22, rows.Select(r => r["淘宝id"]).Distinct().Count());
@@ -144,13 +147,17 @@ namespace Tests
             using (MainForm f = Open())
             {
                 Search(f);
+                Button send = C<Button>(f, "btn_send");
+                // no template chosen: only the warning, nothing starts
+                Assert.Equal(new[] { "警告: 请选择模版" }, Dialog(send.PerformClick, m => m == "警告: 请选择模版"));
+                Assert.Equal("发送消息", send.Text);
+
                 ComboBox box = C<ComboBox>(f, "dropDown_mb");
                 C<Button>(f, "button7").PerformClick();
                 Ui.WaitFor(() => box.Items.Count == 3, 30000, "the templates");
                 box.SelectedIndex = 1;
                 string[] ids = Table(f).Rows.Cast<DataRow>().Select(r => (string)r["淘宝id"]).ToArray();
                 int logged = File.ReadAllLines(WebLog).Length;
-                Button send = C<Button>(f, "btn_send");
 
                 send.PerformClick();
                 Ui.WaitFor(() => Log(f).Contains("发送成功[20]个") && send.Text == "开始发送", 30000, "the first batch");
@@ -169,14 +176,20 @@ namespace Tests
         }
 
         [Fact]
-        public void O1_without_a_cookie_search_asks_for_sign_in_and_cancelled_searches_nothing()
+        public void O1_without_a_cookie_search_asks_for_sign_in_and_cancelled_searches_nothing_and_signed_in_searches()
         {
             using (MainForm f = Open(""))
             {
-                Dialog(C<Button>(f, "btn_4").PerformClick, m => m == "登录淘宝");
+                // closed by its close box: the overlay goes with it and the main form works again
+                Assert.Equal(new[] { "登录淘宝" }, Dialog(C<Button>(f, "btn_4").PerformClick, m => m == "登录淘宝"));
                 Ui.Pump(300);
+                Assert.True(f.Enabled);
                 Assert.Equal("开始发送", C<Button>(f, "btn_4").Text);
                 Assert.Equal("", Tools.Cookie_smf);
+
+                // the window returns OK with the cookie it took, as WindowsWeb does once signed in
+                Ui.DismissDialogs(() => Search(f), d => { Tools.Cookie_smf = "unb=2200000001; _tb_token_=tok5"; d.DialogResult = DialogResult.OK; });
+                Assert.Contains("登录成功！", Log(f));
             }
         }
 

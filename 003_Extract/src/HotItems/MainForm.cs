@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using IXLATO.Collections;
+using Oldcustomers;
 
 namespace HotItems
 {
@@ -49,10 +50,15 @@ namespace HotItems
         }
 
         /// <summary>
-        /// 搜索货源
+        /// 搜索货源；未登录时先打开登录窗口，登录成功后再搜索
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
+            if (string.IsNullOrEmpty(Tools.Cookie_smf))
+            {
+                Tools.lf = new LayerForm(this, new WindowsWeb(this, "https://login.taobao.com/member/login.jhtml", "sellercenter.taobao.com", null));
+                if (Tools.lf.ShowDialog() != DialogResult.OK) return;
+            }
             btnSearch.Enabled = false;
             btnStop.Enabled = true;
             lblSearchState.Text = "搜索中...";
@@ -111,6 +117,7 @@ namespace HotItems
             }
             btnAnalyse.Enabled = false;
             lblAnalyseState.Text = "分析中...";
+            analysisGrid.Clear();
             analysisGrid.Start(new HashObject { ["id"] = id, ["istb"] = chkIsTb.Checked });
         }
 
