@@ -109,6 +109,10 @@ namespace Tests
                 new[] { "GoodsName", "Day30Deal", "DiscountPrice", "good", "bad", "pic", "EndDateWeek" }.Select(c => row[c]));
             Assert.Equal(12, db.ExecuteDataTable("SELECT * FROM HisAnalysis WHERE Author = @p0 AND UserId = '2200000003'", Shop).Rows.Count);
             Assert.Equal("店铺采集完成，共12个宝贝", Get<Label>("StatusLabel").Text);
+            var grid = Get<DataGridView>("SearchGrid");
+            Assert.Equal(Results.Rows.Cast<DataRow>().Select(r => r["GoodsId"]), grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["GoodsId"].Value));
+            Assert.IsType<System.Drawing.Bitmap>(grid.Rows[11].Cells["Image"].FormattedValue);
+            Assert.Equal("共12个宝贝", Get<Label>("SearchStatusLabel").Text);
         }
 
         [Fact]
@@ -123,16 +127,19 @@ namespace Tests
         }
 
         [Fact]
-        public void C2_shop_item_list_takes_the_items_of_the_shops_reviews_up_to_the_first_repeated_item()
+        public void C2_shop_item_list_takes_the_items_of_the_shops_reviews_up_to_the_first_repeated_item_and_writes_50_rows_as_json_under_db()
         {
-            Get<TextBox>("KeywordBox").Text = Shop;
+            File.Delete("db/ _dt.txt");
+            Get<TextBox>("KeywordBox").Text = "衣恋旗舰店";
             Click("ItemsButton");
-            Ui.WaitFor(() => Get<Button>("ItemsButton").Enabled, 60000, "the item list");
+            Ui.WaitFor(() => Get<Button>("ItemsButton").Enabled, 180000, "the item list");
 
-            // The shop's newest reviews are of items 51, 57, 60 and then 51 again.
-            Assert.Equal(new[] { "520000000051", "520000000057", "520000000060" }, Results.Rows.Cast<DataRow>().Select(r => (string)r["GoodsId"]));
-            DataRow row = Results.Rows[2];
-            Assert.Equal(new object[] { "1", "1", "1", "1", "0" }, new[] { "pic", "additional", "good", "normal", "bad" }.Select(c => row[c]));
+            // The shop's newest reviews are of items 2, 4, ..., 50, 63, ..., 87 and then 2 again.
+            string[] ids = Results.Rows.Cast<DataRow>().Select(r => (string)r["GoodsId"]).ToArray();
+            Assert.Equal(Enumerable.Range(1, 25).Select(i => 520000000000L + 2 * i).Concat(Enumerable.Range(63, 25).Select(i => 520000000000L + i)).Select(id => id.ToString()), ids);
+            DataRow row = Results.Rows[0];
+            Assert.Equal(new object[] { "1", "1", "2", "0", "0" }, new[] { "pic", "additional", "good", "normal", "bad" }.Select(c => row[c]));
+            Assert.Equal(ids, JArray.Parse(File.ReadAllText("db/ _dt.txt")).Select(r => (string)r["GoodsId"]));
         }
 
         [Fact]
@@ -223,7 +230,7 @@ namespace Tests
             Assert.Equal("导出月销", lines[0]);
             Assert.StartsWith("商品ID,截屏日期,图片链接,原图链接,图片,文件路径,类型,#48622", lines[1]);
             Assert.Equal(5, lines.Length);
-            Assert.StartsWith("520000000057,2026年12月12日 20:00,System.Drawing.Bitmap,//item.taobao.com/item/520000000057,", lines[2]);
+            Assert.StartsWith("520000000057,2026年12月12日 20:00,,//item.taobao.com/item/520000000057,", lines[2]);
         }
 
         [Fact]
@@ -234,14 +241,17 @@ namespace Tests
             Tab("ScanTabPage");
             Get<TextBox>("ScanInputBox").Text = "https://item.taobao.com/item.htm?id=520000000054\r\n\r\nhttps://detail.tmall.com/item.htm?id=520000000002";
             Click("ScanButton");
+            DataTable goods = Get<DataTable>("GoodsTable");
+            Ui.WaitFor(() => goods.Rows.Count == 1, 60000, "the first item");
+            Assert.Equal("已扫描1个宝贝", Get<Label>("StatusLabel").Text);
             Ui.WaitFor(() => Get<Button>("ScanButton").Enabled, 60000, "the scan");
 
-            DataTable goods = Get<DataTable>("GoodsTable");
             Assert.Equal(new[] { "520000000054", "520000000002" }, goods.Rows.Cast<DataRow>().Select(r => (string)r["商品ID"]));
             Assert.Equal(new object[] { "小米14手机壳 透明防摔", "数码配件小铺", "4.3", "259", "2051.28", "0.80" },
                 new[] { "宝贝", "卖家", "综合得分", "总交易量", "销售额", "折扣" }.Select(c => goods.Rows[0][c]));
             using (var image = System.Drawing.Image.FromFile(thumb)) Assert.Equal(new System.Drawing.Size(80, 80), image.Size);
             Assert.Equal("扫描完成，共2个宝贝", Get<Label>("StatusLabel").Text);
+            Assert.Equal(new object[] { "520000000054", "520000000002" }, Get<DataGridView>("ScanGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["商品ID"].Value));
         }
 
         /// <summary>Stores a seller's items, picks the seller on the category tab and opens one of its views.</summary>
@@ -292,6 +302,8 @@ namespace Tests
         {
             CrawlReviews("520000000057");
             var grid = Get<DataGridView>("MonitorGrid");
+            Assert.Equal("共3条评价", Get<Label>("MonitorStatusLabel").Text);
+            Assert.IsType<System.Drawing.Bitmap>(grid.Rows[0].Cells["#48658"].FormattedValue);
             grid.ClearSelection();
             grid.Rows[0].Selected = true;
             ClickMenu("MonitorMenuItem3");

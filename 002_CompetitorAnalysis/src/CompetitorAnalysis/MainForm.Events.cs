@@ -29,6 +29,8 @@ namespace CompetitorAnalysis
         private OpaqueCommand Overlay = new OpaqueCommand();
         /// <summary>下载缩略图</summary>
         private static WebClient Downloader;
+        /// <summary>空图片格显示的空白图</summary>
+        private static readonly Bitmap NoPicture = new Bitmap(1, 1);
 
         /// <summary>采集页的宝贝（店铺分析、店铺宝贝列表）</summary>
         private DataTable resultTable;
@@ -66,27 +68,50 @@ namespace CompetitorAnalysis
             DbHelper = new SQLiteDBHelper1();
             resultTable = NewTable("Image", "GoodsId", "GoodsName", "Author", "EndDate", "EndDateWeek", "EndDateContent", "Day30Deal", "VisitSize", "CollectionSize", "Evaluation",
                 "Price", "DiscountPrice", "Discount", "Postage", "sku", "Category", "Url", "UserId", "CreateDate", "pic", "additional", "bad", "good", "normal");
-            resultTable.Columns["Image"].DataType = typeof(Image);
+            resultTable.Columns["Image"].DataType = typeof(Bitmap);
             _dt = resultTable;
             gi7HSBftw8 = NewTable("图片", "商品ID", "日期", "链接", "标题");
-            gi7HSBftw8.Columns["图片"].DataType = typeof(Image);
+            gi7HSBftw8.Columns["图片"].DataType = typeof(Bitmap);
             RateTable = NewTable("商品ID", "截屏日期", "图片链接", "原图链接", "图片", "文件路径", "类型", StringLookup.GetString(48622), StringLookup.GetString(48634),
                 StringLookup.GetString(48658), StringLookup.GetString(48702), StringLookup.GetString(48722), StringLookup.GetString(48742), StringLookup.GetString(48762));
-            RateTable.Columns["图片链接"].DataType = typeof(Image);
-            RateTable.Columns[StringLookup.GetString(48658)].DataType = typeof(Image);
+            RateTable.Columns["图片链接"].DataType = typeof(Bitmap);
+            RateTable.Columns[StringLookup.GetString(48658)].DataType = typeof(Bitmap);
             ItemTable = NewTable("商品ID", "截屏日期", "图片链接", "原图链接", "文件路径", "图片", "类型", StringLookup.GetString(48792), StringLookup.GetString(48804),
                 StringLookup.GetString(48828), StringLookup.GetString(48872), StringLookup.GetString(48914), StringLookup.GetString(48934), StringLookup.GetString(48954));
-            ItemTable.Columns["图片链接"].DataType = typeof(Image);
-            ItemTable.Columns[StringLookup.GetString(48828)].DataType = typeof(Image);
+            ItemTable.Columns["图片链接"].DataType = typeof(Bitmap);
+            ItemTable.Columns[StringLookup.GetString(48828)].DataType = typeof(Bitmap);
             ItemTable.Columns["图片"].DefaultValue = "";
             GoodsTable = NewTable("缩略图", "图片", "商品ID", "宝贝", "卖家", "最后截止时间", "星期", "倒计时", "月销量", "浏览器量", "收藏量", "评价量", "价格", "折扣价格", "折扣",
                 "邮费", "运费", "分类", "商品链接", "卖家ID", "联系时间", "综合得分", "总交易量", "销售额", "描述相符", "响应速度");
-            GoodsTable.Columns["图片"].DataType = typeof(Image);
+            GoodsTable.Columns["图片"].DataType = typeof(Bitmap);
+            SearchGrid.AllowUserToAddRows = false;
+            ScanGrid.AllowUserToAddRows = false;
             SearchGrid.DataSource = resultTable;
             ScanGrid.DataSource = GoodsTable;
             MonitorGrid.DataSource = RateTable;
             MonitorListGrid.DataSource = gi7HSBftw8;
+            SearchGrid.CellFormatting += PictureGrid_CellFormatting;
+            ScanGrid.CellFormatting += PictureGrid_CellFormatting;
+            MonitorGrid.CellFormatting += PictureGrid_CellFormatting;
+            MonitorListGrid.CellFormatting += PictureGrid_CellFormatting;
+            resultTable.RowChanged += (sender, e) => SearchGrid_RowsAdded(sender, null);
+            resultTable.RowDeleted += (sender, e) => SearchGrid_RowsAdded(sender, null);
+            GoodsTable.RowChanged += (sender, e) => ScanGrid_RowsAdded(sender, null);
+            GoodsTable.RowDeleted += (sender, e) => ScanGrid_RowsAdded(sender, null);
+            RateTable.RowChanged += (sender, e) => MonitorGrid_RowsAdded(sender, null);
             openView = OpenCategory;
+        }
+
+        /// <summary>
+        /// 空的图片格画空白图（Mono 的图片格遇到 DBNull 会出错）
+        /// </summary>
+        private static void PictureGrid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            if (e.Value == DBNull.Value && e.DesiredType == typeof(Image))
+            {
+                e.Value = NoPicture;
+                e.FormattingApplied = true;
+            }
         }
 
         private static DataTable NewTable(params string[] columns)

@@ -21,7 +21,7 @@ namespace MarketAnalyst.Helper
         }
 
         /// <summary>
-        /// 导出：标题、副标题（不为空时各占一行）、列名行，再逐行写出；UTF-8 带 BOM
+        /// 导出：标题、副标题（不为空时各占一行）、列名行，再逐行写出（图片格留空）；UTF-8 带 BOM
         /// </summary>
         public static void Export(DataTable table, string path, string title, string subtitle)
         {
@@ -35,7 +35,7 @@ namespace MarketAnalyst.Helper
                 foreach (DataRow row in table.Rows)
                 {
                     if (row.RowState == DataRowState.Deleted) continue;
-                    writer.WriteLine(string.Join(",", row.ItemArray.Select(v => Field(Convert.ToString(v)))));
+                    writer.WriteLine(string.Join(",", row.ItemArray.Select(v => Field(v is System.Drawing.Image ? "" : Convert.ToString(v)))));
                 }
             }
         }
