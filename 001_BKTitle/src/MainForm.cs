@@ -386,7 +386,7 @@ namespace BKTitle
             bool titleSz = chkDigit.Checked;
             bool titleZm = chkLetter.Checked;
             BeginCollect();
-            Task.Factory.StartNew(() => SearchData(keyWord, parm, pageMaxIndex, ReSearchType.Title, titleLength, titleSz, titleZm)).ContinueWith(cjend);
+            Task.Factory.StartNew(() => SearchData(keyWord, parm, pageMaxIndex, ReSearchType.Title, titleLength, titleSz, titleZm)).ContinueWith(cjend, TQTLIWk4Se.Token);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace BKTitle
             int pageMaxIndex = (int)numPages.Value;
             int titleLength = (int)numLength.Value;
             BeginCollect();
-            Task.Factory.StartNew(() => SearchItemData(keyWord, itemid, pageMaxIndex, titleLength)).ContinueWith(cjend2);
+            Task.Factory.StartNew(() => SearchItemData(keyWord, itemid, pageMaxIndex, titleLength)).ContinueWith(cjend2, TQTLIWk4Se.Token);
         }
 
         /// <summary>

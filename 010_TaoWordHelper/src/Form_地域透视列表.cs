@@ -48,6 +48,8 @@ namespace TaoWordHelper
                                 if (!table.Columns.Contains(province))
                                 {
                                     table.Columns.Add(province);
+                                    dgv_List.DataSource = null;
+                                    dgv_List.DataSource = table;
                                 }
                                 row[province] = item["impression"];
                             }

@@ -356,10 +356,11 @@ namespace TaoWordHelper
         {
             try
             {
-                // The loop runs backwards because removing a row shrinks SelectedRows.
-                for (int i = dgv_Select.SelectedRows.Count - 1; i >= 0; i--)
+                // The selected rows are taken first: after a Delete() SelectedRows reports the row that moved into its place.
+                ArrayList rows = new ArrayList(dgv_Select.SelectedRows);
+                for (int i = rows.Count - 1; i >= 0; i--)
                 {
-                    DataGridViewRow dataGridViewRow = dgv_Select.SelectedRows[i];
+                    DataGridViewRow dataGridViewRow = (DataGridViewRow)rows[i];
                     ((DataRowView)dataGridViewRow.DataBoundItem).Delete();
                     Tools.ClearMemory();
                 }

@@ -183,17 +183,24 @@ namespace Tests
         }
 
         [Fact]
-        public void B8_stop_ends_the_collection_and_drops_what_arrives_after_it()
+        public void B8_stop_ends_the_collection_and_drops_what_arrives_after_it_and_leaves_a_new_one_alone()
         {
             Get<TextBox>("txtKeyword").Text = "连衣裙";
             Get<NumericUpDown>("numPages").Value = 2;
             Click("btnSearch");
             Assert.False(Get<Button>("btnSearch").Enabled);
             Click("btnStop");
-            Ui.Pump(3000);
-            Assert.Empty(TitleTexts);
             Assert.True(Get<Button>("btnSearch").Enabled);
             Assert.False(Get<Button>("btnStop").Enabled);
+
+            // A new collection at once, its rows held back (the form's row lock) until the stopped one has ended.
+            lock (Get<object>("MhdL57m9Gu"))
+            {
+                Click("btnSearch");
+                Ui.Pump(3000);
+            }
+            Ui.WaitFor(() => Get<Button>("btnSearch").Enabled, 60000, "the new collection to end");
+            Assert.Equal(Items.Select(i => (string)i["title"]).Where(t => t.Contains("连衣裙")), TitleTexts);
         }
 
         [Fact]

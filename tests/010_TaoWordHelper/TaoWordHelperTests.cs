@@ -170,13 +170,16 @@ namespace Tests
             Assert.Equal(new[] { "连衣裙", "手机壳", "碎花连衣裙" }, Column("关键词"));
             Assert.Equal(new[] { "50", "", "" }, Column("宝贝数量"));
 
+            List.Rows.Add("华为Mate60手机壳");
+            // 连衣裙 clicked, then 手机壳 with Ctrl.
             Grid.ClearSelection();
-            Grid.Rows[1].Selected = true;
+            Grid.CurrentCell = Grid.Rows[1].Cells[0];
+            Grid.Rows[0].Selected = true;
             Menu("删除ToolStripMenuItem");
-            Assert.Equal(new[] { "连衣裙", "碎花连衣裙" }, Column("关键词"));
+            Assert.Equal(new[] { "碎花连衣裙", "华为Mate60手机壳" }, Column("关键词"));
             Grid.SelectAll();
             Menu("复制ToolStripMenuItem1");
-            Assert.Equal(new[] { "连衣裙", "碎花连衣裙" }, Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).OrderBy(w => w.Length));
+            Assert.Equal(new[] { "碎花连衣裙", "华为Mate60手机壳" }, Clipboard.GetText().Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).OrderBy(w => w.Length));
         }
 
         [Fact]
@@ -199,14 +202,14 @@ namespace Tests
             // 广东 has 18% of the 7 days' 364000 impressions.
             Assert.Equal(new object[] { "广东", "18.00", "65520" }, area.Rows[0].ItemArray.Take(3));
 
-            DataTable list = null;
+            DataGridView list = null;
             Click("mButton7", d =>
             {
                 Ui.WaitFor(() => d.Controls.Find("lbl_State", true)[0].Text == "完成", 30000, "the regional list");
-                list = (DataTable)((DataGridView)d.Controls.Find("dgv_List", true)[0]).DataSource;
+                list = (DataGridView)d.Controls.Find("dgv_List", true)[0];
             });
-            Assert.Equal(new[] { "关键词", "广东", "浙江", "江苏", "上海", "北京", "山东", "福建", "四川" }, list.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
-            Assert.Equal(new object[] { "65520", "56700" }, list.Rows.Cast<DataRow>().Select(r => r["广东"]));
+            Assert.Equal(new[] { "关键词", "广东", "浙江", "江苏", "上海", "北京", "山东", "福建", "四川" }, list.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal(new object[] { "65520", "56700" }, list.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["广东"].Value));
         }
 
         [Fact]
