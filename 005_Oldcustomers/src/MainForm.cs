@@ -502,6 +502,7 @@ namespace Oldcustomers
                    dtData_q5_ask.Rows.Clear();
                    dtgv_lookkh.DataSource = dtData_q5_ask;
                }
+               label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
            });
             BeginInvoke(mi);
         }
@@ -536,6 +537,7 @@ namespace Oldcustomers
                     // reports that no backup exists until the next filter.
                     dtData_q5_ask = dtTask_ask_fider;
                     dtgv_lookkh.DataSource = dtData_q5_ask;
+                    label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
                 }
                 else
                 {

@@ -90,9 +90,11 @@ namespace Tests
                 C<Button>(f, "button4").PerformClick();
                 Ui.WaitFor(() => Table(f).Rows.Count == 6, 10000, "the filter");
                 Assert.All(Table(f).Rows.Cast<DataRow>(), r => Assert.Contains(r["聊天记录"], new[] { "三心", "三钻" }));
+                Assert.Equal("数据列表共6条", C<Label>(f, "label5").Text);
 
                 C<Button>(f, "button5").PerformClick();
                 Assert.Equal(22, Table(f).Rows.Count);
+                Assert.Equal("数据列表共22条", C<Label>(f, "label5").Text);
                 Dialog(C<Button>(f, "button5").PerformClick, m => m == "提示: 还原失败，暂无备份数据");
             }
         }
