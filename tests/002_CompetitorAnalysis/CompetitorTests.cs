@@ -209,11 +209,13 @@ namespace Tests
             Assert.Single(Items.Rows);
             Assert.StartsWith("//img.alicdn.com/bao/uploaded/review/", (string)Items.Rows[0]["图片"]);
             Assert.Equal(4, Rates.Rows.Count);
+            Assert.Equal("共4条评价", Get<Label>("MonitorStatusLabel").Text);
 
             Ui.DismissDialogs(() => { ClickMenu("MonitorMenuItem2"); Ui.WaitFor(() => boxes.Count == 2, 20000, "the second filter"); }, box => boxes.Add(BoxText(box)));
             Assert.Contains("记录增加：2个", boxes[0]);
             Assert.Contains("记录删除：0个", boxes[1]);
             Assert.Single(Items.Rows);
+            Assert.Equal("共5条评价", Get<Label>("MonitorStatusLabel").Text);
         }
 
         [Fact]

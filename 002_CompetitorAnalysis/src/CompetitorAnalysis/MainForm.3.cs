@@ -164,6 +164,7 @@ namespace CompetitorAnalysis
                 // Merge adds temp's rows into RateTable, matching rows by primary key when the
                 // tables define one.
                 Form.RateTable.Merge(temp);
+                Form.MonitorGrid_RowsAdded(null, null);
             }
         }
 
@@ -179,6 +180,7 @@ namespace CompetitorAnalysis
                 Form.ShowMessage("记录删除：" + (Form.ItemTable.Rows.Count - temp.Rows.Count) + "个");
                 Form.ItemTable = temp;
                 Form.RateTable.Merge(temp);
+                Form.MonitorGrid_RowsAdded(null, null);
             }
         }
 
