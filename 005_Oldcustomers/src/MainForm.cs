@@ -334,7 +334,7 @@ namespace Oldcustomers
                         {
                             dtData_q5_ask.Rows.Add(row);
                             // Mono raises no RowsAdded for rows added to the bound table
-                            label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
+                            dtgv_lookkh_RowsAdded(null, null);
                             PrintText("添加：" + row["买家昵称"].ToString());
                             Tools.ClearMemory();
                         }));
@@ -502,7 +502,7 @@ namespace Oldcustomers
                    dtData_q5_ask.Rows.Clear();
                    dtgv_lookkh.DataSource = dtData_q5_ask;
                }
-               label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
+               dtgv_lookkh_RowsAdded(null, null);
            });
             BeginInvoke(mi);
         }
@@ -537,7 +537,7 @@ namespace Oldcustomers
                     // reports that no backup exists until the next filter.
                     dtData_q5_ask = dtTask_ask_fider;
                     dtgv_lookkh.DataSource = dtData_q5_ask;
-                    label5.Text = "数据列表共" + dtData_q5_ask.Rows.Count + "条";
+                    dtgv_lookkh_RowsAdded(null, null);
                 }
                 else
                 {
