@@ -236,9 +236,10 @@ namespace BKTitle
         private void ReplaceWord(object word)
         {
             var oldstr = word.ToString(); //被替换的词
-            // The repeat count comes straight from the text box; non-numeric text throws here, and
+            // The repeat count comes from the text box; empty or non-numeric text counts as zero, and
             // zero or negative performs no replacement.
-            int num = int.Parse(textBox2.Text);
+            int num;
+            int.TryParse(textBox2.Text, out num);
             for (int i = 0; i < num; i++)
             {
                 RandomReplaceWord(oldstr);
@@ -292,10 +293,9 @@ namespace BKTitle
             {
                 DataTable dt = null;
 
-                // The file type is chosen by a substring of the path, not its extension, so ".txt"
-                // anywhere in the name selects text import; anything matching neither check is
+                // The file type is chosen by the path's ending; anything matching neither check is
                 // read as Excel, starting from sheet 0.
-                if (openFileDialog1.FileName.Contains(".txt"))
+                if (openFileDialog1.FileName.EndsWith(".txt"))
                 {
                     dt = Txt.ImportTxtToDataTable(this.PwXLypDKHW, openFileDialog1.FileName);
                     this.BeginInvoke(new System.EventHandler((s, e) =>
@@ -305,7 +305,7 @@ namespace BKTitle
                     }));
                     return;
                 }
-                else if (openFileDialog1.FileName.Contains(".csv"))
+                else if (openFileDialog1.FileName.EndsWith(".csv"))
                 {
                     dt = CVShelper.Import(openFileDialog1.FileName, 1, this.PwXLypDKHW, true);
                     this.BeginInvoke(new System.EventHandler((s, e) =>

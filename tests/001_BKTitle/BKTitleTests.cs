@@ -126,6 +126,14 @@ namespace Tests
 
             Assert.Equal(new[] { "碎花 连衣裙", "碎花 衬衫", "蓝色 连衣裙" }, TitleTexts);
             Assert.Equal("", Get<Label>("label2").Text);
+
+            // An empty count replaces nothing and gives the form back.
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Get<TextBox>("textBox2").Text = "";
+            Click("btnReplace");
+            Ui.WaitFor(() => Get<Button>("btnNlpir_Step1").Enabled, 30000, "the empty replacement");
+            Assert.Equal(new[] { "碎花 连衣裙", "碎花 衬衫", "蓝色 连衣裙" }, TitleTexts);
+            Assert.Equal("", Get<Label>("label2").Text);
         }
 
         [Fact]
