@@ -41,14 +41,28 @@ namespace Tests
                     using (client)
                     {
                         client.Client.ReceiveTimeout = 10000;
+                        if (text == null)
+                        {
+                            // A client that resets its connection before it sends.
+                            client.Client.LingerState = new LingerOption(true, 0);
+                            return null;
+                        }
                         client.Client.Send(Encoding.UTF8.GetBytes(text));
-                        var reply = new byte[8192];
-                        return Encoding.UTF8.GetString(reply, 0, client.Client.Receive(reply));
+                        // The reply is read until the listener closes the connection.
+                        var reply = new System.IO.MemoryStream();
+                        var buffer = new byte[8192];
+                        for (int n; (n = client.Client.Receive(buffer)) > 0;) reply.Write(buffer, 0, n);
+                        return Encoding.UTF8.GetString(reply.ToArray());
                     }
                 }
                 Assert.Equal("收到:你好", Ask("#DCS-DATA#LENGTH=6##你好"));
                 Assert.Equal("收到:plain", Ask("plain"));
                 Assert.Equal("None", Ask("#DCS-DATA#LENGTH=100##short"));
+                Ask(null);
+                // A payload split over two connections reaches the handler whole.
+                Assert.Equal("None", Ask("#DCS-DATA#LENGTH=10##short"));
+                Assert.Equal("收到:short-rest", Ask("-rest"));
+                Assert.Equal("收到:plain", Ask("plain"));
             }
             finally { listen.Cancel(); }
             Assert.Throws<SocketException>(() => new TcpClient().Connect(IPAddress.Loopback, port));

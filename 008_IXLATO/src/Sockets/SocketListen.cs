@@ -77,61 +77,86 @@ namespace IXLATO.Sockets
             while (true)
             {
                 // Connections are served one at a time, with a single Receive of at most 8192
-                // bytes each.
+                // bytes each, and closed after the reply.
                 Socket newsocket = socket.Accept();
-                byte[] data = new byte[8192];
-                bool hasAll = true; 
-                int length = newsocket.Receive(data, data.Length, SocketFlags.None);
-                string msg = Encoding.UTF8.GetString(data, 0, length);
-                if (msg.StartsWith("#DCS-DATA#LENGTH="))
+                try
                 {
-                    string value = System.Text.RegularExpressions.Regex.Match(msg, pattern).Groups[0].Value;
-                    int parsedLength;
-                    if (!int.TryParse(value, out parsedLength) || parsedLength < 0)
+                    byte[] data = new byte[8192];
+                    bool hasAll = true; 
+                    int length = newsocket.Receive(data, data.Length, SocketFlags.None);
+                    string msg = Encoding.UTF8.GetString(data, 0, length);
+                    if (msg.StartsWith("#DCS-DATA#LENGTH="))
                     {
-                        hasAll = false;
+                        string value = System.Text.RegularExpressions.Regex.Match(msg, pattern).Groups[0].Value;
+                        int parsedLength;
+                        if (!int.TryParse(value, out parsedLength) || parsedLength < 0)
+                        {
+                            hasAll = false;
+                        }
+                        else
+                        {
+                            dataLength = parsedLength;
+                            msg = msg.Substring(msg.IndexOf("##") + 2);
+                            // The declared length is compared with UTF-8 bytes, not characters.
+                            if (Encoding.UTF8.GetBytes(msg).Length < dataLength)
+                            {
+                                bufferMsg = msg;
+                                hasAll = false;
+                            }
+                            else
+                            {
+                                // The payload is whole, so no later connection continues it.
+                                bufferMsg = "";
+                                dataLength = 0;
+                            }
+                        }
                     }
                     else
                     {
-                        dataLength = parsedLength;
-                        msg = msg.Substring(msg.IndexOf("##") + 2);
-                        // The declared length is compared with UTF-8 bytes, not characters.
-                        if (Encoding.UTF8.GetBytes(msg).Length < dataLength)
+                        var bufferBytes = Encoding.UTF8.GetBytes(bufferMsg);
+                        var allBytes = new byte[bufferBytes.Length + length];
+                        bufferBytes.CopyTo(allBytes, 0);
+                        Array.Copy(data, 0, allBytes, bufferBytes.Length, length);
+                        bufferMsg = Encoding.UTF8.GetString(allBytes);
+                        if (allBytes.Length < dataLength)
                         {
-                            bufferMsg = msg;
                             hasAll = false;
                         }
+                        else
+                        {
+                            // The payload is whole: the handler gets it, and no later connection
+                            // continues it.
+                            msg = bufferMsg;
+                            bufferMsg = "";
+                            dataLength = 0;
+                        }
                     }
-                }
-                else
-                {
-                    var bufferBytes = Encoding.UTF8.GetBytes(bufferMsg);
-                    var allBytes = new byte[bufferBytes.Length + data.Length];
-                    bufferBytes.CopyTo(allBytes, 0);
-                    data.CopyTo(allBytes, bufferBytes.Length);
-                    bufferMsg = Encoding.UTF8.GetString(allBytes);
-                    if (allBytes.Length < dataLength)
+                    // Every connection gets a reply. "None" is sent when there is no handler, the data
+                    // is incomplete, or the handler returns null or empty.
+                    string reponse = "";
+                    if (HandleAction != null)
                     {
-                        hasAll = false;
+                        if (hasAll)
+                        {
+                            reponse = HandleAction(msg);
+                        }
                     }
-                }
-                // Every connection gets a reply. "None" is sent when there is no handler, the data
-                // is incomplete, or the handler returns null or empty.
-                string reponse = "";
-                if (HandleAction != null)
-                {
-                    if (hasAll)
+                    if (!string.IsNullOrEmpty(reponse))
                     {
-                        reponse = HandleAction(msg);
+                        newsocket.Send(Encoding.UTF8.GetBytes(reponse));
+                    }
+                    else
+                    {
+                        newsocket.Send(Encoding.UTF8.GetBytes("None"));
                     }
                 }
-                if (!string.IsNullOrEmpty(reponse))
+                catch (SocketException)
                 {
-                    newsocket.Send(Encoding.UTF8.GetBytes(reponse));
+                    // A client that resets its connection ends only its own exchange.
                 }
-                else
+                finally
                 {
-                    newsocket.Send(Encoding.UTF8.GetBytes("None"));
+                    newsocket.Close();
                 }
             }
         }
