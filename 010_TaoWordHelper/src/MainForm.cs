@@ -50,12 +50,13 @@ namespace TaoWordHelper
         /// Worker loop that fills each keyword row of dataTable_2, starting at row int_4, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
         /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
-        /// 1-3. string_3 and string_4 are the start and end dates. It only marshals UI work through
-        /// BeginInvoke, so it is meant to run off the UI thread.
+        /// 1-3. string_3 and string_4 are the start and end dates. It fills a detached copy of each
+        /// row and writes it back into the bound table on the UI thread, so it is meant to run off
+        /// the UI thread.
         /// </summary>
         private void method_6(List<int> rList, string string_3, string string_4)
         {
-            DataRow row;
+            DataRow row = null;
             string str6;
             string str2;
             KeywordQuery query;
@@ -64,16 +65,18 @@ namespace TaoWordHelper
             MethodInvoker invoker2 = null;
             MethodInvoker invoker3 = null;
             RowCursor cursor = new RowCursor();
-            // cursor.i is kept on a shared object because the queued delegates (query.ii,
-            // report.il) read it later; they may see a later index than the row that queued them.
+            DataTable copy = dataTable_2.Clone();
+            // The queued delegates (query.ii, report.il) get their own copy of cursor.i, so they
+            // show the row that queued them.
             for (cursor.i = int_4; cursor.i < dataTable_2.Rows.Count; cursor.i++)
             {
                 try
                 {
                     query = new KeywordQuery();
-                    query.ig = cursor;
+                    query.ig = new RowCursor { i = cursor.i };
                     query.ih = this;
-                    row = dataTable_2.Rows[cursor.i];
+                    row = copy.NewRow();
+                    row.ItemArray = dataTable_2.Rows[cursor.i].ItemArray;
                     // bool_1 is the stop flag set by method_8. It is checked before each network
                     // step so that a stop takes effect within one request rather than at the end
                     // of a row.
@@ -290,10 +293,22 @@ namespace TaoWordHelper
                 catch (Exception exception)
                 {
                     report = new QueryErrorReport();
-                    report.ij = cursor;
+                    report.ij = new RowCursor { i = cursor.i };
                     report.ex = exception;
                     report.ik = this;
                     BeginInvoke(new MethodInvoker(report.il));
+                }
+                finally
+                {
+                    // What the row got, also when it was stopped or failed, goes into the bound
+                    // table on the UI thread, never while a backup reads it.
+                    Invoke(new MethodInvoker(() =>
+                    {
+                        lock (dataTable_2)
+                        {
+                            dataTable_2.Rows[cursor.i].ItemArray = row.ItemArray;
+                        }
+                    }));
                 }
             }
             // method_22 is queued whether the loop finished, was stopped, or hit the VIP limit.
@@ -309,7 +324,10 @@ namespace TaoWordHelper
                 // under the application directory exists. Any error is swallowed, so a failed
                 // backup never interrupts the query.
                 string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + int_4 + "_" + DateTime.Now.Ticks + ".csv";
-                CVShelper.Export(dataTable_2, excelPath, "");
+                lock (dataTable_2)
+                {
+                    CVShelper.Export(dataTable_2, excelPath, "");
+                }
             }
             catch
             {
@@ -451,14 +469,25 @@ namespace TaoWordHelper
                     tuikZaleXK.ShowOpaqueLayer(dgv_Select, 125, true);
                     string xls = saveFileDialog1.FileName;
                     // The export runs on a background thread so the UI stays responsive; the
-                    // overlay is hidden back on the UI thread. An export exception is not caught
-                    // on this thread.
+                    // overlay is hidden back on the UI thread, and a failed export is shown there.
                     new Thread(delegate (object param0)
                     {
-                        CVShelper.Export(dataTable_2, xls, "");
+                        string error = null;
+                        try
+                        {
+                            CVShelper.Export(dataTable_2, xls, "");
+                        }
+                        catch (Exception exception)
+                        {
+                            error = exception.Message;
+                        }
                         this.BeginInvoke(new MethodInvoker(() =>
                         {
                             this.tuikZaleXK.HideOpaqueLayer();
+                            if (error != null)
+                            {
+                                MessageBox.Show(error, "导出失败");
+                            }
                         }));
                     }).Start();
                 }

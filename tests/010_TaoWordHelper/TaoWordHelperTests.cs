@@ -163,6 +163,12 @@ namespace Tests
             List.Rows[0]["宝贝数量"] = "50";
             Click("btn_Tag3_Excel", d => Answer(d, Path.Combine(dir, "out.csv")));
             Ui.WaitFor(() => File.Exists(Path.Combine(dir, "out.csv")) && File.ReadAllLines(Path.Combine(dir, "out.csv")).Length == 4, 10000, "the export");
+            // An export that can't be written (its folder would be a file) is reported, and the overlay goes.
+            var failed = new List<string>();
+            Action<Form> seen = d => { if (d.Text == "导出失败") failed.Add(d.Text); else Answer(d, Path.Combine(dir, "words.txt", "out.csv")); };
+            Click("btn_Tag3_Excel", seen);
+            Ui.DismissDialogs(() => Ui.WaitFor(() => failed.Count == 1, 10000, "the export failure"), seen);
+            Assert.DoesNotContain(Grid.Controls.OfType<OpponentSubway.MyOpaqueLayer>(), layer => layer.Visible);
             Click("btn_Tag3_Clear", d => Answer(d));
             Assert.Equal(0, List.Rows.Count);
 
