@@ -576,11 +576,13 @@ namespace OpponentSubway
             size = (int)fp.Length;
             byte[] data = new byte[size];
             fp.Read(data, 0, size);
-            Image img = Image.FromStream(fp);
             fp.Close();
+            // The picture is decoded from the bytes read, since the file stream now stands at its end.
+            Image img = Image.FromStream(new MemoryStream(data));
             // The Bitmap is built as a copy of the loaded image, so the returned picture is
-            // separate from the image read from the file.
+            // separate from the image read from the file, which is then disposed.
             Bitmap bt = new Bitmap(img);
+            img.Dispose();
             return bt;
         }
     }

@@ -40,6 +40,21 @@ namespace Tests
         }
 
         [Fact]
+        public void PC_reads_a_config_with_a_semicolon_by_the_strict_pattern_and_one_set_apart_from_its_semicolon_by_the_fallback()
+        {
+            string page = Get("https://s.taobao.com/search?q=" + Uri.EscapeDataString("小米14手机壳 透明防摔") + "&s=0&layout=layers");
+
+            PC(page.Replace("透明防摔", "透明;防摔"));
+            Assert.Empty(messages);
+            Assert.Equal("小米14手机壳 透明;防摔", Assert.Single(bound).Title);
+
+            bound.Clear();
+            PC(page.Replace("};\ng_srp_loadCss();", "}\n;\nvar g_srp_hooks = {};\ng_srp_loadCss();"));
+            Assert.Empty(messages);
+            Assert.Equal(("PC1-第2层-1列", "小米14手机壳 透明防摔", 7.92m), (Assert.Single(bound).Page, bound[0].Title, bound[0].Price));
+        }
+
+        [Fact]
         public void Mobile_search_binds_the_entries_without_video_with_sales_counts_and_pictures()
         {
             string json = Get("https://s.m.taobao.com/search?q=" + Uri.EscapeDataString("小米14") + "&m=itemlist&n=44&page=1");
