@@ -256,6 +256,20 @@ namespace Tests
             Assert.Equal(new object[] { "520000000054", "520000000002" }, Get<DataGridView>("ScanGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["商品ID"].Value));
         }
 
+        [Fact]
+        public void C7_C3_an_entry_without_a_numeric_item_id_is_skipped_and_the_other_items_are_crawled()
+        {
+            Tab("ScanTabPage");
+            Get<TextBox>("ScanInputBox").Text = "https://item.taobao.com/item.htm?spm=a1z10\r\nhttps://item.taobao.com/item.htm?id=520000000054";
+            Click("ScanButton");
+            Ui.WaitFor(() => Get<Button>("ScanButton").Enabled, 60000, "the scan");
+            Assert.Equal(new[] { "520000000054" }, Get<DataTable>("GoodsTable").Rows.Cast<DataRow>().Select(r => (string)r["商品ID"]));
+            Assert.Equal("扫描完成，共1个宝贝", Get<Label>("StatusLabel").Text);
+
+            CrawlReviews("https://item.taobao.com/item.htm?spm=a1z10 520000000057");
+            Assert.Equal(3, Items.Rows.Count);
+        }
+
         /// <summary>Stores a seller's items, picks the seller on the category tab and opens one of its views.</summary>
         Panel OpenView(string button)
         {

@@ -124,6 +124,7 @@ namespace AppLauncher
                 // created in Main.
                 CompetitorAnalysis.LoginService.LoginServiceSoapClient loginClient = new CompetitorAnalysis.LoginService.LoginServiceSoapClient();
                 loginClient.ErrorLog(StringResources.StringLookup.GetString(43658) + Assembly.GetExecutingAssembly().GetName().Version.ToString(), errorMsg, osVersionInfo);
+                loginClient.Close();
             }
             catch (Exception)
             {

@@ -204,10 +204,12 @@ namespace CompetitorAnalysis
                     DataRow row = Form.GoodsTable.NewRow();
                     adder.Row = row;
                     Mineral mineral = new Mineral();
-                    // long.Parse throws on an empty or non-numeric id; nothing here catches it, so
-                    // one bad URL ends the whole crawl loop on this worker thread and FinishCrawl
-                    // is never queued.
-                    mineral.GoodsId = long.Parse(itemid);
+                    // A URL whose id is empty or non-numeric is skipped, so one bad URL does not
+                    // end the crawl and FinishCrawl is still queued.
+                    long goodsId;
+                    if (!long.TryParse(itemid, out goodsId))
+                        continue;
+                    mineral.GoodsId = goodsId;
                     mineral.Url = url;
                     mineral = DataTools.HandlerItems.GetMineralMobile(mineral, url);
                     // A failed thumbnail download is swallowed so the row is still added, just
@@ -236,11 +238,9 @@ namespace CompetitorAnalysis
                     mineral.EndDateWeek = Hourglass.DayOfChineseWeek(mineral.EndDate);
                     row["星期"] = mineral.EndDateWeek;
 
-                    // Duration() makes the span absolute, so a past end date gives the same
-                    // countdown as a future one; e.g. an end two days ago reads as two days
-                    // remaining.
-                    TimeSpan timeSpan = new TimeSpan(mineral.EndDate.Ticks).Subtract(new TimeSpan(DateTime.Now.Ticks)).Duration();
-                    mineral.EndDateContent = string.Format("剩余时间：{0}天{1}小时{2}分钟{3}秒", timeSpan.Days, timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
+                    // An end date already past reads as 已下架 instead of a countdown.
+                    TimeSpan timeSpan = new TimeSpan(mineral.EndDate.Ticks).Subtract(new TimeSpan(DateTime.Now.Ticks));
+                    mineral.EndDateContent = timeSpan < TimeSpan.Zero ? "已下架" : string.Format("剩余时间：{0}天{1}小时{2}分钟{3}秒", timeSpan.Days, timeSpan.Hours, timeSpan.Minutes, timeSpan.Seconds);
                     row["倒计时"] = mineral.EndDateContent;
 
                     row["月销量"] = mineral.Day30Deal;

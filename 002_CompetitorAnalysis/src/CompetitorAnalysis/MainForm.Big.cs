@@ -113,11 +113,9 @@ namespace CompetitorAnalysis
                                 dr["EndDateWeek"] = mineral.EndDateWeek;
                                 TimeSpan ts1 = new TimeSpan(mineral.EndDate.Ticks);
                                 TimeSpan ts2 = new TimeSpan(DateTime.Now.Ticks);
-                                // Duration() drops the sign, so an end date already past also
-                                // shows as time left: an end date 1 day 2 hours ago gives
-                                // 剩余1天2小时0分0秒.
-                                TimeSpan ts = ts1.Subtract(ts2).Duration();
-                                mineral.EndDateContent = string.Format("剩余{0}天{1}小时{2}分{3}秒", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
+                                // An end date already past shows as 已下架 instead of time left.
+                                TimeSpan ts = ts1.Subtract(ts2);
+                                mineral.EndDateContent = ts < TimeSpan.Zero ? "已下架" : string.Format("剩余{0}天{1}小时{2}分{3}秒", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
                                 dr["EndDateContent"] = mineral.EndDateContent;//结束时间自动生成
                                 dr["Day30Deal"] = mineral.Day30Deal;
                                 dr["VisitSize"] = mineral.VisitSize;
@@ -219,12 +217,12 @@ namespace CompetitorAnalysis
                         start += 100;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    FileIxlato.Errorlog(ex.ToString());
                 }
 
-                // The inner catch swallows errors so that the view is reloaded after partial runs
+                // The inner catch logs errors so that the view is reloaded after partial runs
                 // too. Invoke blocks until the reload finishes.
                 this.Invoke(new MethodInvoker(ReloadData));
             }

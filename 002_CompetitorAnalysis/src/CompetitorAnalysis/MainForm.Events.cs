@@ -303,8 +303,8 @@ namespace CompetitorAnalysis
             dr["EndDate"] = model.EndDate;
             model.EndDateWeek = Hourglass.DayOfChineseWeek(model.EndDate);
             dr["EndDateWeek"] = model.EndDateWeek;
-            TimeSpan ts = new TimeSpan(model.EndDate.Ticks).Subtract(new TimeSpan(DateTime.Now.Ticks)).Duration();
-            model.EndDateContent = string.Format("剩余{0}天{1}小时{2}分{3}秒", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
+            TimeSpan ts = new TimeSpan(model.EndDate.Ticks).Subtract(new TimeSpan(DateTime.Now.Ticks));
+            model.EndDateContent = ts < TimeSpan.Zero ? "已下架" : string.Format("剩余{0}天{1}小时{2}分{3}秒", ts.Days, ts.Hours, ts.Minutes, ts.Seconds);
             dr["EndDateContent"] = model.EndDateContent;
             dr["Day30Deal"] = model.Day30Deal;
             dr["VisitSize"] = model.VisitSize;
@@ -625,7 +625,10 @@ namespace CompetitorAnalysis
             foreach (string text in MonitorInputBox.Text.Split(new[] { ' ', ',', '，', ';' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 Mineral model = new Mineral();
-                model.GoodsId = long.Parse(text.Contains("id=") ? HandlerItems.GetItemId(text) : text);
+                long goodsId;
+                if (!long.TryParse(text.Contains("id=") ? HandlerItems.GetItemId(text) : text, out goodsId))
+                    continue;
+                model.GoodsId = goodsId;
                 model = HandlerItems.GetMineralMobile(model, text);
                 items.Add(RateItem(model.GoodsId.ToString(), model.UserId));
             }

@@ -701,8 +701,8 @@ namespace CompetitorAnalysis
 			this.CategoryFilterTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 17F));
 			this.CategoryFilterTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 17F));
 			this.CategoryFilterTable.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 17F));
-			this.CategoryFilterTable.Controls.Add(this.CategoryTabButton2, 0, 0);
-			this.CategoryFilterTable.Controls.Add(this.CategoryTabButton3, 1, 0);
+			this.CategoryFilterTable.Controls.Add(this.CategoryTabButton2, 1, 0);
+			this.CategoryFilterTable.Controls.Add(this.CategoryTabButton3, 2, 0);
 			this.CategoryFilterTable.Controls.Add(this.CategoryTagPanel, 0, 0);
 			this.CategoryFilterTable.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.CategoryFilterTable.Location = new System.Drawing.Point(0, 5);

@@ -26,18 +26,19 @@ namespace CompetitorAnalysis
             int h = mPanViewImg.Height - 30;
             int sw = w / 25;
             int sh = h / 6;
+            Font font = new Font("微软雅黑", 9);
             // Rows are 1..7 from the top, placed at y = i*sh + 5.
             for (int i = 0; i < 7; i++)
             {
                 g.DrawLine(Pens.Black, new Point(sw, i * sh + 5), new Point(25 * sw, i * sh + 5));
-                g.DrawString((i + 1).ToString(), new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(10, i * sh - 1));
+                g.DrawString((i + 1).ToString(), font, Brushes.Black, new Point(10, i * sh - 1));
             }
             // Column i (1..25) is labelled hour i-1, so hour 0 sits one column in from the left
             // edge.
             for (int i = 1; i <= 25; i++)
             {
                 g.DrawLine(Pens.Black, new Point(i * sw, 5), new Point(i * sw, sh * 6 + 5));
-                g.DrawString((i - 1).ToString(), new Font("微软雅黑", 9), new SolidBrush(Color.Black), new Point(i * sw - 5, mPanViewImg.Height - 20));
+                g.DrawString((i - 1).ToString(), font, Brushes.Black, new Point(i * sw - 5, mPanViewImg.Height - 20));
             }
             for (int i = 0; i < dtSourceData.Rows.Count; i++)
             {
@@ -51,7 +52,7 @@ namespace CompetitorAnalysis
                         int d = (Convert.ToInt32(time.DayOfWeek) == 0 ? 6 : Convert.ToInt32(time.DayOfWeek) - 1) * sh + 5;
                         // Example with sw = 36: 14:30 gives x = 15*36 + 30*36/60 = 558.
                         int t = (time.Hour + 1) * sw + time.Minute * sw / 60;
-                        g.FillEllipse(new SolidBrush(Color.Red), new Rectangle(t - 5, d - 5, 10, 10));
+                        g.FillEllipse(Brushes.Red, new Rectangle(t - 5, d - 5, 10, 10));
                         Hashtable ht = new Hashtable();
                         if (pointHt.ContainsKey(d))
                         {
@@ -77,6 +78,8 @@ namespace CompetitorAnalysis
             if (!flags)
             {
                 flags = true;
+                // The designer places the label named Friday beside 周三, Wednesday beside 周四
+                // and Thursday beside 周五, so each count lands under its own day's caption.
                 Monday.Text = lastHozirSum[1].ToString();
                 Tuesday.Text = lastHozirSum[2].ToString();
                 Friday.Text = lastHozirSum[3].ToString();
@@ -85,7 +88,7 @@ namespace CompetitorAnalysis
                 Saturday.Text = lastHozirSum[6].ToString();
                 Sunday.Text = lastHozirSum[0].ToString();
             }
-            g.Dispose();
+            font.Dispose();
         }
 
         int lastX = 0;
