@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using SubwayCastNet;
 using Xunit;
@@ -86,6 +87,37 @@ namespace Tests
                 Assert.Equal(new[] { "连衣裙", "手机壳防摔" }, result.Rows.Cast<DataRow>().Select(r => (string)r["关键词"]));
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void Import_reads_utf16_files_a_lone_bom_and_a_file_another_reader_holds_open()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "subway-utf16.txt");
+            var table = new DataTable();
+            table.Columns.Add("关键词");
+            string[] Import() => Txt.ImportTxtToDataTable(table, file).Rows.Cast<DataRow>().Select(r => (string)r[0]).ToArray();
+            foreach (Encoding encoding in new[] { Encoding.Unicode, Encoding.BigEndianUnicode })
+            {
+                File.WriteAllBytes(file, encoding.GetPreamble().Concat(encoding.GetBytes("连衣裙\r\n手机壳防摔\r\n")).ToArray());
+                Assert.Equal(new[] { "连衣裙", "手机壳防摔" }, Import());
+                Assert.Equal(encoding, Txt.GetType(file));
+                File.WriteAllBytes(file, encoding.GetPreamble());
+                Assert.Empty(Import());
+            }
+            File.WriteAllText(file, "连衣裙\r\n");
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                Assert.Equal(new[] { "连衣裙" }, Import());
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void Thread_browser_keeps_a_sleeping_worker_and_calls_back_without_waiting_when_asked()
+        {
+            var done = new System.Collections.Concurrent.ConcurrentBag<object>();
+            bool calledBack = false;
+            new ThreadBrowser(2, false).StartDownData(new List<string> { "连衣裙", "手机壳", "T恤" }, item => { Thread.Sleep(1000); done.Add(item); }, _ => calledBack = true);
+            Assert.Equal(new[] { "T恤", "手机壳", "连衣裙" }, done.Cast<string>().OrderBy(w => w, StringComparer.Ordinal));
+            Assert.True(calledBack);
         }
     }
 }

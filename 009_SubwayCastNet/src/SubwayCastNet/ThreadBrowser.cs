@@ -95,11 +95,11 @@ namespace SubwayCastNet
                 for (int i = 0; i < threadCount; i++)
                 {
                     if (j >= list.Count || EStop) break;
-                    // Only a thread whose state is exactly Running keeps its slot; a thread in any
-                    // other state is aborted and replaced.
-                    if (threadList[i] == null || threadList[i].ThreadState != ThreadState.Running)
+                    // A live thread keeps its slot, also while it sleeps or waits; only a finished
+                    // thread is replaced.
+                    if (threadList[i] == null || !threadList[i].IsAlive)
                     {
-                        if (threadList[i] != null && threadList[i].ThreadState != ThreadState.Running)
+                        if (threadList[i] != null && !threadList[i].IsAlive)
                         {
                             threadList[i].Abort();
                         }
@@ -130,22 +130,26 @@ namespace SubwayCastNet
                 else Thread.Sleep(500);
             }
             //所有线程结束后执行回调 并且等所有线程执行完
-            if (IsAllCallBack && this.taskOver != null)
+            if (this.taskOver != null)
             {
-                for (int i = 0; i < threadCount; )
+                if (IsAllCallBack)
                 {
-                    if (EStop) break;
-                    if (threadList[i] != null && threadList[i].ThreadState == ThreadState.Running)
+                    for (int i = 0; i < threadCount; )
                     {
-                        Thread.Sleep(500);
-                    }
-                    else
-                    {
-                        i++;
+                        if (EStop) break;
+                        if (threadList[i] != null && threadList[i].ThreadState == ThreadState.Running)
+                        {
+                            Thread.Sleep(500);
+                        }
+                        else
+                        {
+                            i++;
+                        }
                     }
                 }
 
-                // The callback always receives null and runs only when IsAllCallBack is true.
+                // The callback always receives null; IsAllCallBack only decides whether it waits
+                // for the threads first.
                 this.taskOver(null);
             }
         }

@@ -21,7 +21,7 @@ namespace SubwayCastNet
             // Detection opens the file separately and closes it before this read starts, so the
             // file is opened twice.
             Encoding Encoding = GetType(filePath); //及时获取文件编码格式
-            FileStream Stream = new FileStream(filePath, FileMode.OpenOrCreate);
+            FileStream Stream = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.Read);
             StreamReader Reader = new StreamReader(Stream, Encoding);
 
             string strLine;
@@ -78,15 +78,15 @@ namespace SubwayCastNet
 
             // Any byte sequence that is valid UTF-8 counts as UTF-8, with or without a BOM. Pure
             // ASCII text passes this test too, so it is read as UTF8.
-            if (IsUTF8Bytes(ss) || (ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
+            if (IsUTF8Bytes(ss) || (ss.Length >= 3 && ss[0] == 0xEF && ss[1] == 0xBB && ss[2] == 0xBF))
             {
                 result_code = Encoding.UTF8;
             }
-            else if (ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            else if (ss.Length >= 2 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 result_code = Encoding.BigEndianUnicode;
             }
-            else if (ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 result_code = Encoding.Unicode;
             }
@@ -140,11 +140,10 @@ namespace SubwayCastNet
                     UTF8_BYTE--;
                 }
             }
-            // If the data ends partway through a character, this throws instead of returning
-            // false.
+            // Data that ends partway through a character is not UTF-8.
             if (UTF8_BYTE > 1)
             {
-                throw new Exception(String.Format("非预期的byte格式"));
+                return false;
             }
             return true;
         }
