@@ -50,7 +50,8 @@ namespace Oldcustomers
         private string fider_city = "";  //当前模版
 
         /// <summary>
-        /// Index of the next grid row to send; cleared only when a new search starts.
+        /// Index of the next grid row to send; cleared when a new search, a filter or a restore
+        /// changes the rows.
         /// </summary>
         private int sendCount = 0;  //发送指针
 
@@ -267,16 +268,16 @@ namespace Oldcustomers
             try
             {
                 // The loop has no upper bound. It ends on pause, on a page with fewer than 20
-                // items, on reaching 8000 rows, or on any exception, which the empty catch below
-                // swallows and so silently ends the fetch.
+                // items, on reaching 8000 rows, or on any exception, which the catch below reports
+                // before it resets the search button.
                 for (page = 1; page >= 1; page++)
                 {
                     if (!isStart_ask) break;
                     // Placeholders: {0} is the page number, repeated across several paging keys,
-                    // {1}/{2} are the order date range, {4} is member_add and {5} is leiji.
-                    // Argument index 3 has no placeholder in the template, so msg_str does not
-                    // reach the URL.
-                    url = "https://member1.taobao.com/member/fresh/deliver_manage.htm?t=" + GetTimestamp(DateTime.Now) + "&pageSize=20&pageNum={0}&pageIndex={0}&pageNo={0}&tabCode=&orderStatus=&pageStart=1&message%5Fstatus=&batch%5Fdeliver%5Fsendgoods%5Ffail%5Forder%5Fids=&option=%7B%22xpos%22%3A1%2C%22xselected%22%3Atrue%2C%22xisPage%22%3A1%7D&dpage={0}&mpage={0}&itemTitle=&buyerNick=&refund=&orderType=createOrder&createStart=1&createEnd=1&_input_charset=utf8&startDate={1}&endDate={2}&logisticsService=&Action=&Event=&ContractCode=&luckyBuyCode=&sellerLoginId={4}&buyerLoginId={5}&prevEventID=%2Ftrade%2Fitemlist%2Flist%5Fsold%5Fitems%2Eht&order%5Ftype=&litpostFeeSelect=%E9%80%89%E6%8B%A9&litpostFeeSelected=on&iep=true&lastStart=&lastEnd=";
+                    // {1}/{2} are the order date range and {4} is member_add, the buyer's nick.
+                    // Argument indexes 3 and 5 have no placeholder in the template, so msg_str and
+                    // leiji do not reach the URL.
+                    url = "https://member1.taobao.com/member/fresh/deliver_manage.htm?t=" + GetTimestamp(DateTime.Now) + "&pageSize=20&pageNum={0}&pageIndex={0}&pageNo={0}&tabCode=&orderStatus=&pageStart=1&message%5Fstatus=&batch%5Fdeliver%5Fsendgoods%5Ffail%5Forder%5Fids=&option=%7B%22xpos%22%3A1%2C%22xselected%22%3Atrue%2C%22xisPage%22%3A1%7D&dpage={0}&mpage={0}&itemTitle=&buyerNick={4}&refund=&orderType=createOrder&createStart=1&createEnd=1&_input_charset=utf8&startDate={1}&endDate={2}&logisticsService=&Action=&Event=&ContractCode=&luckyBuyCode=&sellerLoginId=&buyerLoginId=&prevEventID=%2Ftrade%2Fitemlist%2Flist%5Fsold%5Fitems%2Eht&order%5Ftype=&litpostFeeSelect=%E9%80%89%E6%8B%A9&litpostFeeSelected=on&iep=true&lastStart=&lastEnd=";
                     string html = Tools.GetWebContentByCookie(string.Format(url, page, start_time, end_time, msg_str, member_add, leiji), Tools.Cookie_smf, Encoding.GetEncoding("GB2312"));
 
                     List<Hashtable> list = Tools.GetMember_list(html);
@@ -340,10 +341,14 @@ namespace Oldcustomers
                         }));
 
                         // Hard cap: at 8000 rows the flag is cleared, which also stops the outer
-                        // page loop at its next check.
+                        // page loop at its next check; the button is reset on the UI thread.
                         if (dtData_q5_ask.Rows.Count >= 8000)
                         {
-                            PrintText("数据大于8000条已自动保存缓存！");
+                            BeginInvoke(new MethodInvoker(() =>
+                            {
+                                PrintText("数据大于8000条已自动保存缓存！");
+                                Cancel();
+                            }));
                             isStart_ask = false;
                             break;
                         }
@@ -363,8 +368,11 @@ namespace Oldcustomers
             }
             catch
             {
-
-
+                BeginInvoke(new MethodInvoker(() =>
+                {
+                    PrintText("发生异常！");
+                    Cancel();
+                }));
             }
         }
 
@@ -468,6 +476,7 @@ namespace Oldcustomers
                 // The backup must be taken before the worker thread replaces dtData_q5_ask, or
                 // restore would have nothing to return to.
                 FilterData();
+                sendCount = 0;
                 thread_fider = new Thread(new ThreadStart(threadHandle));
                 thread_fider.Start();
             }
@@ -537,6 +546,7 @@ namespace Oldcustomers
                     // reports that no backup exists until the next filter.
                     dtData_q5_ask = dtTask_ask_fider;
                     dtgv_lookkh.DataSource = dtData_q5_ask;
+                    sendCount = 0;
                     dtgv_lookkh_RowsAdded(null, null);
                 }
                 else
@@ -742,9 +752,9 @@ namespace Oldcustomers
             try
             {
                 StringBuilder sb = new StringBuilder();
-                // The row read is always Rows[sendCount], not Rows[i]. sendCount only moves when a
-                // row has a non-empty id, and it survives a pause, so the next start resumes where
-                // the last one stopped.
+                // The row read is always Rows[sendCount], not Rows[i]. sendCount moves past every
+                // row, a row with an empty id adding nothing to the batch, and it survives a pause,
+                // so the next start resumes where the last one stopped.
                 for (int i = sendCount; i < dtgv_lookkh.Rows.Count; i++)
                 {
                     if (!isStart_ms)
@@ -754,57 +764,56 @@ namespace Oldcustomers
                     if (!string.IsNullOrEmpty(dtgv_lookkh.Rows[sendCount].Cells["淘宝id"].Value.ToString()))
                     {
                         sb.Append(dtgv_lookkh.Rows[sendCount].Cells["淘宝id"].Value.ToString() + ",");
-                        sendCount++;
-                        // Ids are posted in batches of 20, each followed by a comma. On a reply
-                        // read as success the run stops after that batch; on any other reply the
-                        // text is printed and sending continues.
-                        if ((sendCount) % 20 == 0)
+                    }
+                    sendCount++;
+                    // Ids are posted in batches of 20, each followed by a comma. On a reply
+                    // read as success the run stops after that batch; on any other reply the
+                    // text is printed and sending continues.
+                    if ((sendCount) % 20 == 0 && sb.ToString() != "")
+                    {
+                        string reuslt = PostReply(sb.ToString());
+                        if (reuslt == "调用成功")
                         {
-                            string reuslt = PostReply(sb.ToString());
-                            if (reuslt == "调用成功")
+                            BeginInvoke(new MethodInvoker(delegate ()
                             {
-                                BeginInvoke(new MethodInvoker(delegate ()
-                                {
 
-                                    PrintText("发送成功[" + sendCount + "]个");
-                                    ShutDown_btn();
-                                    Tools.ClearMemory();
-                                }));
-                                break;
-                            }
-                            else
-                            {
-                                BeginInvoke(new MethodInvoker(delegate ()
-                                {
-                                    PrintText(reuslt);
-                                    Tools.ClearMemory();
-                                }));
-                            }
-                            sb.Clear();
-                        }
-                        // The last row has been consumed, so any partial batch shorter than 20 is
-                        // posted here before the run is marked finished.
-                        if (sendCount == dtgv_lookkh.Rows.Count)
-                        {
-                            if (sb.ToString() != "")
-                            {
-                                string reuslt = PostReply(sb.ToString());
-                                BeginInvoke(new MethodInvoker(delegate ()
-                                {
-
-                                    PrintText(reuslt);
-                                }));
-                            }
-                            // Invoke rather than BeginInvoke, so the button state is reset before
-                            // this thread continues.
-                            Invoke(new MethodInvoker(delegate ()
-                            {
-                                PrintText("发送成功");
+                                PrintText("发送成功[" + sendCount + "]个");
                                 ShutDown_btn();
                                 Tools.ClearMemory();
                             }));
+                            break;
                         }
+                        else
+                        {
+                            BeginInvoke(new MethodInvoker(delegate ()
+                            {
+                                PrintText(reuslt);
+                                Tools.ClearMemory();
+                            }));
+                        }
+                        sb.Clear();
+                    }
+                    // The last row has been consumed, so any partial batch shorter than 20 is
+                    // posted here before the run is marked finished.
+                    if (sendCount == dtgv_lookkh.Rows.Count)
+                    {
+                        if (sb.ToString() != "")
+                        {
+                            string reuslt = PostReply(sb.ToString());
+                            BeginInvoke(new MethodInvoker(delegate ()
+                            {
 
+                                PrintText(reuslt);
+                            }));
+                        }
+                        // Invoke rather than BeginInvoke, so the button state is reset before
+                        // this thread continues.
+                        Invoke(new MethodInvoker(delegate ()
+                        {
+                            PrintText("发送成功");
+                            ShutDown_btn();
+                            Tools.ClearMemory();
+                        }));
                     }
                 }
             }
@@ -1306,7 +1315,7 @@ namespace Oldcustomers
             this.button5.NormalImage = Resources.按钮_暗橙色;
             this.button5.Size = new Size(92, 34);
             this.button5.TabIndex = 189;
-            this.button5.Text = "过滤筛选";
+            this.button5.Text = "还原";
             this.button5.UseVisualStyleBackColor = false;
             this.button5.Click += new EventHandler(this.btnRestore_Click);
             // 
@@ -1324,7 +1333,7 @@ namespace Oldcustomers
             this.button4.NormalImage = Resources.按钮_暗橙色;
             this.button4.Size = new Size(92, 34);
             this.button4.TabIndex = 188;
-            this.button4.Text = "出售中";
+            this.button4.Text = "过滤筛选";
             this.button4.UseVisualStyleBackColor = false;
             this.button4.Click += new EventHandler(this.btnFilter_Click);
             // 

@@ -6,6 +6,7 @@ using System.Text;
 using System.Data;
 using System.Net;
 using System.IO;
+using System.Text.RegularExpressions;
 using Newtonsoft.Json;
 
 namespace Oldcustomers
@@ -114,23 +115,25 @@ namespace Oldcustomers
                 }
                 HttpWebResponse HttpWResp = (HttpWebResponse)myReq.GetResponse();
                 Stream myStream = HttpWResp.GetResponseStream();
-                StreamReader sr = new StreamReader(myStream, encode);
+                MemoryStream body = new MemoryStream();
+                myStream.CopyTo(body);
+                StreamReader sr = new StreamReader(new MemoryStream(body.ToArray()), encode);
                 strResult = sr.ReadToEnd();
 
                 sr.Dispose();
                 myStream.Dispose();
                 HttpWResp.Close();
-                // If the page names the other charset, the text read so far is dropped and the
-                // method returns an empty string; the request is not repeated.
-                if (strResult.Contains("UTF-8") && encode != Encoding.GetEncoding("UTF-8"))
+                // If the page declares the other charset (charset=UTF-8 or charset="GB2312"),
+                // the same bytes are read again in it; a mere mention of a charset changes nothing.
+                if (Regex.IsMatch(strResult, @"charset=[""']?UTF-8") && encode != Encoding.GetEncoding("UTF-8"))
                 {
                     encode = Encoding.GetEncoding("UTF-8");
-                    strResult = "";
+                    strResult = encode.GetString(body.ToArray());
                 }
-                if (strResult.Contains("GB2312") && encode != Encoding.GetEncoding("GB2312"))
+                if (Regex.IsMatch(strResult, @"charset=[""']?GB2312") && encode != Encoding.GetEncoding("GB2312"))
                 {
                     encode = Encoding.GetEncoding("GB2312");
-                    strResult = "";
+                    strResult = encode.GetString(body.ToArray());
                 }
 
                 // The reader, stream and response were already released above; these calls run a
@@ -191,13 +194,13 @@ namespace Oldcustomers
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static String UrlEncode(String str, String encod)
         {
-            // Every byte is escaped, ASCII letters included, and bytes below 16 get one hex digit:
-            // "A" in GB2312 gives "%41", byte 0x0A gives "%a".
+            // Every byte is escaped, ASCII letters included, always as two hex digits:
+            // "A" in GB2312 gives "%41", byte 0x0A gives "%0a".
             StringBuilder sb = new StringBuilder();
             byte[] byStr = System.Text.Encoding.GetEncoding(encod).GetBytes(str);
             for (int i = 0; i < byStr.Length; i++)
             {
-                sb.Append(@"%" + Convert.ToString(byStr[i], 16));
+                sb.Append(@"%" + Convert.ToString(byStr[i], 16).PadLeft(2, '0'));
             }
             return (sb.ToString());
         }
@@ -326,9 +329,9 @@ namespace Oldcustomers
             // 0.
             try
             {
-                // The start uses one marker and the length another; when the second sits earlier
-                // than the first the length runs past the end and Substring throws into the catch.
-                string newstr = html.Substring(html.IndexOf(@"<span class=""shopdsr-skin-lvorg""></span>") + 8, html.Length - (html.IndexOf(@"<span class=""icon-shop""></span>") + 8));
+                // Start and length both come from the level marker, so the text runs from it to the
+                // end of the page.
+                string newstr = html.Substring(html.IndexOf(@"<span class=""shopdsr-skin-lvorg""></span>") + 8, html.Length - (html.IndexOf(@"<span class=""shopdsr-skin-lvorg""></span>") + 8));
                 if (newstr.IndexOf(@"icon-asi""></span>") == -1)
                 {
                     VIP = 0;

@@ -104,7 +104,7 @@ namespace Oldcustomers
 				{
 					Tools.data_name = this.dgvCoupon.Rows[i].Cells["套餐名称"].Value.ToString();
 					Tools.data_link = this.dgvCoupon.Rows[i].Cells["连接"].Value.ToString();
-					Tools.data_url = this.dgvCoupon.Rows[i].Cells["到期时间"].Value.ToString();
+					Tools.data_url = this.dgvCoupon.Rows[i].Cells["连接/auth=true"].Value.ToString();
 					break;
 				}
 			}
@@ -342,7 +342,7 @@ namespace Oldcustomers
 						dataRow[0] = text;
 						dataRow[1] = text2;
 						dataRow[2] = "http://sub." + Function.matchSubVal(matchCollection[i].Groups[1].Value, "sub\\.(.+)(?:(?:.|\\n)+?)link/(?:(?:.|\\n)+?)/auth=true");
-						MatchCollection matchCollection2 = Function.matchMatchCollection(matchCollection[i].Groups[1].Value, "<b>(?:.|\\n)*?</b>");
+						MatchCollection matchCollection2 = Function.matchMatchCollection(matchCollection[i].Groups[1].Value, "<b>((?:.|\\n)*?)</b>");
 						// Expiry and validity are filled only when at least six <b> blocks exist.
 						// Otherwise those cells stay empty.
 						if (matchCollection2.Count > 5)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -19,6 +20,8 @@ namespace Tests
         static readonly string WebLog = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "stubs", "Web", "bin", "web.log");
 
         static T C<T>(Form f, string name) where T : Control => (T)f.Controls.Find(name, true)[0];
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        static Button Labelled(Form f, string text) => All(f).OfType<Button>().Single(b => b.Text == text);
         static DataTable Table(Form f) => (DataTable)C<DataGridView>(f, "dtgv_lookkh").DataSource;
         static List<string> Log(Form f) => C<ListBox>(f, "lb_shuchu").Items.Cast<object>().Select(x => x.ToString()).ToList();
         static string Message(Form dialog) => dialog is WindowsAlter ? dialog.Text + ": " + C<Label>(dialog, "labelMessage").Text : dialog.Text;
@@ -43,13 +46,13 @@ namespace Tests
         }
 
         /// <summary>Searches 2026-11-01..2026-12-13 with the 累计付款 option until the fetch ends.</summary>
-        static void Search(MainForm f)
+        static void Search(MainForm f, int rows = 22)
         {
             C<DateTimePicker>(f, "dateTimePicker1").Value = new DateTime(2026, 11, 1);
             C<DateTimePicker>(f, "dateTimePicker2").Value = new DateTime(2026, 12, 13);
             C<ComboBox>(f, "comboBox1").SelectedIndex = 1;
             C<Button>(f, "btn_4").PerformClick();
-            Ui.WaitFor(() => Log(f).Last() == "数据获取完成" && Table(f).Rows.Count == 22, 60000, "the buyer search");
+            Ui.WaitFor(() => Log(f).Last() == "数据获取完成" && Table(f).Rows.Count == rows, 60000, "the buyer search");
         }
 
         [Fact]
@@ -80,6 +83,26 @@ namespace Tests
         }
 
         [Fact]
+        public void O1_a_typed_buyer_nick_narrows_the_search_and_a_failed_fetch_says_so_and_ends()
+        {
+            using (MainForm f = Open())
+            {
+                C<TextBox>(f, "textBox4").Text = "阿";
+                Search(f, 2);
+                Assert.Equal(new[] { "阿紫", "阿飞1988" }, Table(f).Rows.Cast<DataRow>().Select(r => (string)r["买家昵称"]).OrderBy(n => n, StringComparer.Ordinal));
+            }
+            // a cookie the site no longer knows gets the sign-in page instead of the list
+            using (MainForm f = Open("unb=2299999999; _tb_token_=tok5"))
+            {
+                C<Button>(f, "btn_4").PerformClick();
+                Ui.WaitFor(() => C<Button>(f, "btn_4").Text == "搜索", 30000, "the failed search to end");
+                Assert.Equal("发生异常！", Log(f).Last());
+            }
+            // a page that only mentions another charset keeps its text
+            Assert.Contains("GB2312字库芯片 - 淘宝搜索", Tools.GetWebContentByCookie("https://s.taobao.com/search?q=" + Uri.EscapeDataString("GB2312字库芯片") + "&s=0", "", Encoding.UTF8));
+        }
+
+        [Fact]
         public void O2_filter_keeps_the_two_chosen_tiers_and_restore_brings_back_all_once()
         {
             using (MainForm f = Open())
@@ -87,15 +110,15 @@ namespace Tests
                 Search(f);
                 C<ComboBox>(f, "comBox_Cuspan").SelectedIndex = 8;
                 C<ComboBox>(f, "comboBox_cuspan_fiter").SelectedIndex = 3;
-                C<Button>(f, "button4").PerformClick();
+                Ui.DismissDialogs(Labelled(f, "过滤筛选").PerformClick);
                 Ui.WaitFor(() => Table(f).Rows.Count == 6, 10000, "the filter");
                 Assert.All(Table(f).Rows.Cast<DataRow>(), r => Assert.Contains(r["聊天记录"], new[] { "三心", "三钻" }));
                 Assert.Equal("数据列表共6条", C<Label>(f, "label5").Text);
 
-                C<Button>(f, "button5").PerformClick();
+                Labelled(f, "还原").PerformClick();
                 Assert.Equal(22, Table(f).Rows.Count);
                 Assert.Equal("数据列表共22条", C<Label>(f, "label5").Text);
-                Dialog(C<Button>(f, "button5").PerformClick, m => m == "提示: 还原失败，暂无备份数据");
+                Dialog(Labelled(f, "还原").PerformClick, m => m == "提示: 还原失败，暂无备份数据");
             }
         }
 
@@ -174,6 +197,43 @@ namespace Tests
                     "template=T1002 questions=" + string.Join(",", ids.Skip(20))
                 }, replies);
                 Assert.Contains("调用成功", Log(f));
+
+                // after a filter the send starts at the top of the filtered rows
+                C<ComboBox>(f, "comBox_Cuspan").SelectedIndex = 8;
+                C<ComboBox>(f, "comboBox_cuspan_fiter").SelectedIndex = 3;
+                C<Button>(f, "button4").PerformClick();
+                Ui.WaitFor(() => Table(f).Rows.Count == 6, 10000, "the filter");
+                string[] filtered = Table(f).Rows.Cast<DataRow>().Select(r => (string)r["淘宝id"]).ToArray();
+                logged = File.ReadAllLines(WebLog).Length;
+                send.PerformClick();
+                Ui.WaitFor(() => Log(f).Count(m => m == "发送成功") == 2 && send.Text == "开始发送", 30000, "the send to the filtered rows");
+                Assert.Equal(new[] { "template=T1002 questions=" + string.Join(",", filtered) }, File.ReadAllLines(WebLog).Skip(logged)
+                    .Where(l => l.StartsWith("reply_question ")).Select(l => l.Substring(l.IndexOf(" template=") + 1)));
+            }
+        }
+
+        [Fact]
+        public void O5_a_row_without_a_buyer_id_is_passed_over_and_the_rows_after_it_are_sent()
+        {
+            using (MainForm f = Open())
+            {
+                Search(f);
+                string[] ids = Table(f).Rows.Cast<DataRow>().Select(r => (string)r["淘宝id"]).ToArray();
+                // the first buyer as a list would give it without a tradeNavigator
+                Table(f).Rows[0]["淘宝id"] = "";
+                ComboBox box = C<ComboBox>(f, "dropDown_mb");
+                C<Button>(f, "button7").PerformClick();
+                Ui.WaitFor(() => box.Items.Count == 3, 30000, "the templates");
+                box.SelectedIndex = 0;
+                int logged = File.ReadAllLines(WebLog).Length;
+
+                Button send = C<Button>(f, "btn_send");
+                send.PerformClick();
+                Ui.WaitFor(() => Log(f).Contains("发送成功[20]个") && send.Text == "开始发送", 30000, "the first batch");
+                send.PerformClick();
+                Ui.WaitFor(() => Log(f).Last() == "发送成功" && send.Text == "开始发送", 30000, "the last batch");
+                Assert.Equal(ids.Skip(1), File.ReadAllLines(WebLog).Skip(logged).Where(l => l.StartsWith("reply_question "))
+                    .SelectMany(l => l.Substring(l.IndexOf(" questions=") + 11).Split(',')));
             }
         }
 
