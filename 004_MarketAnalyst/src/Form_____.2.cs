@@ -122,9 +122,6 @@ namespace MarketAnalyst
         public Form_数据分析(Panel panel)
         {
             InitializeComponent();
-            // Turned off so the background thread started in StartTypeListLoad can write to
-            // controls directly. This affects every control in the process, not just this page.
-            Control.CheckForIllegalCrossThreadCalls = false;
             // Assumes the panel passed in sits exactly three Parent levels below the MainForm; the
             // cast throws if that nesting changes.
             this.OwnerMainForm = (MainForm)panel.Parent.Parent.Parent;
@@ -261,8 +258,9 @@ namespace MarketAnalyst
 
         private void StartTypeListLoad()
         {
-            // Each selection change starts a new thread without stopping an earlier one, so
-            // several workers can fill dt_TypeList at the same time.
+            // The selection stays disabled until the worker has finished (RunAnalysis turns it back
+            // on), so only one worker at a time fills dt_TypeList, and it does so on the UI thread.
+            this.TypeComboBox.Enabled = false;
             AnalysisWorker worker = new AnalysisWorker();
             worker.Owner = this;
             // The worker receives the combo box text as it stands when the thread is created.

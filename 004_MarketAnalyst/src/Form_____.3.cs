@@ -15,8 +15,8 @@ namespace MarketAnalyst
 		
 		/// <summary>
 		/// Rebuilds the pie from scratch on each call. Rows are taken in descending order of
-		/// GetIntColumn, so slices and legend entries follow that order. An empty table makes
-		/// CopyToDataTable throw after the chart has already been cleared.
+		/// GetIntColumn, so slices and legend entries follow that order. An empty table leaves the
+		/// series without points.
 		/// </summary>
 		private void ShowPieChart(DataTable table, string name)
 		{
@@ -39,7 +39,7 @@ namespace MarketAnalyst
 			this.TypeChart.Series[NativeInterop.DecryptString(8428)].LabelBackColor = System.Drawing.Color.Transparent; //设置标签背景色为透明
 			
 			// 添加相应的数据
-			foreach (DataRow row in data.CopyToDataTable().Rows) {
+			foreach (DataRow row in data) {
 				// AddY returns the new point's index, which is used to fetch that point and set
 				// its labels. The cell value goes through its text form, so it must parse as a
 				// number in the current culture.

@@ -53,28 +53,31 @@ namespace MarketAnalyst
                     }
                     else if (typename.Equals("QXSJ"))
                     {
-                        // This branch fills dt_TypeList directly instead of using a state object.
-                        // It adds two rows: defect rows (质检结果=0) and defect-free rows (质检结果=1).
-                        // Column 0 is the label, 1 the count, 2 the total row count and 3 the
-                        // percentage.
-                        DataRow dr = Owner.dt_TypeList.NewRow();
-                        dr[0] = "有缺陷数据";
-                        dr[1] = Owner.SelectedDataTable.Select("质检结果=0").Count();
-                        dr[2] = Owner.SelectedDataTable.Rows.Count;
-                        // The ratio is rounded to two decimals before scaling, so the percentage
-                        // always lands on a whole number. For example, 1 of 3 rows gives 0.333…,
-                        // which becomes "0.33", then 0.33, then 33.00.
-                        dr[3] = decimal.Parse((Convert.ToInt32(dr[1]) / decimal.Parse(dr[2].ToString())).ToString("0.00")) * 100;
-                        Owner.dt_TypeList.Rows.Add(dr);
+                        // This branch fills dt_TypeList without a state object, on the UI thread
+                        // like the others. It adds two rows: defect rows (质检结果=0) and defect-free
+                        // rows (质检结果=1). Column 0 is the label, 1 the count, 2 the total row count
+                        // and 3 the percentage.
+                        Owner.OwnerMainForm.Invoke(new MethodInvoker(delegate
+                        {
+                            DataRow dr = Owner.dt_TypeList.NewRow();
+                            dr[0] = "有缺陷数据";
+                            dr[1] = Owner.SelectedDataTable.Select("质检结果=0").Count();
+                            dr[2] = Owner.SelectedDataTable.Rows.Count;
+                            // The ratio is rounded to two decimals before scaling, so the percentage
+                            // always lands on a whole number. For example, 1 of 3 rows gives 0.333…,
+                            // which becomes "0.33", then 0.33, then 33.00.
+                            dr[3] = decimal.Parse((Convert.ToInt32(dr[1]) / decimal.Parse(dr[2].ToString())).ToString("0.00")) * 100;
+                            Owner.dt_TypeList.Rows.Add(dr);
 
-                        dr = Owner.dt_TypeList.NewRow();
-                        dr[0] = "无缺陷数据";
-                        // Rows whose 质检结果 is neither 0 nor 1 fall into neither row, so the two
-                        // percentages need not add up to 100.
-                        dr[1] = Owner.SelectedDataTable.Select("质检结果=1").Count();
-                        dr[2] = Owner.SelectedDataTable.Rows.Count;
-                        dr[3] = decimal.Parse((Convert.ToInt32(dr[1]) / decimal.Parse(dr[2].ToString())).ToString("0.00")) * 100;
-                        Owner.dt_TypeList.Rows.Add(dr);
+                            dr = Owner.dt_TypeList.NewRow();
+                            dr[0] = "无缺陷数据";
+                            // Rows whose 质检结果 is neither 0 nor 1 fall into neither row, so the two
+                            // percentages need not add up to 100.
+                            dr[1] = Owner.SelectedDataTable.Select("质检结果=1").Count();
+                            dr[2] = Owner.SelectedDataTable.Rows.Count;
+                            dr[3] = decimal.Parse((Convert.ToInt32(dr[1]) / decimal.Parse(dr[2].ToString())).ToString("0.00")) * 100;
+                            Owner.dt_TypeList.Rows.Add(dr);
+                        }));
 
                         // Charting happens only after both rows are in dt_TypeList, since
                         // RefreshTypeList binds the whole table under the "QXSJ" key.
@@ -268,6 +271,13 @@ namespace MarketAnalyst
                 }
                 catch (Exception ex)
                 {
+                    // The error is shown on the UI thread instead of being dropped.
+                    Owner.OwnerMainForm.BeginInvoke(new MethodInvoker(delegate { MessageBox.Show(ex.Message); }));
+                }
+                finally
+                {
+                    // Another project can be chosen once this worker is done.
+                    Owner.OwnerMainForm.BeginInvoke(new MethodInvoker(delegate { Owner.TypeComboBox.Enabled = true; }));
                 }
             }
 
@@ -277,7 +287,7 @@ namespace MarketAnalyst
             /// </summary>
             private static GroupKey<string> SelectTrimmedName(DataRow t)
             {
-                return new GroupKey<string>(t.Field<string>("质检结果").Trim());
+                return new GroupKey<string>(t.Field<string>("质检结果")?.Trim());
             }
 
             private CategoryStatistic<string, int, int, decimal> SummarizeByName(IGrouping<GroupKey<string>, DataRow> s)

@@ -195,10 +195,9 @@ namespace MarketAnalyst
             }
 
             /// <summary>
-            /// Bounds are expected in ascending order. Index 0 takes only values equal to
-            /// Bounds[0]. Each middle index takes values in the half-open range from Bounds[i] up
-            /// to, but not including, Bounds[i+1]. The last index takes values above its bound and
-            /// below 1.
+            /// Bounds are expected in ascending order. Each index but the last takes values in the
+            /// half-open range from Bounds[i] up to, but not including, Bounds[i+1]. The last index
+            /// takes values from its bound up to, but not including, 1.
             /// </summary>
             private sealed class RangeBucketWriter
             {
@@ -219,12 +218,12 @@ namespace MarketAnalyst
                     {
                         IEnumerable<CategoryStatistic<double, int, int, decimal>> NClist1 = Statistics.Where(matcher.MatchesLabel);
                         // The last check comes first. When Bounds has one element, index 0 is also
-                        // the last, so it uses the open range rather than the exact match.
+                        // the last, so it uses the open range rather than the half-open one.
                         if (matcher.Index == Bounds.Count - 1)
                         {
                             NClist1 = Statistics.Where(matcher.MatchesOpenRange);
                         }
-                        else if (matcher.Index > 0)
+                        else
                         {
                             NClist1 = Statistics.Where(matcher.MatchesHalfOpenRange);
                         }
@@ -276,9 +275,9 @@ namespace MarketAnalyst
 
                     public bool MatchesOpenRange(CategoryStatistic<double, int, int, decimal> x)
                     {
-                        // The lower end is exclusive and the upper limit is the constant 1. A
-                        // value equal to the last bound, or at or above 1, falls in no bucket.
-                        return x.Name > Writer.Bounds[Index] && x.Name < 1;
+                        // The lower end is inclusive, like the other buckets, and the upper limit is
+                        // the constant 1. A value at or above 1 falls in no bucket.
+                        return x.Name >= Writer.Bounds[Index] && x.Name < 1;
                     }
 
                     public bool MatchesHalfOpenRange(CategoryStatistic<double, int, int, decimal> x)

@@ -27,11 +27,11 @@ namespace MarketAnalyst
         DataTable dtNew;
 
         /// <summary>
-        /// Slot length in minutes, set only by the three radio buttons to 60, 30 or 15. It must be
-        /// non-zero before CollectData runs, because that loop stops only when StartTime comes back
-        /// to 00:00.
+        /// Slot length in minutes: 60 (the checked rdb_6H) until one of the three radio buttons sets
+        /// it to 60, 30 or 15. CollectData stops when StartTime comes back to 00:00, so with 0 it
+        /// would build a single "00:00-00:00" row.
         /// </summary>
-        int _timeType;
+        int _timeType = 60;
 
         bool _isCurve;
         bool _isEbook;
@@ -97,9 +97,6 @@ namespace MarketAnalyst
             command = new OpaqueCommand();
 
             InitializeComponent();
-            // Turns off the cross-thread check for every control in the process. Grid writes from
-            // the worker threads still go through MForm.Invoke.
-            Control.CheckForIllegalCrossThreadCalls = false;
             // The tab is expected to sit three Parent levels below the MainForm. A different
             // nesting makes this cast throw.
             this.MForm = (MainForm)panel.Parent.Parent.Parent;
@@ -185,9 +182,9 @@ namespace MarketAnalyst
                     return;
                 }
 
-                // Every filter needs both ends filled in; every filter but the month also needs the start
-                // not greater than the end.
-                if (cbx_Select.Text != "月份" || txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
+                // Every filter needs both ends filled in; the month, credit and amount ends must be
+                // numbers, and every filter but the month also needs the start not greater than the end.
+                if (cbx_Select.Text != "月份" || !decimal.TryParse(txt_ChainageS.Text.Trim(), out _) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out _))
                 {
                     if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                     {
@@ -199,9 +196,9 @@ namespace MarketAnalyst
                     {
                         if (cbx_Select.Text == "信用代码/编码")
                         {
-                            // int.Parse throws on text that is not a whole number, so the credit
-                            // range must be typed as integers.
-                            if (int.Parse(txt_ChainageS.Text.Trim()) > int.Parse(txt_ChainageE.Text.Trim()))
+                            // The credit range must be typed as integers; other text is refused
+                            // like a start greater than the end.
+                            if (!int.TryParse(txt_ChainageS.Text.Trim(), out int creditS) || !int.TryParse(txt_ChainageE.Text.Trim(), out int creditE) || creditS > creditE)
                             {
                                 Form_弹出内容 form3 = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
                                 form3.ShowDialog();
@@ -210,12 +207,19 @@ namespace MarketAnalyst
                         }
                         else if (cbx_Select.Text == "信用代码/金额")
                         {
-                            if (decimal.Parse(txt_ChainageS.Text.Trim()) > decimal.Parse(txt_ChainageE.Text.Trim()))
+                            if (!decimal.TryParse(txt_ChainageS.Text.Trim(), out decimal priceS) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out decimal priceE) || priceS > priceE)
                             {
                                 Form_弹出内容 form3 = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
                                 form3.ShowDialog();
                                 return;
                             }
+                        }
+                        else if (cbx_Select.Text == "月份")
+                        {
+                            // Only a month range that is not two numbers gets here.
+                            Form_弹出内容 form3 = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                            form3.ShowDialog();
+                            return;
                         }
                         else
                         {
@@ -403,7 +407,9 @@ namespace MarketAnalyst
                 if (StartTime.Hour == 0 && StartTime.Minute == 0)
                     break;
                 else
-                    dtNew.DefaultView.Sort = "Total ASC";
+                    // The view stays unsorted, so the grid shows the rows in the time order built
+                    // here.
+                    dtNew.DefaultView.Sort = "";
             }
         }
 
@@ -421,7 +427,7 @@ namespace MarketAnalyst
                 return;
             }
 
-            if (cbx_Select.Text != "月份" || txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
+            if (cbx_Select.Text != "月份" || !decimal.TryParse(txt_ChainageS.Text.Trim(), out _) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out _))
             {
                 if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                 {
@@ -433,7 +439,7 @@ namespace MarketAnalyst
                 {
                     if (cbx_Select.Text == "信用代码/编码")
                     {
-                        if (int.Parse(txt_ChainageS.Text.Trim()) > int.Parse(txt_ChainageE.Text.Trim()))
+                        if (!int.TryParse(txt_ChainageS.Text.Trim(), out int creditS) || !int.TryParse(txt_ChainageE.Text.Trim(), out int creditE) || creditS > creditE)
                         {
                             Form_弹出内容 form3 = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
                             form3.ShowDialog();
@@ -442,12 +448,18 @@ namespace MarketAnalyst
                     }
                     else if (cbx_Select.Text == "信用代码/金额")
                     {
-                        if (decimal.Parse(txt_ChainageS.Text.Trim()) > decimal.Parse(txt_ChainageE.Text.Trim()))
+                        if (!decimal.TryParse(txt_ChainageS.Text.Trim(), out decimal priceS) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out decimal priceE) || priceS > priceE)
                         {
                             Form_弹出内容 form3 = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
                             form3.ShowDialog();
                             return;
                         }
+                    }
+                    else if (cbx_Select.Text == "月份")
+                    {
+                        Form_弹出内容 form3 = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                        form3.ShowDialog();
+                        return;
                     }
                     else
                     {
@@ -486,11 +498,15 @@ namespace MarketAnalyst
                 _creditE = Convert.ToInt32(_selectText2);
             }
 
-            // The filter and export controls stay disabled while the worker runs. RestoreControls
-            // turns them back on.
+            // The filter, search, slot and export controls stay disabled while the worker runs, so
+            // StartTime, _timeType and dtNew are left to it. RestoreControls turns them back on.
             cbx_Select.Enabled = false;
             btn_SelectReal.Enabled = false;
             btnExport.Enabled = false;
+            btn_Select.Enabled = false;
+            rdb_6H.Enabled = false;
+            rdb_12H.Enabled = false;
+            rdb_24H.Enabled = false;
 
             // A new list for every run, so time-range entries from an earlier calculation are not
             // carried over.
@@ -518,9 +534,9 @@ namespace MarketAnalyst
 
         private void btn_Excel_Click(object sender, EventArgs e)
         {
-            // Export is allowed only when the source table has rows, but the file is written from
-            // dtNew, the grid's table.
-            if (SearchData.Rows.Count > 0)
+            // Export is allowed only when a source table with rows has been handed over, but the file
+            // is written from dtNew, the grid's table.
+            if (SearchData != null && SearchData.Rows.Count > 0)
             {
                 System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
                 sfd.Filter = "Text Files (*.xls)|*.xls|All Files (*.*)|*.*";
@@ -641,6 +657,7 @@ namespace MarketAnalyst
             // rdb_6H
             // 
             this.rdb_6H.AutoSize = true;
+            this.rdb_6H.Checked = true;
             this.rdb_6H.BackColor = Color.Transparent;
             this.rdb_6H.Font = new Font("宋体", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
             this.rdb_6H.Location = new Point(110, 9);
@@ -1451,6 +1468,10 @@ namespace MarketAnalyst
             cbx_Select.Enabled = true;
             btn_SelectReal.Enabled = true;
             btnExport.Enabled = true;
+            btn_Select.Enabled = true;
+            rdb_6H.Enabled = true;
+            rdb_12H.Enabled = true;
+            rdb_24H.Enabled = true;
 
             // Tools.ClearMemory runs on the UI thread after the controls are enabled again.
             Tools.ClearMemory();

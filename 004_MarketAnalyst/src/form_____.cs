@@ -25,9 +25,6 @@ namespace MarketAnalyst
         public Form_属性分析(Panel panel)
         {
             InitializeComponent();
-            // Turns off the cross-thread check for every control in the process, not only this
-            // form.
-            Control.CheckForIllegalCrossThreadCalls = false;
             // Relies on the panel sitting exactly three parents below MainForm; a different
             // nesting depth makes this cast throw.
             mainForm = (MainForm)panel.Parent.Parent.Parent;
@@ -61,19 +58,17 @@ namespace MarketAnalyst
                             }
                             list = dic[name];
 
-                            // The check uses the untrimmed value while Name is stored trimmed, so
-                            // a value with surrounding spaces can be added more than once under
-                            // the same key.
-                            if (!list.Exists(x => x.Name == def.property[name]))
+                            // Name is stored trimmed, so the check compares the trimmed value and a
+                            // value with surrounding spaces is added once under the key.
+                            if (!list.Exists(x => x.Name == def.property[name].Trim()))
                             {
                                 try
                                 {
                                     model = new Property();
                                     model.Name = def.property[name].Trim();
-                                    // Counts every listing holding this value under any attribute,
-                                    // not just under the current key, so one value shared by two
-                                    // attributes gets the same totals under both.
-                                    var plist = Tools.propertyList.Where(x => x.property.Values.Contains(def.property[name]));
+                                    // Counts the listings holding this (trimmed) value under the
+                                    // current key only; listings without properties hold none.
+                                    var plist = Tools.propertyList.Where(x => x.property != null && x.property.ContainsKey(name) && x.property[name].Trim() == model.Name);
                                     model.AvgPrice = Math.Round(plist.Average(x => x.DiscountPrice), 2);
                                     model.PropertySum = plist.Count();
                                     // Share of all listings, formatted before it is passed on; for
@@ -273,9 +268,8 @@ namespace MarketAnalyst
             chart1.Series["属性统计"].BackSecondaryColor = System.Drawing.Color.DarkCyan;//线性渐变
             chart1.Series["属性统计"].BorderColor = System.Drawing.Color.DarkOliveGreen;//图表边界线颜色
             chart1.Series["属性统计"].LabelBackColor = Color.Transparent;//标注的背景颜色
-            // CopyToDataTable throws when there are no rows, so an empty selection ends up in the
-            // caller's catch.
-            foreach (DataRow r in query.CopyToDataTable().Rows)//将行数据添加到Y列[]
+            // An empty selection leaves the new series without points.
+            foreach (DataRow r in query)//将行数据添加到Y列[]
             {
                 int i = chart1.Series["属性统计"].Points.AddY(Convert.ToDouble(r["款数"].ToString()));
                 DataPoint point = chart1.Series["属性统计"].Points[i];

@@ -122,6 +122,26 @@ namespace Tests
         }
 
         [Fact]
+        public void M3_a_listing_without_properties_leaves_the_values_of_the_others_counted()
+        {
+            BKTitle.Helper.ItemBaseProperty Listing(decimal price, int sales, Dictionary<string, string> props) => new BKTitle.Helper.ItemBaseProperty { DiscountPrice = price, Day30Deal = sales, property = props };
+            Tools.propertyList = new List<BKTitle.Helper.ItemBaseProperty>
+            {
+                Listing(10, 1, new Dictionary<string, string> { { "颜色分类", "黑色" }, { "图案", "纯色" } }),
+                Listing(20, 2, null),
+                Listing(30, 3, new Dictionary<string, string> { { "颜色分类", "白色" }, { "图案", "条纹" } }),
+            };
+            var page = Get<Form_属性分析>(form, "attributePage");
+            Get<TabControl>(form, "tabMain").SelectedIndex = 1;
+            page.InitDropAttribute();
+            var table = Get<DataTable>(page, "dt");
+
+            Get<ComboBox>(page, "cmbAttribute").SelectedItem = "颜色分类";
+            Ui.WaitFor(() => table.Rows.Count > 0, 10000, "the attribute values");
+            Assert.Equal(new[] { "黑色 1 33 1", "白色 1 33 3" }, table.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+        }
+
+        [Fact]
         public void M4_listing_time_search_is_for_VIP_and_maps_the_delistings_by_hour_and_weekday_then_exports_the_map()
         {
             Collect("连衣裙");
@@ -191,6 +211,47 @@ namespace Tests
             Ui.DismissDialogs(() => Get<Button>(page, "btn_Select").PerformClick(), f => seen.Add(f.Text));
             Assert.Equal(new[] { "错误提示" }, seen);
             Assert.True(Get<ComboBox>(page, "cbx_Select").Enabled);
+
+            // a range that is not a number is refused the same way
+            foreach (string filter in new[] { "信用代码/编码", "信用代码/金额", "月份" })
+            {
+                Get<ComboBox>(page, "cbx_Select").SelectedItem = filter;
+                Get<ComboBox>(page, "txt_ChainageS").Text = "1";
+                Get<ComboBox>(page, "txt_ChainageE").Text = "abc";
+                Ui.DismissDialogs(() => Get<Button>(page, "btn_Select").PerformClick(), f => seen.Add(f.Text));
+            }
+            Assert.Equal(Enumerable.Repeat("错误提示", 4), seen);
+            Assert.True(Get<ComboBox>(page, "cbx_Select").Enabled);
+        }
+
+        [Fact]
+        public void M4_the_first_search_maps_hourly_slots_in_time_order_and_the_search_and_slot_sizes_wait_for_the_run()
+        {
+            Tools.VIP = 1;
+            var page = Get<Form_上下架时间分布>(form, "timePage");
+            Get<TabControl>(form, "tabMain").SelectedIndex = 2;
+            Get<Button>(page, "btnExport").PerformClick(); // nothing collected yet: nothing to export
+            page.InitData(SmallTable());
+            var filter = Get<ComboBox>(page, "cbx_Select");
+            filter.SelectedItem = "时间里程";
+            DataTable map = Get<DataTable>(page, "dtNew");
+
+            // no slot size picked yet; while the map is being filled the search and the slot sizes are off
+            bool[] enabledWhileRunning = null;
+            map.RowChanged += (s, e) =>
+            {
+                if (enabledWhileRunning != null || filter.Enabled) return;
+                enabledWhileRunning = new[] { "btn_Select", "rdb_6H", "rdb_12H", "rdb_24H" }.Select(c => Get<Control>(page, c).Enabled).ToArray();
+                Get<Button>(page, "btn_Select").PerformClick();
+            };
+            Get<Button>(page, "btn_Select").PerformClick();
+            Ui.WaitFor(() => filter.Enabled && map.Rows.Cast<DataRow>().Any(r => (string)r["term"] == "总和"), 60000, "the listing-time map");
+            Ui.Pump(500);
+
+            Assert.Equal(new[] { false, false, false, false }, enabledWhileRunning);
+            Assert.Equal(25, map.Rows.Count);
+            Assert.Equal("2,1", MondayTuesday(map, "10:00-11:00"));
+            Assert.Equal(map.Rows.Cast<DataRow>().Select(r => r["term"]), Get<DataGridView>(page, "dgViewMain").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
         }
 
         [Fact]
