@@ -15,8 +15,8 @@ using HotItems.Grd;
 
 /// <summary>
 /// Grid for analysing a single product. It fills three tables and two charts from the one result
-/// that SignleAnalysisService.Start returns. Rows are built on the worker thread and added on the
-/// UI thread through BeginInvoke.
+/// that SignleAnalysisService.Start returns. Pictures are fetched on the worker thread; rows are
+/// built and added on the UI thread through BeginInvoke, since a DataTable is not thread-safe.
 /// </summary>
 class SalesAnalysisGrid:GrdBase
 {
@@ -306,54 +306,56 @@ class SalesAnalysisGrid:GrdBase
     }
     void AddTbRow(HashObject hashObject)
     {
-        var row = TbItemTable.NewRow();
-        row["ID"] = hashObject["nid"];
         // Appending "_100x100.jpg" to the pic_url asks for a 100×100 thumbnail of the image.
-        row["图"] = Helper.GetImage((hashObject.GetStringValue("pic_url") + "_100x100.jpg"), "image/JPEG");
-        row["宝贝名称"] = hashObject["raw_title"];
-        // The sales text carries a suffix, for example "120人付款"; it is stripped to "120" so the
-        // int column can parse it.
-        row["30天销量"] = hashObject.GetStringValue("view_sales").Replace("人付款", "");
-        row["价格"] = hashObject["view_price"];
-        row["旺旺"] = hashObject["nick"];
+        var pic = Helper.GetImage((hashObject.GetStringValue("pic_url") + "_100x100.jpg"), "image/JPEG");
         Fm.BeginInvoke(new MethodInvoker(() =>
         {
+            var row = TbItemTable.NewRow();
+            row["ID"] = hashObject["nid"];
+            row["图"] = pic;
+            row["宝贝名称"] = hashObject["raw_title"];
+            // The sales text carries a suffix, for example "120人付款"; it is stripped to "120" so the
+            // int column can parse it.
+            row["30天销量"] = hashObject.GetStringValue("view_sales").Replace("人付款", "");
+            row["价格"] = hashObject["view_price"];
+            row["旺旺"] = hashObject["nick"];
             TbItemTable.Rows.Add(row);
         }));
     }
     //阿里客户端显示结果
     void AddAliRow(HashObject hashObject)
     {
-        var row = AliItemTable.NewRow();
-        row["ID"] = hashObject["id"];
-        row["图"] = Helper.GetImage(hashObject.RuleValue<string>("image>imgUrlOf100x100"), "image/JPEG");
-        row["宝贝名称"] = hashObject.RuleValue<string>("information>subject");
-        row["累计成交笔数"] = hashObject.RuleValue<long>("tradeQuantity>number");
-        row["累计成交件数"] = hashObject.RuleValue<long>("tradeQuantity>saleQuantity");
-        // The price arrives split into integer and cents parts, for example integer 12 and
-        // decimals 5, giving 12 + 5/100 = 12.05. The decimals value is read as cents, not as a
-        // digit string.
-        var i = hashObject.RuleValue<long>("tradePrice>offerPrice>value>integer");
-        var j = hashObject.RuleValue<long>("tradePrice>offerPrice>value>decimals");
-        row["价格"] = i + Convert.ToDouble(j) / 100;
-        row["发货地"] = hashObject.RuleValue<string>("company>province") + hashObject.RuleValue<string>("company>city");
-        row["旺旺"] = hashObject.RuleValue<string>("aliTalk>loginId");
-
+        var pic = Helper.GetImage(hashObject.RuleValue<string>("image>imgUrlOf100x100"), "image/JPEG");
         Fm.BeginInvoke(new MethodInvoker(() =>
         {
+            var row = AliItemTable.NewRow();
+            row["ID"] = hashObject["id"];
+            row["图"] = pic;
+            row["宝贝名称"] = hashObject.RuleValue<string>("information>subject");
+            row["累计成交笔数"] = hashObject.RuleValue<long>("tradeQuantity>number");
+            row["累计成交件数"] = hashObject.RuleValue<long>("tradeQuantity>saleQuantity");
+            // The price arrives split into integer and cents parts, for example integer 12 and
+            // decimals 5, giving 12 + 5/100 = 12.05. The decimals value is read as cents, not as a
+            // digit string.
+            var i = hashObject.RuleValue<long>("tradePrice>offerPrice>value>integer");
+            var j = hashObject.RuleValue<long>("tradePrice>offerPrice>value>decimals");
+            row["价格"] = i + Convert.ToDouble(j) / 100;
+            row["发货地"] = hashObject.RuleValue<string>("company>province") + hashObject.RuleValue<string>("company>city");
+            row["旺旺"] = hashObject.RuleValue<string>("aliTalk>loginId");
+
             AliItemTable.Rows.Add(row);
         }));
     }
     //标题统计显示结果
     void AddPayItemRow(HashObject hashObject)
     {
-        var row = SummaryTable.NewRow();
-        row["标题"] = hashObject["title"];
-        row["宝贝数"] = hashObject["count"];
-        row["总销量"] = hashObject["num"];
-        row["0销量宝贝数"] = hashObject["zercount"];
         Fm.BeginInvoke(new MethodInvoker(() =>
         {
+            var row = SummaryTable.NewRow();
+            row["标题"] = hashObject["title"];
+            row["宝贝数"] = hashObject["count"];
+            row["总销量"] = hashObject["num"];
+            row["0销量宝贝数"] = hashObject["zercount"];
             SummaryTable.Rows.Add(row);
         }));
     }
@@ -455,6 +457,7 @@ string tooltip="{0}")
         SetDefaultGridStyle(AliItemGrid);
         (TbItemGrid.Columns["图"] as DataGridViewImageColumn).ImageLayout = DataGridViewImageCellLayout.Zoom;
         (AliItemGrid.Columns["图"] as DataGridViewImageColumn).ImageLayout = DataGridViewImageCellLayout.Zoom;
+        SummaryGrid.Columns["标题"].Width = 360;
          this.InitChart();InitChart1();
     }
 

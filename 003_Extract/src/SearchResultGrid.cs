@@ -127,9 +127,9 @@ class SearchResultGrid : GrdBase
                     if (this.IsFilterProfit)
                     {
                         // With the profit filter on, an item whose profit is zero or less is
-                        // skipped. The continue also skips the progress update and the throttle
-                        // sleep.
-                        if (Convert.ToDouble(ho2["profit"]) <= 0) continue;
+                        // skipped. The continue also skips the progress update, so the throttle
+                        // sleep is taken before it.
+                        if (Convert.ToDouble(ho2["profit"]) <= 0) { System.Threading.Thread.Sleep(Helper.AliWaitTimer); continue; }
                     }
 
                     AddRow(ho2);
@@ -154,33 +154,39 @@ class SearchResultGrid : GrdBase
     {
         MethodInvoker mi=null;
         { 
-                var row = base.dt.NewRow();
-                row["图"] =  Helper.GetImage(ho.GetStringValue("picurl"), "image/JPEG");
-                row["宝贝名称"] = ho["title"];
-                row["同款货源"] = ho.ContainsKey("tknum") ? ho["tknum"] : 0;
-                row["价格"] = ho["price"];
-                row["利润"] = ho["profit"];
-                row["成本利润率%"] = ho["profitrate"];
-                row["淘宝月销量"] = ho.GetStringValue("salenum");
-                row["淘宝同款数量"] = ho.ContainsKey("dpnum") ? ho["dpnum"] : 0;
-                row["淘宝宝贝1"] = ho.ContainsKey("tb_picurl1") ? Helper.GetImage(ho.GetStringValue("tb_picurl1") + "_100x100.jpg", "image/JPEG") : null;
-                row["淘宝宝贝2"] = ho.ContainsKey("tb_picurl2") ? Helper.GetImage(ho.GetStringValue("tb_picurl2") + "_100x100.jpg", "image/JPEG") : null;
-                row["淘宝宝贝3"] = ho.ContainsKey("tb_picurl3") ? Helper.GetImage(ho.GetStringValue("tb_picurl3") + "_100x100.jpg", "image/JPEG") : null;
-                row["淘宝宝贝1价格"] = ho.ContainsKey("tb_price1") ? ho["tb_price1"] : 0;
-                row["淘宝宝贝2价格"] = ho.ContainsKey("tb_price2") ? ho["tb_price2"] : 0;
-                row["淘宝宝贝3价格"] = ho.ContainsKey("tb_price3") ? ho["tb_price3"] : 0;
-                row["淘宝宝贝1销量"] = ho.ContainsKey("tb_num1") ? ho["tb_num1"] : 0;
-                row["淘宝宝贝2销量"] = ho.ContainsKey("tb_num2") ? ho["tb_num2"] : 0;
-                row["淘宝宝贝3销量"] = ho.ContainsKey("tb_num3") ? ho["tb_num3"] : 0;
-                row["id"] = ho["id"];
-                row["tbid1"] = ho.ContainsKey("tb_id1") ? ho["tb_id1"] : "";
-                row["tbid2"] = ho.ContainsKey("tb_id2") ? ho["tb_id2"] : "";
-                row["tbid3"] = ho.ContainsKey("tb_id3") ? ho["tb_id3"] : "";
+                // The pictures are fetched on this thread; the row is built and added on the UI
+                // thread, since a DataTable is not thread-safe.
+                var pic = Helper.GetImage(ho.GetStringValue("picurl"), "image/JPEG");
+                var pic1 = ho.ContainsKey("tb_picurl1") ? Helper.GetImage(ho.GetStringValue("tb_picurl1") + "_100x100.jpg", "image/JPEG") : null;
+                var pic2 = ho.ContainsKey("tb_picurl2") ? Helper.GetImage(ho.GetStringValue("tb_picurl2") + "_100x100.jpg", "image/JPEG") : null;
+                var pic3 = ho.ContainsKey("tb_picurl3") ? Helper.GetImage(ho.GetStringValue("tb_picurl3") + "_100x100.jpg", "image/JPEG") : null;
                 // Posting to a form that has not been created or is already disposed would throw,
                 // so the row is dropped instead.
                 if (this.Fm.Created && !this.Fm.IsDisposed)
                 this.Fm.BeginInvoke(mi ?? (mi = new MethodInvoker(() =>
                 {
+                    var row = base.dt.NewRow();
+                    row["图"] = pic;
+                    row["宝贝名称"] = ho["title"];
+                    row["同款货源"] = ho.ContainsKey("tknum") ? ho["tknum"] : 0;
+                    row["价格"] = ho["price"];
+                    row["利润"] = ho["profit"];
+                    row["成本利润率%"] = ho.ContainsKey("profitrate") ? ho["profitrate"] : 0;
+                    row["淘宝月销量"] = ho.ContainsKey("salenum") ? ho["salenum"] : 0;
+                    row["淘宝同款数量"] = ho.ContainsKey("dpnum") ? ho["dpnum"] : 0;
+                    row["淘宝宝贝1"] = pic1;
+                    row["淘宝宝贝2"] = pic2;
+                    row["淘宝宝贝3"] = pic3;
+                    row["淘宝宝贝1价格"] = ho.ContainsKey("tb_price1") ? ho["tb_price1"] : 0;
+                    row["淘宝宝贝2价格"] = ho.ContainsKey("tb_price2") ? ho["tb_price2"] : 0;
+                    row["淘宝宝贝3价格"] = ho.ContainsKey("tb_price3") ? ho["tb_price3"] : 0;
+                    row["淘宝宝贝1销量"] = ho.ContainsKey("tb_num1") ? ho["tb_num1"] : 0;
+                    row["淘宝宝贝2销量"] = ho.ContainsKey("tb_num2") ? ho["tb_num2"] : 0;
+                    row["淘宝宝贝3销量"] = ho.ContainsKey("tb_num3") ? ho["tb_num3"] : 0;
+                    row["id"] = ho["id"];
+                    row["tbid1"] = ho.ContainsKey("tb_id1") ? ho["tb_id1"] : "";
+                    row["tbid2"] = ho.ContainsKey("tb_id2") ? ho["tb_id2"] : "";
+                    row["tbid3"] = ho.ContainsKey("tb_id3") ? ho["tb_id3"] : "";
                     base.dt.Rows.Add(row);
                 })));
         }
