@@ -15,10 +15,10 @@ namespace IXLATO.CustomException
         /// <summary>
         /// 构造函数
         /// </summary>
-        /// <param name="exception"></param>
+        /// <param name="message"></param>
         /// <param name="code"></param>
-        public SWeixinException(string exception = "",string code="")
-            : base(exception)
+        public SWeixinException(string message = "",string code="")
+            : base(message)
         {
             this.Code = code;
         }
