@@ -51,12 +51,12 @@ namespace IXLATO.Sockets
         /// <summary>
         /// 监听
         /// </summary>
-        /// <param name="cts"></param>
-        private void Listen(CancellationToken cts)
+        /// <param name="token"></param>
+        private void Listen(CancellationToken token)
         {
             // The token is checked only before binding. Once the loop runs, Cancel ends it by
             // closing the socket, which makes the blocked Accept throw.
-            if (cts.IsCancellationRequested)
+            if (token.IsCancellationRequested)
             {
                 return;
             }
