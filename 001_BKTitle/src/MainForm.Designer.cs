@@ -10,11 +10,11 @@ namespace BKTitle
         /// <summary>
         /// 分词结果（每个标题的词依次加入）
         /// </summary>
-        private System.Collections.Generic.List<string> poULeoE4DK = new System.Collections.Generic.List<string>();
+        private System.Collections.Generic.List<string> _wordList = new System.Collections.Generic.List<string>();
         /// <summary>
         /// 标题表（列 titlename）
         /// </summary>
-        private System.Data.DataTable PwXLypDKHW = new System.Data.DataTable();
+        private System.Data.DataTable _titleDataTable = new System.Data.DataTable();
         /// <summary>
         /// 词表（词、次数、占比）
         /// </summary>
@@ -22,25 +22,25 @@ namespace BKTitle
         /// <summary>
         /// 遮罩层
         /// </summary>
-        private OpponentSubway.OpaqueCommand yvaLxgJAdP = new OpponentSubway.OpaqueCommand();
+        private OpponentSubway.OpaqueCommand _opaqueCommand = new OpponentSubway.OpaqueCommand();
         /// <summary>
         /// 采集回调的锁
         /// </summary>
-        private object MhdL57m9Gu = new object();
+        private object _collectLock = new object();
         /// <summary>
         /// 采集的取消标记
         /// </summary>
-        private System.Threading.CancellationTokenSource TQTLIWk4Se = new System.Threading.CancellationTokenSource();
+        private System.Threading.CancellationTokenSource _cancellationTokenSource = new System.Threading.CancellationTokenSource();
 
         public MainForm()
         {
             InitializeComponent();
-            PwXLypDKHW.Columns.Add("titlename", typeof(string));
+            _titleDataTable.Columns.Add("titlename", typeof(string));
             _txtPRModelDataTable.Columns.Add("word", typeof(string));
             _txtPRModelDataTable.Columns.Add("count", typeof(int));
             _txtPRModelDataTable.Columns.Add("share", typeof(string));
             dgvTitle.AutoGenerateColumns = false;
-            dgvTitle.DataSource = PwXLypDKHW;
+            dgvTitle.DataSource = _titleDataTable;
             dgvWord.AutoGenerateColumns = false;
             dgvWord.DataSource = _txtPRModelDataTable;
             cmbSort.SelectedIndex = 0;
@@ -60,7 +60,7 @@ namespace BKTitle
 
         private void InitializeComponent()
         {
-            this.QflLQd5wie = new Yun.WinForm.Metro.MTabControl();
+            this.tabMain = new Yun.WinForm.Metro.MTabControl();
             this.tabTitle = new System.Windows.Forms.TabPage();
             this.dgvTitle = new System.Windows.Forms.DataGridView();
             this.colTitle = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -97,7 +97,7 @@ namespace BKTitle
             this.label2 = new System.Windows.Forms.Label();
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
-            this.QflLQd5wie.SuspendLayout();
+            this.tabMain.SuspendLayout();
             this.tabTitle.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvTitle)).BeginInit();
             this.panelSearch.SuspendLayout();
@@ -108,14 +108,14 @@ namespace BKTitle
             this.panelWord.SuspendLayout();
             this.SuspendLayout();
             // 
-            // QflLQd5wie
+            // tabMain
             // 
-            this.QflLQd5wie.Controls.Add(this.tabTitle);
-            this.QflLQd5wie.Controls.Add(this.tabWord);
-            this.QflLQd5wie.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.QflLQd5wie.Name = "QflLQd5wie";
-            this.QflLQd5wie.SelectedIndex = 0;
-            this.QflLQd5wie.TabIndex = 0;
+            this.tabMain.Controls.Add(this.tabTitle);
+            this.tabMain.Controls.Add(this.tabWord);
+            this.tabMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabMain.Name = "tabMain";
+            this.tabMain.SelectedIndex = 0;
+            this.tabMain.TabIndex = 0;
             // 
             // tabTitle
             // 
@@ -436,11 +436,11 @@ namespace BKTitle
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(900, 600);
-            this.Controls.Add(this.QflLQd5wie);
+            this.Controls.Add(this.tabMain);
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "宝贝标题分词";
-            this.QflLQd5wie.ResumeLayout(false);
+            this.tabMain.ResumeLayout(false);
             this.tabTitle.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dgvTitle)).EndInit();
             this.panelSearch.ResumeLayout(false);
@@ -454,7 +454,7 @@ namespace BKTitle
             this.ResumeLayout(false);
         }
 
-        private Yun.WinForm.Metro.MTabControl QflLQd5wie;
+        private Yun.WinForm.Metro.MTabControl tabMain;
         private System.Windows.Forms.TabPage tabTitle;
         private System.Windows.Forms.DataGridView dgvTitle;
         private System.Windows.Forms.DataGridViewTextBoxColumn colTitle;

@@ -28,11 +28,11 @@ namespace BKTitle
         {
             // The word list is rebuilt on every run, so counts reflect only the titles currently
             // in the table.
-            poULeoE4DK = new List<string>();
-            for (int r = 0; r < PwXLypDKHW.Rows.Count; r++)
+            _wordList = new List<string>();
+            for (int r = 0; r < _titleDataTable.Rows.Count; r++)
             {
                 Nlpir n = new Nlpir();
-                string[] str = n.SplitTitle(PwXLypDKHW.Rows[r]["titlename"].ToString().Trim());
+                string[] str = n.SplitTitle(_titleDataTable.Rows[r]["titlename"].ToString().Trim());
                 foreach (string item in str)
                 {
                     if (item.Trim() != "")
@@ -42,7 +42,7 @@ namespace BKTitle
                         // run off the UI thread, otherwise Invoke would block on its own thread.
                         this.Invoke(new Action(() =>
                         {
-                            poULeoE4DK.Add(item);
+                            _wordList.Add(item);
                         }));
                     }
                 }
@@ -54,9 +54,9 @@ namespace BKTitle
             // two decimals with a percent sign; for example 3 occurrences out of 40 words gives
             // "7.50%". The sum of shares may differ from 100% through rounding.
             var linqResult1 =
-                from word in poULeoE4DK
+                from word in _wordList
                 group word by word.ToString() into g
-                select new { Word = g.Key, Count = g.Count(), Proportion= decimal.Parse((decimal.Parse(g.Count().ToString()) / decimal.Parse(poULeoE4DK.Count.ToString()) * 100).ToString()).ToString("f2")+"%" };
+                select new { Word = g.Key, Count = g.Count(), Proportion= decimal.Parse((decimal.Parse(g.Count().ToString()) / decimal.Parse(_wordList.Count.ToString()) * 100).ToString()).ToString("f2")+"%" };
 
             // Materializing the query here runs the grouping once just to test for emptiness; when
             // no words were collected, no rows are added and the overlay is still hidden below.
@@ -90,8 +90,8 @@ namespace BKTitle
             // so they are added before the tab switches to the result page.
             this.Invoke(new MethodInvoker(() =>
             {
-                yvaLxgJAdP.HideOpaqueLayer();
-                QflLQd5wie.SelectedIndex = 1;
+                _opaqueCommand.HideOpaqueLayer();
+                tabMain.SelectedIndex = 1;
             }));
         }
 
@@ -129,7 +129,7 @@ namespace BKTitle
         {
             Action<object> action = token =>
             {
-                lock (MhdL57m9Gu)
+                lock (_collectLock)
                 {
                 }
 
@@ -137,11 +137,11 @@ namespace BKTitle
             };
             System.Action<DataRow, ItemBaseProperty> acti = new Action<DataRow, ItemBaseProperty>((row, model) =>
             {
-                lock (MhdL57m9Gu)
+                lock (_collectLock)
                 {
                     // Rows arriving after cancellation is requested are discarded instead of being
                     // added to the table.
-                    if (!TQTLIWk4Se.Token.IsCancellationRequested)
+                    if (!_cancellationTokenSource.Token.IsCancellationRequested)
                     {
                         // Rows are added on the UI thread because the table is bound to the form;
                         // BeginInvoke keeps the worker from waiting for the UI while holding the
@@ -167,7 +167,7 @@ namespace BKTitle
                                     row["titlename"] = System.Text.RegularExpressions.Regex.Replace(row["titlename"].ToString(), @"[a-zA-Z]", "");
                                 }
 
-                                this.PwXLypDKHW.Rows.Add(row);
+                                this._titleDataTable.Rows.Add(row);
                             }
                         }));
                     }
@@ -177,7 +177,7 @@ namespace BKTitle
             {
                 // An exception from starting the search is treated as cancellation and only
                 // written to the console.
-                TaskSearchItem.Start(keyWord, parm, pageMaxIndex, this.PwXLypDKHW, action, acti, TQTLIWk4Se.Token, reSearchType);
+                TaskSearchItem.Start(keyWord, parm, pageMaxIndex, this._titleDataTable, action, acti, _cancellationTokenSource.Token, reSearchType);
             }
             catch
             {
@@ -191,16 +191,16 @@ namespace BKTitle
         {
             Action<object> action = token =>
             {
-                lock (MhdL57m9Gu)
+                lock (_collectLock)
                 {
                 }
             };
             System.Action<DataRow, ItemBaseProperty> acti = new Action<DataRow, ItemBaseProperty>(
                     (row,model) =>
                     {
-                        lock (MhdL57m9Gu)
+                        lock (_collectLock)
                         {
-                            if (!TQTLIWk4Se.Token.IsCancellationRequested)
+                            if (!_cancellationTokenSource.Token.IsCancellationRequested)
                             {
                                 this.BeginInvoke(new Action(() =>
                                 {
@@ -211,7 +211,7 @@ namespace BKTitle
                                             return;
                                         }
 
-                                        PwXLypDKHW.Rows.Add(row);
+                                        _titleDataTable.Rows.Add(row);
                                     }
                                     else
                                     {
@@ -225,7 +225,7 @@ namespace BKTitle
             try
             {
                 ReSearchType reSearchType = ReSearchType.Tk;
-                TaskSearchItem.StartTongkuan(keyWord, itemid, pageMaxIndex, this.PwXLypDKHW, action, acti, TQTLIWk4Se.Token, reSearchType);
+                TaskSearchItem.StartTongkuan(keyWord, itemid, pageMaxIndex, this._titleDataTable, action, acti, _cancellationTokenSource.Token, reSearchType);
             }
             catch
             {
@@ -249,7 +249,7 @@ namespace BKTitle
             // have run.
             this.Invoke(new Action(() =>
             {
-                yvaLxgJAdP.HideOpaqueLayer();
+                _opaqueCommand.HideOpaqueLayer();
                 label2.Text = "";
                 btnNlpir_Step1.Enabled = true;
             }));
@@ -277,7 +277,7 @@ namespace BKTitle
                 {
                     System.Threading.Thread t = new System.Threading.Thread(ImportData);
                     t.IsBackground = true;
-                    yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+                    _opaqueCommand.ShowOpaqueLayer(this, 125, true);
                     t.Start(openFileDialog1.FileName);
                 }
             }
@@ -297,31 +297,31 @@ namespace BKTitle
                 // read as Excel, starting from sheet 0.
                 if (openFileDialog1.FileName.EndsWith(".txt"))
                 {
-                    dt = Txt.ImportTxtToDataTable(this.PwXLypDKHW, openFileDialog1.FileName);
+                    dt = Txt.ImportTxtToDataTable(this._titleDataTable, openFileDialog1.FileName);
                     this.BeginInvoke(new System.EventHandler((s, e) =>
                     {
-                        PwXLypDKHW.Merge(dt);
-                        yvaLxgJAdP.HideOpaqueLayer();
+                        _titleDataTable.Merge(dt);
+                        _opaqueCommand.HideOpaqueLayer();
                     }));
                     return;
                 }
                 else if (openFileDialog1.FileName.EndsWith(".csv"))
                 {
-                    dt = CVShelper.Import(openFileDialog1.FileName, 1, this.PwXLypDKHW, true);
+                    dt = CVShelper.Import(openFileDialog1.FileName, 1, this._titleDataTable, true);
                     this.BeginInvoke(new System.EventHandler((s, e) =>
                     {
-                        PwXLypDKHW.Merge(dt);
-                        yvaLxgJAdP.HideOpaqueLayer();
+                        _titleDataTable.Merge(dt);
+                        _opaqueCommand.HideOpaqueLayer();
                     }));
                     return;
                 }
                 else
                 {
-                    DataTable dt2 = Excel.ImportExcelToDataTable(this.PwXLypDKHW, openFileDialog1.FileName, 0, 1);
+                    DataTable dt2 = Excel.ImportExcelToDataTable(this._titleDataTable, openFileDialog1.FileName, 0, 1);
                     this.BeginInvoke(new System.EventHandler((s, e) =>
                     {
-                        PwXLypDKHW.Merge(dt2);
-                        yvaLxgJAdP.HideOpaqueLayer();
+                        _titleDataTable.Merge(dt2);
+                        _opaqueCommand.HideOpaqueLayer();
                     }));
                     return;
                 }
@@ -334,7 +334,7 @@ namespace BKTitle
                 {
                     Form_弹出内容 弹出内容 = new Form_弹出内容("文件打开出错", "请检查指定目录下是否存在以\"混排样式\" \"所选平台\" 开头的文件夹 否则无法识别所属平台类型", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
                     弹出内容.ShowDialog();
-                    yvaLxgJAdP.HideOpaqueLayer();
+                    _opaqueCommand.HideOpaqueLayer();
                 }));
             }
         }
@@ -355,7 +355,7 @@ namespace BKTitle
                 // hidden afterwards on the UI thread.
                 System.Threading.Thread t = new System.Threading.Thread(ExportFile);
                 t.IsBackground = true;
-                yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+                _opaqueCommand.ShowOpaqueLayer(this, 125, true);
                 t.Start(xls);
             }
         }
@@ -366,10 +366,10 @@ namespace BKTitle
         /// <param name="xls"></param>
         private void ExportFile(object xls)
         {
-            CVShelper.Export(PwXLypDKHW, xls.ToString(), "", "");
+            CVShelper.Export(_titleDataTable, xls.ToString(), "", "");
             this.BeginInvoke(new System.EventHandler((s, e) =>
             {
-                yvaLxgJAdP.HideOpaqueLayer();
+                _opaqueCommand.HideOpaqueLayer();
             }));
         }
 
@@ -386,7 +386,7 @@ namespace BKTitle
             bool titleSz = chkDigit.Checked;
             bool titleZm = chkLetter.Checked;
             BeginCollect();
-            Task.Factory.StartNew(() => SearchData(keyWord, parm, pageMaxIndex, ReSearchType.Title, titleLength, titleSz, titleZm)).ContinueWith(cjend, TQTLIWk4Se.Token);
+            Task.Factory.StartNew(() => SearchData(keyWord, parm, pageMaxIndex, ReSearchType.Title, titleLength, titleSz, titleZm)).ContinueWith(cjend, _cancellationTokenSource.Token);
         }
 
         /// <summary>
@@ -399,7 +399,7 @@ namespace BKTitle
             int pageMaxIndex = (int)numPages.Value;
             int titleLength = (int)numLength.Value;
             BeginCollect();
-            Task.Factory.StartNew(() => SearchItemData(keyWord, itemid, pageMaxIndex, titleLength)).ContinueWith(cjend2, TQTLIWk4Se.Token);
+            Task.Factory.StartNew(() => SearchItemData(keyWord, itemid, pageMaxIndex, titleLength)).ContinueWith(cjend2, _cancellationTokenSource.Token);
         }
 
         /// <summary>
@@ -407,7 +407,7 @@ namespace BKTitle
         /// </summary>
         private void BeginCollect()
         {
-            TQTLIWk4Se = new CancellationTokenSource();
+            _cancellationTokenSource = new CancellationTokenSource();
             btnSearch.Enabled = false;
             btnTongkuan.Enabled = false;
             btnStop.Enabled = true;
@@ -418,7 +418,7 @@ namespace BKTitle
         /// </summary>
         private void StopCollect()
         {
-            TQTLIWk4Se.Cancel();
+            _cancellationTokenSource.Cancel();
             btnSearch.Enabled = true;
             btnTongkuan.Enabled = true;
             btnStop.Enabled = false;
@@ -434,7 +434,7 @@ namespace BKTitle
         /// </summary>
         private void btnNlpir_Step1_Click(object sender, EventArgs e)
         {
-            yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+            _opaqueCommand.ShowOpaqueLayer(this, 125, true);
             _txtPRModelDataTable.Clear();
             System.Threading.Thread t = new System.Threading.Thread(btnNlpir_Step1_Click);
             t.IsBackground = true;
@@ -456,7 +456,7 @@ namespace BKTitle
                 return;
             }
             string word = dgvWord.CurrentRow.Cells[0].Value.ToString();
-            yvaLxgJAdP.ShowOpaqueLayer(this, 125, true);
+            _opaqueCommand.ShowOpaqueLayer(this, 125, true);
             label2.Text = "正在替换：" + word;
             btnNlpir_Step1.Enabled = false;
             System.Threading.Thread t = new System.Threading.Thread(ReplaceWord);
@@ -473,7 +473,7 @@ namespace BKTitle
         {
             this.Invoke(new Action(() =>
             {
-                DataRow[] titles = PwXLypDKHW.Select().Where(r => r["titlename"].ToString().Contains(oldstr)).ToArray();
+                DataRow[] titles = _titleDataTable.Select().Where(r => r["titlename"].ToString().Contains(oldstr)).ToArray();
                 string[] words = _txtPRModelDataTable.Select().Select(r => r[0].ToString()).Where(w => w != "" && w != oldstr).ToArray();
                 if (titles.Length == 0 || words.Length == 0)
                 {

@@ -28,7 +28,7 @@ namespace Tests
         public void Dispose() { form.Dispose(); }
 
         T Get<T>(string field) => (T)typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        DataTable Titles => Get<DataTable>("PwXLypDKHW");
+        DataTable Titles => Get<DataTable>("_titleDataTable");
         DataTable Words => Get<DataTable>("_txtPRModelDataTable");
         string[] TitleTexts => Titles.Rows.Cast<DataRow>().Select(r => (string)r["titlename"]).ToArray();
         void Click(string button) => Get<Button>(button).PerformClick();
@@ -104,7 +104,7 @@ namespace Tests
         {
             foreach (string title in new[] { "红色 连衣裙", "红色 衬衫", "蓝色 连衣裙" }) Titles.Rows.Add(title);
             Click("btnNlpir_Step1");
-            Ui.WaitFor(() => Get<TabControl>("QflLQd5wie").SelectedIndex == 1, 120000, "the word statistics");
+            Ui.WaitFor(() => Get<TabControl>("tabMain").SelectedIndex == 1, 120000, "the word statistics");
 
             var words = Words.Rows.Cast<DataRow>().ToDictionary(r => (string)r["word"], r => r["count"] + " " + r["share"]);
             Assert.Equal(new Dictionary<string, string> { ["红色"] = "2 33.33%", ["连衣裙"] = "2 33.33%", ["衬衫"] = "1 16.67%", ["蓝色"] = "1 16.67%" }, words);
@@ -116,7 +116,7 @@ namespace Tests
             foreach (string title in new[] { "红色 连衣裙", "红色 衬衫", "蓝色 连衣裙" }) Titles.Rows.Add(title);
             Words.Rows.Add("红色", 2, "");
             Words.Rows.Add("碎花");
-            Get<TabControl>("QflLQd5wie").SelectedIndex = 1;
+            Get<TabControl>("tabMain").SelectedIndex = 1;
             Ui.Pump(200);
             var grid = Get<DataGridView>("dgvWord");
             grid.CurrentCell = grid.Rows[0].Cells[0];
@@ -139,7 +139,7 @@ namespace Tests
         [Fact]
         public void B5_adds_the_typed_word_to_the_word_list()
         {
-            Get<TabControl>("QflLQd5wie").SelectedIndex = 1;
+            Get<TabControl>("tabMain").SelectedIndex = 1;
             Get<TextBox>("textBox21").Text = "雪纺";
             Click("button4");
             Assert.Equal("雪纺", Words.Rows.Cast<DataRow>().Single()["word"]);
@@ -202,7 +202,7 @@ namespace Tests
             Assert.False(Get<Button>("btnStop").Enabled);
 
             // A new collection at once, its rows held back (the form's row lock) until the stopped one has ended.
-            lock (Get<object>("MhdL57m9Gu"))
+            lock (Get<object>("_collectLock"))
             {
                 Click("btnSearch");
                 Ui.Pump(3000);
