@@ -224,8 +224,7 @@ namespace BKTitle
                     });
             try
             {
-                ReSearchType reSearchType = ReSearchType.Tk;
-                TaskSearchItem.StartTongkuan(keyWord, itemid, pageMaxIndex, this._titleDataTable, action, acti, _cancellationTokenSource.Token, reSearchType);
+                TaskSearchItem.StartTongkuan(keyWord, itemid, pageMaxIndex, this._titleDataTable, action, acti, _cancellationTokenSource.Token, ReSearchType.Tk);
             }
             catch
             {
