@@ -31,17 +31,15 @@ class SalesAnalysisGrid:GrdBase
     protected DataTable SummaryTable;
     protected HashObject TbDataStore,AliDataStore;
     /// <summary>
-    /// _dgv is the retail grid, _dgv1 the wholesale grid and _dgv2 the title summary grid. _chart
-    /// is the sales trend and _chart1 the price distribution. The tables and stores must exist
-    /// before InitGrid runs.
+    /// The tables and stores must exist before InitGrid runs.
     /// </summary>
-    public SalesAnalysisGrid(Form fm, DataGridView _dgv,DataGridView _dgv1,DataGridView _dgv2, Chart _chart,Chart _chart1):base(fm,_dgv)
+    public SalesAnalysisGrid(Form fm, DataGridView _tbGrid,DataGridView _aliGrid,DataGridView _summaryGrid, Chart _saleTrendChart,Chart _priceChart):base(fm,_tbGrid)
     {
-        TbItemGrid = _dgv;
-        SummaryGrid = _dgv2;
-        AliItemGrid = _dgv1;
-        SaleTrendChart = _chart;
-        PriceChart = _chart1;
+        TbItemGrid = _tbGrid;
+        SummaryGrid = _summaryGrid;
+        AliItemGrid = _aliGrid;
+        SaleTrendChart = _saleTrendChart;
+        PriceChart = _priceChart;
         AliItemTable = new DataTable();
         TbItemTable = new DataTable();
         SummaryTable = new DataTable();
@@ -56,11 +54,11 @@ class SalesAnalysisGrid:GrdBase
         // grid's columns.
         if (TbItemGrid != null && SummaryGrid != null && AliItemGrid !=null)
         {
-            InitTable();
-            InitTable1();
-            InitTable2();
-            InitChart1();
-            InitChart();
+            InitTbTable();
+            InitAliTable();
+            InitSummaryTable();
+            InitPriceChart();
+            InitSaleChart();
         }
     }
     /// <summary>
@@ -124,7 +122,7 @@ class SalesAnalysisGrid:GrdBase
     /// Retail item table. The image column becomes a DataGridViewImageColumn because its type is
     /// Bitmap, which is why the cast below works.
     /// </summary>
-    void InitTable()
+    void InitTbTable()
     {
         TbItemTable.Columns.Add("ID", typeof(string));
         TbItemTable.Columns.Add("图", typeof(Bitmap));
@@ -137,7 +135,7 @@ class SalesAnalysisGrid:GrdBase
         (TbItemGrid.Columns["图"] as DataGridViewImageColumn).ImageLayout= DataGridViewImageCellLayout.Zoom;
         
     }
-    void InitTable1()
+    void InitAliTable()
     {
         AliItemTable.Columns.Add("ID", typeof(string));
         AliItemTable.Columns.Add("图", typeof(Bitmap));
@@ -155,7 +153,7 @@ class SalesAnalysisGrid:GrdBase
     /// Per-title statistics. The column order here decides the display order, not the order in
     /// which AddPayItemRow fills the cells.
     /// </summary>
-    void InitTable2()
+    void InitSummaryTable()
     {
         SummaryTable.Columns.Add("标题", typeof(string));
         SummaryTable.Columns.Add("宝贝数", typeof(int));
@@ -165,7 +163,7 @@ class SalesAnalysisGrid:GrdBase
         SetDefaultGridStyle(SummaryGrid);
         SummaryGrid.Columns["标题"].Width = 360;
     }
-    void InitChart()
+    void InitSaleChart()
     {
         SaleTrendChart.ChartAreas.Clear();
         ChartArea ca = new ChartArea();
@@ -181,7 +179,7 @@ class SalesAnalysisGrid:GrdBase
     /// is buyers drawn as a spline on the secondary Y axis, so the two scales do not flatten each
     /// other.
     /// </summary>
-    void InitChart1()
+    void InitPriceChart()
     {
         PriceChart.ChartAreas.Clear();
         ChartArea ca = new ChartArea();
@@ -264,8 +262,8 @@ class SalesAnalysisGrid:GrdBase
     protected override void Run()
     {
         this.service = new SignleAnalysisService();
-        Thread sthb = new Thread(CheckStatus);
-        sthb.Start();
+        Thread thStatus = new Thread(CheckStatus);
+        thStatus.Start();
         var ho = this.service.Start(Param.GetLongValue("id"),Param.GetBooleanValue("istb"));
         // These direct casts throw if "tbTk" or "aliGood" is missing. The GetValue reads that
         // follow are used for the other keys.
@@ -390,14 +388,13 @@ class SalesAnalysisGrid:GrdBase
     //坐标区价格分布图表实体
     void AddPriceAndSaleChart(HashObject hashObject)
     {
-         var ho = hashObject;
          // Both points go in the same UI call so the two series stay index-aligned on the shared X
          // category.
          this.Fm.BeginInvoke(new MethodInvoker(() =>
          {
            
-             AddDataPoint(PriceChart.Series[1], ho.GetStringValue("price"), ho.GetIntValue("salenum"), "{0}人付款");
-             AddDataPoint(PriceChart.Series[0], ho.GetStringValue("price"), ho.GetIntValue("itemcount"), "{0}个宝贝");
+             AddDataPoint(PriceChart.Series[1], hashObject.GetStringValue("price"), hashObject.GetIntValue("salenum"), "{0}人付款");
+             AddDataPoint(PriceChart.Series[0], hashObject.GetStringValue("price"), hashObject.GetIntValue("itemcount"), "{0}个宝贝");
          }));
     }
     protected override void AddRow(HashObject ho = null)
@@ -430,12 +427,12 @@ class SalesAnalysisGrid:GrdBase
     /// </summary>
     public void AddDataPoint(System.Windows.Forms.DataVisualization.Charting.Series ser,
 string labelValue, long yValue,
-string tooltip="{0}")
+string labelFormat="{0}")
     {
         var dp = new DataPoint();
         dp.AxisLabel = labelValue;
         dp.YValues = new double[] { Convert.ToDouble(yValue) };
-        dp.Label = String.Format(tooltip, yValue);
+        dp.Label = String.Format(labelFormat, yValue);
         dp.ToolTip =labelValue;
         ser.Points.Add(dp);
     }
@@ -458,7 +455,7 @@ string tooltip="{0}")
         (TbItemGrid.Columns["图"] as DataGridViewImageColumn).ImageLayout = DataGridViewImageCellLayout.Zoom;
         (AliItemGrid.Columns["图"] as DataGridViewImageColumn).ImageLayout = DataGridViewImageCellLayout.Zoom;
         SummaryGrid.Columns["标题"].Width = 360;
-         this.InitChart();InitChart1();
+         this.InitSaleChart();InitPriceChart();
     }
 
 }
