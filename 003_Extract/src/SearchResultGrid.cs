@@ -121,18 +121,18 @@ class SearchResultGrid : GrdBase
 
                 var props = this.service.ItemQueue.Dequeue();
                 
-                HashObject ho2=cmservice.GetData(props);
-                if (ho2 != null)
+                HashObject hoItem=cmservice.GetData(props);
+                if (hoItem != null)
                 {
                     if (this.IsFilterProfit)
                     {
                         // With the profit filter on, an item whose profit is zero or less is
                         // skipped. The continue also skips the progress update, so the throttle
                         // sleep is taken before it.
-                        if (Convert.ToDouble(ho2["profit"]) <= 0) { System.Threading.Thread.Sleep(Helper.AliWaitTimer); continue; }
+                        if (Convert.ToDouble(hoItem["profit"]) <= 0) { System.Threading.Thread.Sleep(Helper.AliWaitTimer); continue; }
                     }
 
-                    AddRow(ho2);
+                    AddRow(hoItem);
                     count++;
 
                 }
@@ -152,8 +152,6 @@ class SearchResultGrid : GrdBase
     /// </summary>
     protected override void AddRow(HashObject ho = null)
     {
-        MethodInvoker mi=null;
-        { 
                 // The pictures are fetched on this thread; the row is built and added on the UI
                 // thread, since a DataTable is not thread-safe.
                 var pic = Helper.GetImage(ho.GetStringValue("picurl"), "image/JPEG");
@@ -163,7 +161,7 @@ class SearchResultGrid : GrdBase
                 // Posting to a form that has not been created or is already disposed would throw,
                 // so the row is dropped instead.
                 if (this.Fm.Created && !this.Fm.IsDisposed)
-                this.Fm.BeginInvoke(mi ?? (mi = new MethodInvoker(() =>
+                this.Fm.BeginInvoke(new MethodInvoker(() =>
                 {
                     var row = base.dt.NewRow();
                     row["图"] = pic;
@@ -188,7 +186,6 @@ class SearchResultGrid : GrdBase
                     row["tbid2"] = ho.ContainsKey("tb_id2") ? ho["tb_id2"] : "";
                     row["tbid3"] = ho.ContainsKey("tb_id3") ? ho["tb_id3"] : "";
                     base.dt.Rows.Add(row);
-                })));
-        }
+                }));
     }
 }
