@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using System.Text.RegularExpressions;
 
 namespace HotItems.Extract
@@ -25,8 +24,8 @@ namespace HotItems.Extract
             {
                 // 取得匹配结果
                 Match match = reg.Match(html);
-                ((Dictionary<string, object>)ret)["title"] = match.Groups["title"].Value;
-                ((Dictionary<string, object>)ret)["pic"] = match.Groups["pic"].Value;
+                ret["title"] = match.Groups["title"].Value;
+                ret["pic"] = match.Groups["pic"].Value;
 
                 return ret;
             }
