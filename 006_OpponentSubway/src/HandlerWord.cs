@@ -53,58 +53,58 @@ namespace OpponentSubway
                 string strContent = this.ExtractPageConfigLoose(htmlContext);
                 hashtable = (Hashtable)JsonConvert.DeserializeObject(strContent, typeof(Hashtable));
             }
-            string str;
+            string strMods;
             string json = "";
             try
             {
-                str = hashtable["mods"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str, typeof(Hashtable));
+                strMods = hashtable["mods"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strMods, typeof(Hashtable));
             }
-            catch (Exception exception1)
+            catch (Exception ex)
             {
-                ResultAction("modsHash" + exception1.ToString());
+                ResultAction("modsHash" + ex.ToString());
                 return;
             }
             // This line sits outside any try, so a page without "itemlist" throws straight to the
             // caller before any item is bound.
-            string str3 = hashtable["itemlist"].ToString();
+            string strItemlist = hashtable["itemlist"].ToString();
             List<Hashtable> list = null;
-            string str4 = "";
+            string strItemlistData = "";
             int num = 1;
             try
             {
-                string str5 = hashtable["data"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str5, typeof(Hashtable));
+                string strData = hashtable["data"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strData, typeof(Hashtable));
                 try
                 {
                     json = hashtable["auctions"].ToString();
                     hashtable = (Hashtable)JsonConvert.DeserializeObject(json, typeof(Hashtable));
                 }
-                catch (Exception exception2)
+                catch (Exception ex)
                 {
-                    ResultAction("auctionsHash" + exception2.ToString());
+                    ResultAction("auctionsHash" + ex.ToString());
                     return;
                 }
-                string str7 = "";
+                string strList = "";
                 try
                 {
-                    str7 = hashtable["list"].ToString();
+                    strList = hashtable["list"].ToString();
                 }
                 catch (Exception)
                 {
                     ResultAction("listgggHash");
                     return;
                 }
-                list = JsonConvert.DeserializeObject<List<Hashtable>>(str7);
-                foreach (Hashtable hashtable3 in list)
+                list = JsonConvert.DeserializeObject<List<Hashtable>>(strList);
+                foreach (Hashtable auction in list)
                 {
                     try
                     {
-                        string str8 = hashtable3["raw_title"].ToString();
+                        string rawTitle = auction["raw_title"].ToString();
                         // Only titles containing "化妆" are bound. Items that don't match still
                         // advance num, so Order and the page label keep each item's position in
                         // the full first-layer list.
-                        if (str8.Contains("化妆"))
+                        if (rawTitle.Contains("化妆"))
                         {
                             // The stop flag is only checked for items that pass the title filter.
                             // Skipped items never end the loop.
@@ -118,13 +118,13 @@ namespace OpponentSubway
                             // The listing's pic_url is cut down to its bare path here, and
                             // GetImage puts the host prefix back on. That makes every picture go
                             // through the desktop file cache.
-                            item.Pic_url = hashtable3["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
+                            item.Pic_url = auction["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
                             item.Pic = this.GetImage(item.Pic_url, Key, item.Page, "image/JPEG");
-                            item.Title = hashtable3["raw_title"].ToString().Replace("<span class=H>", "").Replace("</span>", "");
-                            item.Wangwang = hashtable3["nick"].ToString();
-                            item.MonthNumber = GetTaobaoSalesCount((hashtable3["item_id"].ToString()));
-                            item.Price = decimal.Parse(hashtable3["view_price"].ToString());
-                            item.detail_url = hashtable3["detail_url"].ToString();
+                            item.Title = auction["raw_title"].ToString().Replace("<span class=H>", "").Replace("</span>", "");
+                            item.Wangwang = auction["nick"].ToString();
+                            item.MonthNumber = GetTaobaoSalesCount((auction["item_id"].ToString()));
+                            item.Price = decimal.Parse(auction["view_price"].ToString());
+                            item.detail_url = auction["detail_url"].ToString();
                             item.IsValid = true;
                             if (item.IsValid)
                             {
@@ -147,115 +147,115 @@ namespace OpponentSubway
             catch (Exception)
             {
             }
-            Hashtable hashtable4 = (Hashtable)JsonConvert.DeserializeObject(str3, typeof(Hashtable));
-            str4 = "";
+            Hashtable itemlist = (Hashtable)JsonConvert.DeserializeObject(strItemlist, typeof(Hashtable));
+            strItemlistData = "";
             try
             {
-                str4 = hashtable4["data"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str4, typeof(Hashtable));
+                strItemlistData = itemlist["data"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strItemlistData, typeof(Hashtable));
             }
-            catch (Exception exception3)
+            catch (Exception ex)
             {
-                ResultAction("dataggHash" + exception3.ToString());
+                ResultAction("dataggHash" + ex.ToString());
                 return;
             }
-            string str9 = "";
+            string strAuctions = "";
             try
             {
-                str9 = hashtable["auctions"].ToString();
+                strAuctions = hashtable["auctions"].ToString();
             }
-            catch (Exception exception4)
+            catch (Exception ex)
             {
-                ResultAction("auctionsggHash" + exception4.ToString());
+                ResultAction("auctionsggHash" + ex.ToString());
                 return;
             }
-            Hashtable hashtable5 = (Hashtable)JsonConvert.DeserializeObject(str9, typeof(Hashtable));
+            Hashtable auctions = (Hashtable)JsonConvert.DeserializeObject(strAuctions, typeof(Hashtable));
             // Each layer restarts its column count at 1, so Order repeats across layers and only
             // Page tells the layers apart.
             num = 1;
-            string str10 = "";
+            string strAuctionsList = "";
             try
             {
-                str10 = hashtable5["list"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str10, typeof(Hashtable));
+                strAuctionsList = auctions["list"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strAuctionsList, typeof(Hashtable));
             }
-            catch (Exception exception5)
+            catch (Exception ex)
             {
-                ResultAction("listHash" + exception5.ToString());
+                ResultAction("listHash" + ex.ToString());
                 return;
             }
-            string str11 = "";
+            string strInnerList = "";
             try
             {
-                str11 = hashtable["list"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str11, typeof(Hashtable));
+                strInnerList = hashtable["list"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strInnerList, typeof(Hashtable));
             }
-            catch (Exception exception6)
+            catch (Exception ex)
             {
-                ResultAction("listggHash" + exception6.ToString());
+                ResultAction("listggHash" + ex.ToString());
                 return;
             }
             list = JsonConvert.DeserializeObject<List<Hashtable>>(hashtable["list"].ToString());
-            foreach (Hashtable hashtable6 in list)
+            foreach (Hashtable auction in list)
             {
                 if (this.isStop)
                 {
                     break;
                 }
-                MineralModel model2 = new MineralModel();
-                model2.Page = "PC" + PageIndex + "-第2层-" + num + "列";
-                model2.Order = num;
-                model2.Pic_url = hashtable6["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
-                model2.Pic = this.GetImage(model2.Pic_url, Key, model2.Page, "image/JPEG");
+                MineralModel item = new MineralModel();
+                item.Page = "PC" + PageIndex + "-第2层-" + num + "列";
+                item.Order = num;
+                item.Pic_url = auction["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
+                item.Pic = this.GetImage(item.Pic_url, Key, item.Page, "image/JPEG");
                 // The picture is fetched before the price is parsed. A price failure on both keys
                 // therefore throws out of the method after the image is already saved.
                 try
                 {
-                    model2.Price = decimal.Parse(hashtable6["sale_price"].ToString());
+                    item.Price = decimal.Parse(auction["sale_price"].ToString());
                 }
                 catch (Exception)
                 {
                     // sales_price is read as an integer count of hundredths, so 1999 becomes
                     // 19.99. It is only used when sale_price is missing or unparsable.
-                    model2.Price = decimal.Parse(hashtable6["sales_price"].ToString()) / 100;
+                    item.Price = decimal.Parse(auction["sales_price"].ToString()) / 100;
                 }
-                model2.Title = hashtable6["real_title"].ToString();
-                model2.Wangwang = hashtable6["nick"].ToString();
-                model2.MonthNumber = GetTaobaoSalesCount((hashtable6["item_id"].ToString()));
-                model2.detail_url = hashtable6["detail_url"].ToString();
-                model2.IsValid = true;
-                if (model2.IsValid)
+                item.Title = auction["real_title"].ToString();
+                item.Wangwang = auction["nick"].ToString();
+                item.MonthNumber = GetTaobaoSalesCount((auction["item_id"].ToString()));
+                item.detail_url = auction["detail_url"].ToString();
+                item.IsValid = true;
+                if (item.IsValid)
                 {
-                    BindAction(model2);
+                    BindAction(item);
                 }
                 num++;
                 Thread.Sleep(0x3e8);
             }
             num = 1;
-            string str12 = "";
+            string strNewWares = "";
             try
             {
-                str12 = hashtable5["auctionNewWares"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str12, typeof(Hashtable));
+                strNewWares = auctions["auctionNewWares"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strNewWares, typeof(Hashtable));
             }
-            catch (Exception exception7)
+            catch (Exception ex)
             {
-                ResultAction("auctionNewWaresHash" + exception7.ToString());
+                ResultAction("auctionNewWaresHash" + ex.ToString());
                 return;
             }
-            string str13 = "";
+            string strNewWaresData = "";
             try
             {
-                str13 = hashtable["data"].ToString();
-                hashtable = (Hashtable)JsonConvert.DeserializeObject(str13, typeof(Hashtable));
+                strNewWaresData = hashtable["data"].ToString();
+                hashtable = (Hashtable)JsonConvert.DeserializeObject(strNewWaresData, typeof(Hashtable));
             }
-            catch (Exception exception8)
+            catch (Exception ex)
             {
-                ResultAction("dataHash" + exception8.ToString());
+                ResultAction("dataHash" + ex.ToString());
                 return;
             }
             list = JsonConvert.DeserializeObject<List<Hashtable>>(hashtable["mods"].ToString());
-            foreach (Hashtable hashtable7 in list)
+            foreach (Hashtable ware in list)
             {
                 if (this.isStop)
                 {
@@ -264,13 +264,13 @@ namespace OpponentSubway
                 MineralModel item = new MineralModel();
                 item.Page = "PC" + PageIndex + "-第3层-" + num + "列";
                 item.Order = num;
-                item.Pic_url = hashtable7["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
+                item.Pic_url = ware["pic_url"].ToString().Trim().Replace("//img.alicdn.com/bao/uploaded/", "").Replace("_sum.jpg", "");
                 item.Pic = this.GetImage(item.Pic_url, Key, item.Page, "image/JPEG");
-                item.Title = hashtable7["raw_title"].ToString();
-                item.Wangwang = hashtable7["nick"].ToString();
+                item.Title = ware["raw_title"].ToString();
+                item.Wangwang = ware["nick"].ToString();
                 try
                 {
-                    item.Price = decimal.Parse(hashtable7["view_price"].ToString());
+                    item.Price = decimal.Parse(ware["view_price"].ToString());
                 }
                 catch (Exception)
                 {
@@ -278,8 +278,8 @@ namespace OpponentSubway
                     // dropping the item.
                     item.Price = 0M;
                 }
-                item.MonthNumber = GetTaobaoSalesCount((hashtable7["item_id"].ToString()));
-                item.detail_url = hashtable7["detail_url"].ToString();
+                item.MonthNumber = GetTaobaoSalesCount((ware["item_id"].ToString()));
+                item.detail_url = ware["detail_url"].ToString();
                 item.IsValid = true;
                 if (item.IsValid)
                 {
@@ -303,13 +303,13 @@ namespace OpponentSubway
 
             List<Dictionary<string, object>> list = JsonConvert.DeserializeObject<List<Dictionary<string, object>>>(json);
             int num = 1;
-            foreach (Dictionary<string, object> dictionary2 in list)
+            foreach (Dictionary<string, object> entry in list)
             {
                 try
                 {
                     // Only entries whose audiVideoFlag is false are bound. An entry
                     // without the key throws and is skipped without advancing num.
-                    if (false.Equals(dictionary2["audiVideoFlag"]))
+                    if (false.Equals(entry["audiVideoFlag"]))
                     {
                         if (this.isStop)
                         {
@@ -318,14 +318,14 @@ namespace OpponentSubway
                         MineralModel item = new MineralModel();
                         item.Page = "PC" + PageIndex + "-第1层-" + num + "列";
                         item.Order = num;
-                        item.ItemID = dictionary2["item_Id"].ToString();
-                        item.Pic_url = dictionary2["pic_Path"].ToString().Trim();
+                        item.ItemID = entry["item_Id"].ToString();
+                        item.Pic_url = entry["pic_Path"].ToString().Trim();
                         item.Pic = this.GetImage(item.Pic_url, key, item.Page, "image/JPEG");
-                        item.Title = dictionary2["title"].ToString();
-                        item.Wangwang = dictionary2["nickCn"].ToString();
-                        item.MonthNumber = GetTaobaoSalesCount((dictionary2["item_Id"].ToString()));
-                        item.Price = decimal.Parse(dictionary2["price"].ToString());
-                        item.detail_url = dictionary2["detail_url"].ToString();
+                        item.Title = entry["title"].ToString();
+                        item.Wangwang = entry["nickCn"].ToString();
+                        item.MonthNumber = GetTaobaoSalesCount((entry["item_Id"].ToString()));
+                        item.Price = decimal.Parse(entry["price"].ToString());
+                        item.detail_url = entry["detail_url"].ToString();
                         item.IsValid = true;
                         if (item.IsValid)
                         {
@@ -354,14 +354,14 @@ namespace OpponentSubway
                 strContext = IXLATO.Http.HttpHelper.GetHtml(httpItem, 0);
                 string HTML = strContext.Replace("<em>", "").Replace("</em>", "").Replace("<br />", "");
                 IXLATO.Collections.HashObject hashObject = IXLATO.Json.JsonIxlato.ToHashObject(HTML);
-                var str1 = (hashObject["data"] as IXLATO.Collections.HashObject)["itemId"];
-                IXLATO.Collections.HashObject hashObject1 = (hashObject["data"] as IXLATO.Collections.HashObject)["item"] as IXLATO.Collections.HashObject;
+                var itemId = (hashObject["data"] as IXLATO.Collections.HashObject)["itemId"];
+                IXLATO.Collections.HashObject itemHash = (hashObject["data"] as IXLATO.Collections.HashObject)["item"] as IXLATO.Collections.HashObject;
 
                 try
                 {
                     // A missing props list leaves model.property untouched. The catch below keeps
                     // that from invalidating the item.
-                    IXLATO.Collections.HashObject[] hashObjects = (hashObject1["props"] as IXLATO.Collections.HashObject[])[0].GetValue<IXLATO.Collections.HashObject[]>("propAttributes");
+                    IXLATO.Collections.HashObject[] hashObjects = (itemHash["props"] as IXLATO.Collections.HashObject[])[0].GetValue<IXLATO.Collections.HashObject[]>("propAttributes");
                     List<string> list = new List<string>();
                     if (hashObjects.Count() > 0)
                     {
@@ -382,11 +382,11 @@ namespace OpponentSubway
                 }
 
                 var title = (hashObject["data"] as IXLATO.Collections.HashObject)["title"];
-                IXLATO.Collections.HashObject hashObject2 = ((hashObject["data"] as IXLATO.Collections.HashObject)["apiStack"] as IXLATO.Collections.HashObject[])[0]["value"] as IXLATO.Collections.HashObject;
+                IXLATO.Collections.HashObject apiValue = ((hashObject["data"] as IXLATO.Collections.HashObject)["apiStack"] as IXLATO.Collections.HashObject[])[0]["value"] as IXLATO.Collections.HashObject;
 
                 // priceText may be a range. Splitting on '-' keeps the lower bound, so
                 // "12.50-30.00" gives 12.50.
-                decimal Price = decimal.Parse(((hashObject2["price"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
+                decimal Price = decimal.Parse(((apiValue["price"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
 
                 decimal price = Price;
 
@@ -394,18 +394,18 @@ namespace OpponentSubway
                 {
                     // The price is read from the priceText array first and from choiceText when
                     // that path fails. Either way only the lower bound of a range is kept.
-                    model.Price = decimal.Parse(((hashObject2["price"] as IXLATO.Collections.HashObject)["priceText"] as IXLATO.Collections.HashObject[])[0].GetValue<string>("priceText").Split(new char[] { '-' })[0]);
+                    model.Price = decimal.Parse(((apiValue["price"] as IXLATO.Collections.HashObject)["priceText"] as IXLATO.Collections.HashObject[])[0].GetValue<string>("priceText").Split(new char[] { '-' })[0]);
                 }
                 catch
                 {
-                    model.Price = decimal.Parse(((hashObject2["choiceText"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
+                    model.Price = decimal.Parse(((apiValue["choiceText"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
                 }
                 price = price == 0 ? Price : price;
 
                 try
                 {
                     // A missing or non-numeric trade count records 0 monthly sales.
-                    model.MonthNumber = int.Parse((hashObject2["trade"] as IXLATO.Collections.HashObject).GetValue<string>("trade"));
+                    model.MonthNumber = int.Parse((apiValue["trade"] as IXLATO.Collections.HashObject).GetValue<string>("trade"));
                 }
                 catch (Exception)
                 {
