@@ -132,7 +132,7 @@ namespace OpponentSubway
                             }
                             // This pauses one second after each bound item, which paces the
                             // per-item sales-count and picture requests.
-                            Thread.Sleep(0x3e8);
+                            Thread.Sleep(1000);
                         }
                     }
                     catch
@@ -229,7 +229,7 @@ namespace OpponentSubway
                     BindAction(item);
                 }
                 num++;
-                Thread.Sleep(0x3e8);
+                Thread.Sleep(1000);
             }
             num = 1;
             string strNewWares = "";
@@ -286,7 +286,7 @@ namespace OpponentSubway
                     BindAction(item);
                 }
                 num++;
-                Thread.Sleep(0x3e8);
+                Thread.Sleep(1000);
             }
             Tools.ClearMemory();
         }
@@ -332,7 +332,7 @@ namespace OpponentSubway
                             BindAction(item);
                         }
                         // The mobile list pauses two seconds per bound item.
-                        Thread.Sleep(0x7d0);
+                        Thread.Sleep(2000);
                     }
                 }
                 catch
@@ -362,7 +362,6 @@ namespace OpponentSubway
                     // A missing props list leaves model.property untouched. The catch below keeps
                     // that from invalidating the item.
                     IXLATO.Collections.HashObject[] hashObjects = (itemHash["props"] as IXLATO.Collections.HashObject[])[0].GetValue<IXLATO.Collections.HashObject[]>("propAttributes");
-                    List<string> list = new List<string>();
                     if (hashObjects.Count() > 0)
                     {
                         model.property = new Dictionary<string, string>();
@@ -388,8 +387,6 @@ namespace OpponentSubway
                 // "12.50-30.00" gives 12.50.
                 decimal Price = decimal.Parse(((apiValue["price"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
 
-                decimal price = Price;
-
                 try
                 {
                     // The price is read from the priceText array first and from choiceText when
@@ -400,7 +397,6 @@ namespace OpponentSubway
                 {
                     model.Price = decimal.Parse(((apiValue["choiceText"] as IXLATO.Collections.HashObject)["price"] as IXLATO.Collections.HashObject).GetValue<string>("priceText").Split(new char[] { '-' })[0]);
                 }
-                price = price == 0 ? Price : price;
 
                 try
                 {
@@ -460,7 +456,6 @@ namespace OpponentSubway
             string str = "";
             // This is the looser fallback: the config ends at the first ";".
             Regex regex = new Regex("g_page_config = (?<Url>.*?);.*?g_srp_loadCss\\(\\);", RegexOptions.Singleline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
-            new List<string>();
             if (regex.IsMatch(htmlContext))
             {
                 MatchCollection matchs = regex.Matches(htmlContext);
@@ -482,7 +477,6 @@ namespace OpponentSubway
             // The strict pattern needs the config object to end in "}" right before the ";" that
             // precedes the g_srp_loadCss() call.
             Regex regex = new Regex(@"g_page_config = (?<Url>.*?});.*?g_srp_loadCss\(\);", RegexOptions.Singleline | RegexOptions.CultureInvariant | RegexOptions.IgnoreCase);
-            new List<string>();
             if (regex.IsMatch(htmlContext))
             {
                 MatchCollection matchs = regex.Matches(htmlContext);
