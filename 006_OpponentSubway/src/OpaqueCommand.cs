@@ -9,7 +9,7 @@ namespace OpponentSubway
     /// </summary>
     public class OpaqueCommand
     {
-        private MyOpaqueLayer _opaqueLayer1;
+        private MyOpaqueLayer _opaqueLayer;
         /// <summary>
         /// 显示不透明层
         /// </summary>
@@ -19,19 +19,19 @@ namespace OpponentSubway
         {
             try
             {
-                if (_opaqueLayer1 == null)
+                if (_opaqueLayer == null)
                 {
                     // The layer is created and added only on the first call; later calls reuse it,
                     // so alpha, the loading image flag and the control passed later are ignored.
-                    _opaqueLayer1 = new MyOpaqueLayer(alpha, isShowLoadingImage);
-                    control.Controls.Add(_opaqueLayer1);
-                    _opaqueLayer1.Dock = DockStyle.Fill;
-                    _opaqueLayer1.BringToFront();
+                    _opaqueLayer = new MyOpaqueLayer(alpha, isShowLoadingImage);
+                    control.Controls.Add(_opaqueLayer);
+                    _opaqueLayer.Dock = DockStyle.Fill;
+                    _opaqueLayer.BringToFront();
                 }
                 // Enabling the layer lets it take mouse input, so clicks do not reach the controls
                 // underneath while it is shown.
-                _opaqueLayer1.Enabled = true;
-                _opaqueLayer1.Visible = true;
+                _opaqueLayer.Enabled = true;
+                _opaqueLayer.Visible = true;
             }
             catch
             {
@@ -44,12 +44,12 @@ namespace OpponentSubway
         {
             try
             {
-                if (_opaqueLayer1 != null)
+                if (_opaqueLayer != null)
                 {
                     // The layer is only hidden, never removed or disposed, so the next show call
                     // is cheap.
-                    _opaqueLayer1.Visible = false;
-                    _opaqueLayer1.Enabled = false;
+                    _opaqueLayer.Visible = false;
+                    _opaqueLayer.Enabled = false;
                 }
             }
             catch (Exception)
