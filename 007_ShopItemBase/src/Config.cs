@@ -8,7 +8,7 @@ namespace ShopItem.Base
         private static string _AdslName = "";
         private static string _AdslPass = "";
         private static string _Host = "";
-        private static string _host = "";
+        private static string _ip = "";
         private static int _port = 0;
         public Config()
         { }
@@ -18,11 +18,8 @@ namespace ShopItem.Base
         { get { return _AdslPass; } }
         public static string Host
         { get { return _Host; } }
-        /// <summary>
-        /// Reads _host, a different field from _Host behind Host.
-        /// </summary>
         public static string IP
-        { get { return _host; } }
+        { get { return _ip; } }
         public static int PORT
         { get { return _port; } }
     }
