@@ -14,9 +14,9 @@ namespace ShopItem.Base
         {
             try
             {
-                System.String _FolderName = AppDomain.CurrentDomain.BaseDirectory + @"\socket_log.txt";
+                System.String _FileName = AppDomain.CurrentDomain.BaseDirectory + @"\socket_log.txt";
                 // Append creates the file when missing and adds to the end otherwise.
-                System.IO.FileStream fs = new System.IO.FileStream(_FolderName, System.IO.FileMode.Append);
+                System.IO.FileStream fs = new System.IO.FileStream(_FileName, System.IO.FileMode.Append);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
                 try
                 {
