@@ -33,13 +33,13 @@ namespace Oldcustomers
         private bool isStart_ms;   //是否正在发送消息
         private OpaqueCommand oc_ms = new OpaqueCommand();//遮罩层
         /// <summary>
-        /// Despite the comment, btnFilter sets cur to the larger of the two selected IDs.
+        /// btnFilter sets it to the larger of the two selected IDs.
         /// </summary>
-        private int cur;  //筛选上限
+        private int filterMax;  //筛选上限
         /// <summary>
-        /// Despite the comment, btnFilter sets Max to the smaller of the two selected IDs.
+        /// btnFilter sets it to the smaller of the two selected IDs.
         /// </summary>
-        private int Max;  //筛选下限
+        private int filterMin;  //筛选下限
         private string filter = "";  //筛选条件
         public Thread thread_fider;
 
@@ -47,7 +47,7 @@ namespace Oldcustomers
 
         private bool isfid = false;
 
-        private string fider_city = "";  //当前模版
+        private string template_id = "";  //当前模版
 
         /// <summary>
         /// Index of the next grid row to send; cleared when a new search, a filter or a restore
@@ -224,18 +224,18 @@ namespace Oldcustomers
             this.end_time = dateTimePicker2.Value.ToString("yyyy-MM-dd");
             this.msg_str = textBox4.Text;
             this.member_add = textBox4.Text;
-            // One button both starts and pauses: each click flips the flag, and Getexormation acts
+            // One button both starts and pauses: each click flips the flag, and GetInformation acts
             // on the new value.
             this.isStart_ask = !isStart_ask;
             btn_4.Text = !isStart_ask ? "搜索" : "暂停";
-            Getexormation();
+            GetInformation();
         }
 
 
         /// <summary>
         /// 获取指定日期订单
         /// </summary>
-        private void Getexormation()
+        private void GetInformation()
         {
             if (isStart_ask)
             {
@@ -405,10 +405,10 @@ namespace Oldcustomers
                 {
                     string savePath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\数据导出" + DateTime.Now.ToFileTimeUtc() + ".xls";
                     Tools.ClearMemory();
-                    // The mask stays over the grid until SendComplete hides it after the export
+                    // The mask stays over the grid until SaveComplete hides it after the export
                     // thread finishes.
                     oc_ms.ShowOpaqueLayer(dtgv_lookkh, 125, true);
-                    Thread obj = new Thread(new ParameterizedThreadStart(Thread_SaveSubwayExcel));
+                    Thread obj = new Thread(new ParameterizedThreadStart(Thread_SaveExcel));
                     parmsave Prams = new parmsave()
                     {
                         index = new int[] { 2, 6, 6, 7 },
@@ -434,13 +434,13 @@ namespace Oldcustomers
         /// 开线程保存数据
         /// </summary>
         /// <param name="paramObj"></param>
-        public void Thread_SaveSubwayExcel(object paramObj)
+        public void Thread_SaveExcel(object paramObj)
         {
             parmsave pParm = paramObj as parmsave;
             ReadExcel.Export(pParm._SaveDataTable, pParm.index, pParm.savePath);
-            // Invoke marshals back to the UI thread, because SendComplete shows a dialog and
+            // Invoke marshals back to the UI thread, because SaveComplete shows a dialog and
             // touches controls.
-            Invoke(new MethodInvoker(SendComplete));
+            Invoke(new MethodInvoker(SaveComplete));
         }
         #endregion
 
@@ -465,19 +465,19 @@ namespace Oldcustomers
                         && int.TryParse(((DropDown)comBox_Cuspan.SelectedItem).ID, out idCuspan)
                         && int.TryParse(((DropDown)comBox_cuspan_fiter.SelectedItem).ID, out idFiter))
                     {
-                        // cur ends up as the larger ID and Max as the smaller, the reverse of the
-                        // field comments. 聊天记录 holds the tier text, so picking 12 and 3 gives
-                        // Max=3, cur=12 and the filter "聊天记录 like '%三心%' or 聊天记录 like '%两皇%'".
-                        cur = idCuspan > idFiter ? idCuspan : idFiter;
-                        Max = idCuspan > idFiter ? idFiter : idCuspan;
-                        filter = "((聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(Max) + "%') or (聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(cur) + "%'))";
+                        // filterMax ends up as the larger ID and filterMin as the smaller. 聊天记录 holds
+                        // the tier text, so picking 12 and 3 gives filterMin=3, filterMax=12 and the
+                        // filter "聊天记录 like '%三心%' or 聊天记录 like '%两皇%'".
+                        filterMax = idCuspan > idFiter ? idCuspan : idFiter;
+                        filterMin = idCuspan > idFiter ? idFiter : idCuspan;
+                        filter = "((聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(filterMin) + "%') or (聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(filterMax) + "%'))";
                     }
                 }
                 // The backup must be taken before the worker thread replaces dtData_q5_ask, or
                 // restore would have nothing to return to.
-                FilterData();
+                BackupData();
                 sendCount = 0;
-                thread_fider = new Thread(new ThreadStart(threadHandle));
+                thread_fider = new Thread(new ThreadStart(FilterThread));
                 thread_fider.Start();
             }
             else
@@ -490,7 +490,7 @@ namespace Oldcustomers
             }
         }
 
-        private void threadHandle()
+        private void FilterThread()
         {
             // Runs off the UI thread against the table that is currently bound; only the grid
             // rebinding is marshalled back.
@@ -519,7 +519,7 @@ namespace Oldcustomers
         /// <summary>
         /// 过滤筛选（备份数据）
         /// </summary>
-        private void FilterData()
+        private void BackupData()
         {
             try
             {
@@ -648,7 +648,7 @@ namespace Oldcustomers
                 {
                     // A null SelectedItem throws here and lands in the template-read alert, so no
                     // send thread starts.
-                    fider_city = ((DropDown)dropDown_mb.SelectedItem).ID;
+                    template_id = ((DropDown)dropDown_mb.SelectedItem).ID;
                     Thread thread = new Thread(new ParameterizedThreadStart(SendThread));
                     thread.Start();
                 }
@@ -696,7 +696,7 @@ namespace Oldcustomers
         /// <summary>
         /// 保存完毕
         /// </summary>
-        private void SendComplete()
+        private void SaveComplete()
         {
             try
             {
@@ -840,7 +840,7 @@ namespace Oldcustomers
             // Drops the trailing comma: "a,b," becomes questionId "a,b". replyContent carries the
             // selected template's ID taken in StartSend, and the token comes from the login
             // session.
-            string par = string.Format("replyContent={0}&_tb_token_={1}&questionId=" + sb.Substring(0, sb.Length - 1), fider_city, Tools.token);
+            string par = string.Format("replyContent={0}&_tb_token_={1}&questionId=" + sb.Substring(0, sb.Length - 1), template_id, Tools.token);
             string reuslt = Tools.PostWebContentByCookie(url, par, Tools.Cookie_smf, Encoding.GetEncoding("gb2312"));
             // A reply holding an HTML page is counted as success; any other body is handed to
             // GetSendResult for its message.
