@@ -913,9 +913,9 @@ namespace Oldcustomers
         /// </summary>
         private void InitializeComponent()
         {
-            DataGridViewCellStyle dgv_Row1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dgv_AltRow = new DataGridViewCellStyle();
             DataGridViewCellStyle dgv_Head = new DataGridViewCellStyle();
-            DataGridViewCellStyle dgv_Row2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dgv_RowHead = new DataGridViewCellStyle();
             var resources = new ComponentResourceManager(typeof(MainForm));
             this.tabControls = new MTabControl();
             this.TabPage1_ask = new TabPage();
@@ -925,7 +925,7 @@ namespace Oldcustomers
             this.mPanel4 = new Panel();
             this.dtgv_lookkh = new DataGridView();
             this.panel3 = new Panel();
-            this.btn_stopAskQuestion = new MButton();
+            this.btn_saveExcel = new MButton();
             this.label5 = new Label();
             this.pictureBox1 = new PictureBox();
             this.panel4 = new Panel();
@@ -1066,8 +1066,8 @@ namespace Oldcustomers
             // 
             this.dtgv_lookkh.AllowUserToAddRows = false;
             this.dtgv_lookkh.AllowUserToDeleteRows = false;
-            dgv_Row1.BackColor = Color.FromArgb(242, 243, 243);
-            this.dtgv_lookkh.AlternatingRowsDefaultCellStyle = dgv_Row1;
+            dgv_AltRow.BackColor = Color.FromArgb(242, 243, 243);
+            this.dtgv_lookkh.AlternatingRowsDefaultCellStyle = dgv_AltRow;
             this.dtgv_lookkh.BackgroundColor = Color.White;
             this.dtgv_lookkh.BorderStyle = BorderStyle.None;
             this.dtgv_lookkh.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
@@ -1086,16 +1086,16 @@ namespace Oldcustomers
             this.dtgv_lookkh.Location = new Point(0, 0);
             this.dtgv_lookkh.Name = "dtgv_lookkh";
             this.dtgv_lookkh.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-            dgv_Row2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv_Row2.BackColor = Color.FromArgb(236, 236, 236);
-            dgv_Row2.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            dgv_Row2.ForeColor = SystemColors.WindowText;
-            dgv_Row2.SelectionBackColor = SystemColors.Highlight;
-            dgv_Row2.SelectionForeColor = SystemColors.HighlightText;
-            dgv_Row2.WrapMode = DataGridViewTriState.True;
-            this.dtgv_lookkh.RowHeadersDefaultCellStyle = dgv_Row2;
+            dgv_RowHead.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv_RowHead.BackColor = Color.FromArgb(236, 236, 236);
+            dgv_RowHead.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            dgv_RowHead.ForeColor = SystemColors.WindowText;
+            dgv_RowHead.SelectionBackColor = SystemColors.Highlight;
+            dgv_RowHead.SelectionForeColor = SystemColors.HighlightText;
+            dgv_RowHead.WrapMode = DataGridViewTriState.True;
+            this.dtgv_lookkh.RowHeadersDefaultCellStyle = dgv_RowHead;
             this.dtgv_lookkh.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            var resources2 = new DataGridViewCellStyle()
+            var dgv_Rows = new DataGridViewCellStyle()
             {
                 BackColor = Color.FromArgb(251, 251, 251),
                 Font = new Font("微软雅黑", 10F),
@@ -1104,7 +1104,7 @@ namespace Oldcustomers
                 SelectionForeColor = Color.Black,
                 
             };
-            this.dtgv_lookkh.RowsDefaultCellStyle = resources2;
+            this.dtgv_lookkh.RowsDefaultCellStyle = dgv_Rows;
             this.dtgv_lookkh.RowTemplate.Height = 28;
             this.dtgv_lookkh.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dtgv_lookkh.Size = new Size(703, 491);
@@ -1113,7 +1113,7 @@ namespace Oldcustomers
             // 
             // panel3
             // 
-            this.panel3.Controls.Add(this.btn_stopAskQuestion);
+            this.panel3.Controls.Add(this.btn_saveExcel);
             this.panel3.Controls.Add(this.label5);
             this.panel3.Controls.Add(this.pictureBox1);
             this.panel3.Dock = DockStyle.Bottom;
@@ -1122,24 +1122,24 @@ namespace Oldcustomers
             this.panel3.Size = new Size(703, 38);
             this.panel3.TabIndex = 103;
             // 
-            // btn_stopAskQuestion
+            // btn_saveExcel
             // 
-            this.btn_stopAskQuestion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btn_stopAskQuestion.BackColor = Color.Transparent;
-            this.btn_stopAskQuestion.Font = new Font("微软雅黑", 9F);
-            this.btn_stopAskQuestion.ForeColor = Color.Black;
-            this.btn_stopAskQuestion.IsShowBackImage = true;
-            this.btn_stopAskQuestion.Location = new Point(571, 5);
-            this.btn_stopAskQuestion.MoveColor = Color.Red;
-            this.btn_stopAskQuestion.MoveFontColor = Color.Blue;
-            this.btn_stopAskQuestion.MoveImage = Resources.其他按钮选中;
-            this.btn_stopAskQuestion.Name = "btn_stopAskQuestion";
-            this.btn_stopAskQuestion.NormalImage = Resources.其他按钮;
-            this.btn_stopAskQuestion.Size = new Size(128, 29);
-            this.btn_stopAskQuestion.TabIndex = 153;
-            this.btn_stopAskQuestion.Text = "保存为excel表格";
-            this.btn_stopAskQuestion.UseVisualStyleBackColor = false;
-            this.btn_stopAskQuestion.Click += new EventHandler(this.btnSaveExcel_Click);
+            this.btn_saveExcel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btn_saveExcel.BackColor = Color.Transparent;
+            this.btn_saveExcel.Font = new Font("微软雅黑", 9F);
+            this.btn_saveExcel.ForeColor = Color.Black;
+            this.btn_saveExcel.IsShowBackImage = true;
+            this.btn_saveExcel.Location = new Point(571, 5);
+            this.btn_saveExcel.MoveColor = Color.Red;
+            this.btn_saveExcel.MoveFontColor = Color.Blue;
+            this.btn_saveExcel.MoveImage = Resources.其他按钮选中;
+            this.btn_saveExcel.Name = "btn_saveExcel";
+            this.btn_saveExcel.NormalImage = Resources.其他按钮;
+            this.btn_saveExcel.Size = new Size(128, 29);
+            this.btn_saveExcel.TabIndex = 153;
+            this.btn_saveExcel.Text = "保存为excel表格";
+            this.btn_saveExcel.UseVisualStyleBackColor = false;
+            this.btn_saveExcel.Click += new EventHandler(this.btnSaveExcel_Click);
             // 
             // label5
             // 
@@ -1682,7 +1682,7 @@ namespace Oldcustomers
         private DataGridView dtgv_lookkh;
         private DateTimePicker dateTimePicker2;
         private DateTimePicker dateTimePicker1;
-        private MButton btn_stopAskQuestion;
+        private MButton btn_saveExcel;
         private Panel mPanel3;
         private MComboBox comBox_cuspan_fiter;
         private MComboBox comBox_Cuspan;

@@ -133,7 +133,7 @@ namespace Tests
                 using (MainForm f = Open())
                 {
                     Search(f);
-                    Dialog(C<Button>(f, "btn_stopAskQuestion").PerformClick, m => m == "提示: 成功获取订单信息");
+                    Dialog(C<Button>(f, "btn_saveExcel").PerformClick, m => m == "提示: 成功获取订单信息");
                 }
             }
             finally
