@@ -17,9 +17,9 @@ namespace Oldcustomers
 
 		private MainForm form;
 
-		private Point Pong;
+		private Point DragOffset;
 
-		private bool YMove;
+		private bool IsDragging;
 
 		private IContainer components;
 
@@ -42,12 +42,12 @@ namespace Oldcustomers
 		public WindowCoupon(MainForm _Fm)
 		{
 			this.InitializeComponent();
-			this.Pong = new Point(0, 0);
+			this.DragOffset = new Point(0, 0);
 			this.form = _Fm;
 			this.tableInit();
 			// The table starts empty before the worker thread adds fetched rows.
 			this.dtCoupon.Rows.Clear();
-			this.drToday();
+			this.startUpdate();
 		}
 
 		private void tableInit()
@@ -79,7 +79,7 @@ namespace Oldcustomers
 			this.dgvCoupon.RowsDefaultCellStyle.Font = new Font("微软雅黑", 9f, FontStyle.Regular, GraphicsUnit.Point, 134);
 		}
 
-		private void drToday()
+		private void startUpdate()
 		{
 			// The web request runs off the UI thread so the dialog can show before the page
 			// arrives.
@@ -134,22 +134,22 @@ namespace Oldcustomers
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				this.YMove = true;
+				this.IsDragging = true;
 				// The grab point is stored negated, so offsetting the screen cursor by it gives
 				// the form's new top-left. For example, a grab at (20,10) with the cursor at
 				// (500,300) moves the form to (480,290). This works because panel1 is docked at
 				// the form's origin.
-				this.Pong.X = -e.X;
-				this.Pong.Y = -e.Y;
+				this.DragOffset.X = -e.X;
+				this.DragOffset.Y = -e.Y;
 			}
 		}
 
 		private void panel1_MouseMove(object sender, MouseEventArgs e)
 		{
-			if (this.YMove)
+			if (this.IsDragging)
 			{
 				Point mousePosition = Control.MousePosition;
-				mousePosition.Offset(this.Pong);
+				mousePosition.Offset(this.DragOffset);
 				base.Location = mousePosition;
 			}
 		}
@@ -158,7 +158,7 @@ namespace Oldcustomers
 		{
 			if (e.Button == MouseButtons.Left)
 			{
-				this.YMove = false;
+				this.IsDragging = false;
 			}
 		}
 
@@ -336,19 +336,19 @@ namespace Oldcustomers
 				{
 					for (int i = 0; i < matchCollection.Count; i++)
 					{
-						string text = Function.matchSubVal(matchCollection[i].Groups[1].Value, "(.+)（");
-						string text2 = Function.matchSubVal(matchCollection[i].Groups[1].Value, "（￥<b>(.+)</b>/月");
+						string packageName = Function.matchSubVal(matchCollection[i].Groups[1].Value, "(.+)（");
+						string price = Function.matchSubVal(matchCollection[i].Groups[1].Value, "（￥<b>(.+)</b>/月");
 						DataRow dataRow = this.dtCoupon.NewRow();
-						dataRow[0] = text;
-						dataRow[1] = text2;
+						dataRow[0] = packageName;
+						dataRow[1] = price;
 						dataRow[2] = "http://sub." + Function.matchSubVal(matchCollection[i].Groups[1].Value, "sub\\.(.+)(?:(?:.|\\n)+?)link/(?:(?:.|\\n)+?)/auth=true");
-						MatchCollection matchCollection2 = Function.matchMatchCollection(matchCollection[i].Groups[1].Value, "<b>((?:.|\\n)*?)</b>");
+						MatchCollection boldMatches = Function.matchMatchCollection(matchCollection[i].Groups[1].Value, "<b>((?:.|\\n)*?)</b>");
 						// Expiry and validity are filled only when at least six <b> blocks exist.
 						// Otherwise those cells stay empty.
-						if (matchCollection2.Count > 5)
+						if (boldMatches.Count > 5)
 						{
-							dataRow[3] = matchCollection2[4].Groups[1].Value;
-							dataRow[4] = matchCollection2[5].Groups[1].Value;
+							dataRow[3] = boldMatches[4].Groups[1].Value;
+							dataRow[4] = boldMatches[5].Groups[1].Value;
 						}
 						// The fetch runs on a worker thread, so each row goes through the main
 						// form's Invoke. The table is bound to the grid and must only change on
