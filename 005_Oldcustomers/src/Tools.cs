@@ -296,18 +296,16 @@ namespace Oldcustomers
             // NullReferenceException.
             Hashtable HT = JsonConvert.DeserializeObject<Hashtable>(json.Replace("\t", ""));
             string html = HT["subMemberList"].ToString();
-            List<Hashtable> HT_list = JsonConvert.DeserializeObject<List<Hashtable>>(html);
-            return HT_list;
+            return JsonConvert.DeserializeObject<List<Hashtable>>(html);
         }
 
         //获取成员详情
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public static Hashtable GetMember_Details(string detailsurl)
         {
-            string userurl = detailsurl;  //请求地址
             // The page is fetched with the shared cookie; on failure the exception text is parsed,
             // so the fields come back empty or meaningless rather than the call throwing.
-            string html = GetWebContentByCookie(userurl, Cookie_smf, Encoding.GetEncoding("GB2312"));
+            string html = GetWebContentByCookie(detailsurl, Cookie_smf, Encoding.GetEncoding("GB2312"));
             Hashtable HT = new Hashtable();
             HT.Add("title", DataTools.Function.matchSubVal(html, @"title=""(.*?)"""));  //状态名
             HT.Add("num", DataTools.Function.matchSubVal(html, @"class=""c-num"">+(.*?)</span>"));   //状态次数
@@ -382,8 +380,7 @@ namespace Oldcustomers
             // A missing "valueList" key throws; tabs are removed first as in the member list.
             Hashtable HT = JsonConvert.DeserializeObject<Hashtable>(json.Replace("\t", ""));
             string html = HT["valueList"].ToString();
-            List<Hashtable> HT_list = JsonConvert.DeserializeObject<List<Hashtable>>(html);
-            return HT_list;
+            return JsonConvert.DeserializeObject<List<Hashtable>>(html);
         }
 
         /// <summary>群发状态</summary>
@@ -392,8 +389,7 @@ namespace Oldcustomers
         {
             // Returns the "failureMessage" field as text; a missing key throws.
             Hashtable HT = JsonConvert.DeserializeObject<Hashtable>(json.Replace("\t", ""));
-            string html = HT["failureMessage"].ToString();
-            return html;
+            return HT["failureMessage"].ToString();
         }
 
         /// <summary>淘宝Cookies（关键词拓展）</summary>
