@@ -33,13 +33,13 @@ namespace Oldcustomers
         private bool isStart_ms;   //是否正在发送消息
         private OpaqueCommand oc_ms = new OpaqueCommand();//遮罩层
         /// <summary>
-        /// Despite the comment, btnFilter sets cur to the larger of the two selected IDs.
+        /// btnFilter sets it to the larger of the two selected IDs.
         /// </summary>
-        private int cur;  //筛选上限
+        private int filterMax;  //筛选上限
         /// <summary>
-        /// Despite the comment, btnFilter sets Max to the smaller of the two selected IDs.
+        /// btnFilter sets it to the smaller of the two selected IDs.
         /// </summary>
-        private int Max;  //筛选下限
+        private int filterMin;  //筛选下限
         private string filter = "";  //筛选条件
         public Thread thread_fider;
 
@@ -47,7 +47,7 @@ namespace Oldcustomers
 
         private bool isfid = false;
 
-        private string fider_city = "";  //当前模版
+        private string template_id = "";  //当前模版
 
         /// <summary>
         /// Index of the next grid row to send; cleared when a new search, a filter or a restore
@@ -224,18 +224,18 @@ namespace Oldcustomers
             this.end_time = dateTimePicker2.Value.ToString("yyyy-MM-dd");
             this.msg_str = textBox4.Text;
             this.member_add = textBox4.Text;
-            // One button both starts and pauses: each click flips the flag, and Getexormation acts
+            // One button both starts and pauses: each click flips the flag, and GetInformation acts
             // on the new value.
             this.isStart_ask = !isStart_ask;
             btn_4.Text = !isStart_ask ? "搜索" : "暂停";
-            Getexormation();
+            GetInformation();
         }
 
 
         /// <summary>
         /// 获取指定日期订单
         /// </summary>
-        private void Getexormation()
+        private void GetInformation()
         {
             if (isStart_ask)
             {
@@ -405,10 +405,10 @@ namespace Oldcustomers
                 {
                     string savePath = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory) + "\\数据导出" + DateTime.Now.ToFileTimeUtc() + ".xls";
                     Tools.ClearMemory();
-                    // The mask stays over the grid until SendComplete hides it after the export
+                    // The mask stays over the grid until SaveComplete hides it after the export
                     // thread finishes.
                     oc_ms.ShowOpaqueLayer(dtgv_lookkh, 125, true);
-                    Thread obj = new Thread(new ParameterizedThreadStart(Thread_SaveSubwayExcel));
+                    Thread obj = new Thread(new ParameterizedThreadStart(Thread_SaveExcel));
                     parmsave Prams = new parmsave()
                     {
                         index = new int[] { 2, 6, 6, 7 },
@@ -434,13 +434,13 @@ namespace Oldcustomers
         /// 开线程保存数据
         /// </summary>
         /// <param name="paramObj"></param>
-        public void Thread_SaveSubwayExcel(object paramObj)
+        public void Thread_SaveExcel(object paramObj)
         {
             parmsave pParm = paramObj as parmsave;
             ReadExcel.Export(pParm._SaveDataTable, pParm.index, pParm.savePath);
-            // Invoke marshals back to the UI thread, because SendComplete shows a dialog and
+            // Invoke marshals back to the UI thread, because SaveComplete shows a dialog and
             // touches controls.
-            Invoke(new MethodInvoker(SendComplete));
+            Invoke(new MethodInvoker(SaveComplete));
         }
         #endregion
 
@@ -465,19 +465,19 @@ namespace Oldcustomers
                         && int.TryParse(((DropDown)comBox_Cuspan.SelectedItem).ID, out idCuspan)
                         && int.TryParse(((DropDown)comBox_cuspan_fiter.SelectedItem).ID, out idFiter))
                     {
-                        // cur ends up as the larger ID and Max as the smaller, the reverse of the
-                        // field comments. 聊天记录 holds the tier text, so picking 12 and 3 gives
-                        // Max=3, cur=12 and the filter "聊天记录 like '%三心%' or 聊天记录 like '%两皇%'".
-                        cur = idCuspan > idFiter ? idCuspan : idFiter;
-                        Max = idCuspan > idFiter ? idFiter : idCuspan;
-                        filter = "((聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(Max) + "%') or (聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(cur) + "%'))";
+                        // filterMax ends up as the larger ID and filterMin as the smaller. 聊天记录 holds
+                        // the tier text, so picking 12 and 3 gives filterMin=3, filterMax=12 and the
+                        // filter "聊天记录 like '%三心%' or 聊天记录 like '%两皇%'".
+                        filterMax = idCuspan > idFiter ? idCuspan : idFiter;
+                        filterMin = idCuspan > idFiter ? idFiter : idCuspan;
+                        filter = "((聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(filterMin) + "%') or (聊天记录 like '%" + Tools.GetTaobaoVipVeliveText(filterMax) + "%'))";
                     }
                 }
                 // The backup must be taken before the worker thread replaces dtData_q5_ask, or
                 // restore would have nothing to return to.
-                FilterData();
+                BackupData();
                 sendCount = 0;
-                thread_fider = new Thread(new ThreadStart(threadHandle));
+                thread_fider = new Thread(new ThreadStart(FilterThread));
                 thread_fider.Start();
             }
             else
@@ -490,7 +490,7 @@ namespace Oldcustomers
             }
         }
 
-        private void threadHandle()
+        private void FilterThread()
         {
             // Runs off the UI thread against the table that is currently bound; only the grid
             // rebinding is marshalled back.
@@ -519,7 +519,7 @@ namespace Oldcustomers
         /// <summary>
         /// 过滤筛选（备份数据）
         /// </summary>
-        private void FilterData()
+        private void BackupData()
         {
             try
             {
@@ -648,7 +648,7 @@ namespace Oldcustomers
                 {
                     // A null SelectedItem throws here and lands in the template-read alert, so no
                     // send thread starts.
-                    fider_city = ((DropDown)dropDown_mb.SelectedItem).ID;
+                    template_id = ((DropDown)dropDown_mb.SelectedItem).ID;
                     Thread thread = new Thread(new ParameterizedThreadStart(SendThread));
                     thread.Start();
                 }
@@ -696,7 +696,7 @@ namespace Oldcustomers
         /// <summary>
         /// 保存完毕
         /// </summary>
-        private void SendComplete()
+        private void SaveComplete()
         {
             try
             {
@@ -840,7 +840,7 @@ namespace Oldcustomers
             // Drops the trailing comma: "a,b," becomes questionId "a,b". replyContent carries the
             // selected template's ID taken in StartSend, and the token comes from the login
             // session.
-            string par = string.Format("replyContent={0}&_tb_token_={1}&questionId=" + sb.Substring(0, sb.Length - 1), fider_city, Tools.token);
+            string par = string.Format("replyContent={0}&_tb_token_={1}&questionId=" + sb.Substring(0, sb.Length - 1), template_id, Tools.token);
             string reuslt = Tools.PostWebContentByCookie(url, par, Tools.Cookie_smf, Encoding.GetEncoding("gb2312"));
             // A reply holding an HTML page is counted as success; any other body is handed to
             // GetSendResult for its message.
@@ -913,9 +913,9 @@ namespace Oldcustomers
         /// </summary>
         private void InitializeComponent()
         {
-            DataGridViewCellStyle dgv_Row1 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dgv_AltRow = new DataGridViewCellStyle();
             DataGridViewCellStyle dgv_Head = new DataGridViewCellStyle();
-            DataGridViewCellStyle dgv_Row2 = new DataGridViewCellStyle();
+            DataGridViewCellStyle dgv_RowHead = new DataGridViewCellStyle();
             var resources = new ComponentResourceManager(typeof(MainForm));
             this.tabControls = new MTabControl();
             this.TabPage1_ask = new TabPage();
@@ -925,7 +925,7 @@ namespace Oldcustomers
             this.mPanel4 = new Panel();
             this.dtgv_lookkh = new DataGridView();
             this.panel3 = new Panel();
-            this.btn_stopAskQuestion = new MButton();
+            this.btn_saveExcel = new MButton();
             this.label5 = new Label();
             this.pictureBox1 = new PictureBox();
             this.panel4 = new Panel();
@@ -1066,8 +1066,8 @@ namespace Oldcustomers
             // 
             this.dtgv_lookkh.AllowUserToAddRows = false;
             this.dtgv_lookkh.AllowUserToDeleteRows = false;
-            dgv_Row1.BackColor = Color.FromArgb(242, 243, 243);
-            this.dtgv_lookkh.AlternatingRowsDefaultCellStyle = dgv_Row1;
+            dgv_AltRow.BackColor = Color.FromArgb(242, 243, 243);
+            this.dtgv_lookkh.AlternatingRowsDefaultCellStyle = dgv_AltRow;
             this.dtgv_lookkh.BackgroundColor = Color.White;
             this.dtgv_lookkh.BorderStyle = BorderStyle.None;
             this.dtgv_lookkh.ColumnHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
@@ -1086,16 +1086,16 @@ namespace Oldcustomers
             this.dtgv_lookkh.Location = new Point(0, 0);
             this.dtgv_lookkh.Name = "dtgv_lookkh";
             this.dtgv_lookkh.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Single;
-            dgv_Row2.Alignment = DataGridViewContentAlignment.MiddleLeft;
-            dgv_Row2.BackColor = Color.FromArgb(236, 236, 236);
-            dgv_Row2.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
-            dgv_Row2.ForeColor = SystemColors.WindowText;
-            dgv_Row2.SelectionBackColor = SystemColors.Highlight;
-            dgv_Row2.SelectionForeColor = SystemColors.HighlightText;
-            dgv_Row2.WrapMode = DataGridViewTriState.True;
-            this.dtgv_lookkh.RowHeadersDefaultCellStyle = dgv_Row2;
+            dgv_RowHead.Alignment = DataGridViewContentAlignment.MiddleLeft;
+            dgv_RowHead.BackColor = Color.FromArgb(236, 236, 236);
+            dgv_RowHead.Font = new Font("微软雅黑", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(134)));
+            dgv_RowHead.ForeColor = SystemColors.WindowText;
+            dgv_RowHead.SelectionBackColor = SystemColors.Highlight;
+            dgv_RowHead.SelectionForeColor = SystemColors.HighlightText;
+            dgv_RowHead.WrapMode = DataGridViewTriState.True;
+            this.dtgv_lookkh.RowHeadersDefaultCellStyle = dgv_RowHead;
             this.dtgv_lookkh.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            var resources2 = new DataGridViewCellStyle()
+            var dgv_Rows = new DataGridViewCellStyle()
             {
                 BackColor = Color.FromArgb(251, 251, 251),
                 Font = new Font("微软雅黑", 10F),
@@ -1104,7 +1104,7 @@ namespace Oldcustomers
                 SelectionForeColor = Color.Black,
                 
             };
-            this.dtgv_lookkh.RowsDefaultCellStyle = resources2;
+            this.dtgv_lookkh.RowsDefaultCellStyle = dgv_Rows;
             this.dtgv_lookkh.RowTemplate.Height = 28;
             this.dtgv_lookkh.SelectionMode = DataGridViewSelectionMode.CellSelect;
             this.dtgv_lookkh.Size = new Size(703, 491);
@@ -1113,7 +1113,7 @@ namespace Oldcustomers
             // 
             // panel3
             // 
-            this.panel3.Controls.Add(this.btn_stopAskQuestion);
+            this.panel3.Controls.Add(this.btn_saveExcel);
             this.panel3.Controls.Add(this.label5);
             this.panel3.Controls.Add(this.pictureBox1);
             this.panel3.Dock = DockStyle.Bottom;
@@ -1122,24 +1122,24 @@ namespace Oldcustomers
             this.panel3.Size = new Size(703, 38);
             this.panel3.TabIndex = 103;
             // 
-            // btn_stopAskQuestion
+            // btn_saveExcel
             // 
-            this.btn_stopAskQuestion.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.btn_stopAskQuestion.BackColor = Color.Transparent;
-            this.btn_stopAskQuestion.Font = new Font("微软雅黑", 9F);
-            this.btn_stopAskQuestion.ForeColor = Color.Black;
-            this.btn_stopAskQuestion.IsShowBackImage = true;
-            this.btn_stopAskQuestion.Location = new Point(571, 5);
-            this.btn_stopAskQuestion.MoveColor = Color.Red;
-            this.btn_stopAskQuestion.MoveFontColor = Color.Blue;
-            this.btn_stopAskQuestion.MoveImage = Resources.其他按钮选中;
-            this.btn_stopAskQuestion.Name = "btn_stopAskQuestion";
-            this.btn_stopAskQuestion.NormalImage = Resources.其他按钮;
-            this.btn_stopAskQuestion.Size = new Size(128, 29);
-            this.btn_stopAskQuestion.TabIndex = 153;
-            this.btn_stopAskQuestion.Text = "保存为excel表格";
-            this.btn_stopAskQuestion.UseVisualStyleBackColor = false;
-            this.btn_stopAskQuestion.Click += new EventHandler(this.btnSaveExcel_Click);
+            this.btn_saveExcel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            this.btn_saveExcel.BackColor = Color.Transparent;
+            this.btn_saveExcel.Font = new Font("微软雅黑", 9F);
+            this.btn_saveExcel.ForeColor = Color.Black;
+            this.btn_saveExcel.IsShowBackImage = true;
+            this.btn_saveExcel.Location = new Point(571, 5);
+            this.btn_saveExcel.MoveColor = Color.Red;
+            this.btn_saveExcel.MoveFontColor = Color.Blue;
+            this.btn_saveExcel.MoveImage = Resources.其他按钮选中;
+            this.btn_saveExcel.Name = "btn_saveExcel";
+            this.btn_saveExcel.NormalImage = Resources.其他按钮;
+            this.btn_saveExcel.Size = new Size(128, 29);
+            this.btn_saveExcel.TabIndex = 153;
+            this.btn_saveExcel.Text = "保存为excel表格";
+            this.btn_saveExcel.UseVisualStyleBackColor = false;
+            this.btn_saveExcel.Click += new EventHandler(this.btnSaveExcel_Click);
             // 
             // label5
             // 
@@ -1682,7 +1682,7 @@ namespace Oldcustomers
         private DataGridView dtgv_lookkh;
         private DateTimePicker dateTimePicker2;
         private DateTimePicker dateTimePicker1;
-        private MButton btn_stopAskQuestion;
+        private MButton btn_saveExcel;
         private Panel mPanel3;
         private MComboBox comBox_cuspan_fiter;
         private MComboBox comBox_Cuspan;
