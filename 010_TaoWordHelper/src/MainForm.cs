@@ -23,31 +23,31 @@ namespace TaoWordHelper
             InitializeComponent();
             foreach (string name in new string[] { "关键词", "宝贝数量", "倍数", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度", "市场每笔订单流量成本", "竞争点击数", "优先类目" })
             {
-                dataTable_2.Columns.Add(name);
+                dt_Select.Columns.Add(name);
             }
             foreach (string network in new string[] { "(站内)", "(站外)", "(PC)", "(无线)" })
             {
                 foreach (string name in new string[] { "展现占比", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度" })
                 {
-                    dataTable_2.Columns.Add(name + network);
+                    dt_Select.Columns.Add(name + network);
                 }
                 if (network == "(PC)" || network == "(无线)")
                 {
-                    dataTable_2.Columns.Add("市场每笔订单流量成本" + network);
+                    dt_Select.Columns.Add("市场每笔订单流量成本" + network);
                 }
             }
-            dataTable_2.Columns.Add("第1页");
-            dataTable_2.Columns.Add("第2页");
-            dataTable_2.Columns.Add("第3页");
-            dataTable_3 = dataTable_2.Clone();
-            dgv_Select.DataSource = dataTable_2;
-            dgv_Title.DataSource = dataTable_3;
+            dt_Select.Columns.Add("第1页");
+            dt_Select.Columns.Add("第2页");
+            dt_Select.Columns.Add("第3页");
+            dt_Title = dt_Select.Clone();
+            dgv_Select.DataSource = dt_Select;
+            dgv_Title.DataSource = dt_Title;
             dtp_End.Value = DateTime.Today.AddDays(-1);
             dtp_Start.Value = DateTime.Today.AddDays(-7);
         }
 
         /// <summary>
-        /// Worker loop that fills each keyword row of dataTable_2, starting at row int_4, so a
+        /// Worker loop that fills each keyword row of dt_Select, starting at row rowsDone, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
         /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
         /// 1-3. string_3 and string_4 are the start and end dates. It fills a detached copy of each
@@ -65,10 +65,10 @@ namespace TaoWordHelper
             MethodInvoker invoker2 = null;
             MethodInvoker invoker3 = null;
             RowCursor cursor = new RowCursor();
-            DataTable copy = dataTable_2.Clone();
+            DataTable copy = dt_Select.Clone();
             // The queued delegates (query.ii, report.il) get their own copy of cursor.i, so they
             // show the row that queued them.
-            for (cursor.i = int_4; cursor.i < dataTable_2.Rows.Count; cursor.i++)
+            for (cursor.i = rowsDone; cursor.i < dt_Select.Rows.Count; cursor.i++)
             {
                 try
                 {
@@ -76,11 +76,11 @@ namespace TaoWordHelper
                     query.ig = new RowCursor { i = cursor.i };
                     query.ih = this;
                     row = copy.NewRow();
-                    row.ItemArray = dataTable_2.Rows[cursor.i].ItemArray;
-                    // bool_1 is the stop flag set by method_8. It is checked before each network
+                    row.ItemArray = dt_Select.Rows[cursor.i].ItemArray;
+                    // isStop is the stop flag set by method_8. It is checked before each network
                     // step so that a stop takes effect within one request rather than at the end
                     // of a row.
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -97,9 +97,9 @@ namespace TaoWordHelper
                         // The multiple is recomputed here because the impression index may already
                         // be filled from an earlier run. Step 1 recomputes it again when it
                         // fetches impressions.
-                        row["倍数"] = TaskSubWay.GetVal(dataTable_2.Rows[cursor.i]["展现指数"].ToString(), row["宝贝数量"].ToString());
+                        row["倍数"] = TaskSubWay.GetVal(dt_Select.Rows[cursor.i]["展现指数"].ToString(), row["宝贝数量"].ToString());
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -111,9 +111,9 @@ namespace TaoWordHelper
                         // take the bare keyword.
                         str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), string_3, string_4, Tools.subway_token });
                         str6 = Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
-                        // int_2 and int_3 are passed through to HdTranList unchanged. Only the
+                        // rateDigits and priceDigits are passed through to HdTranList unchanged. Only the
                         // first entry of the result is used.
-                        list = HandlerSubWay.HdTranList(str6, int_2, int_3);
+                        list = HandlerSubWay.HdTranList(str6, rateDigits, priceDigits);
                         if ((list != null) && (list.Count > 0))
                         {
                             row["展现指数"] = list[0]["impression"].ToString();
@@ -131,7 +131,7 @@ namespace TaoWordHelper
                             row["竞争点击数"] = TaskSubWay.GetVal(list[0]["click"].ToString(), list[0]["competition"].ToString());
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -142,7 +142,7 @@ namespace TaoWordHelper
                         // by this step.
                         row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -187,7 +187,7 @@ namespace TaoWordHelper
                             }
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -228,7 +228,7 @@ namespace TaoWordHelper
                             }
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -238,7 +238,7 @@ namespace TaoWordHelper
                         // and 3, which means 44 items per page.
                         row["第1页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 0);
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -246,7 +246,7 @@ namespace TaoWordHelper
                     {
                         row["第2页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 44);
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -254,12 +254,12 @@ namespace TaoWordHelper
                     {
                         row["第3页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 88);
                     }
-                    // int_4 counts completed rows and is the resume point. It is incremented only
+                    // rowsDone counts completed rows and is the resume point. It is incremented only
                     // when a row runs through without an exception, so a failed row is not counted
                     // and the next run starts from it again.
-                    int_4++;
+                    rowsDone++;
                     // Every 10 completed rows method_20 is queued on the UI thread.
-                    if ((int_4 % 10) == 0)
+                    if ((rowsDone % 10) == 0)
                     {
                         if (method == null)
                         {
@@ -267,9 +267,9 @@ namespace TaoWordHelper
                         }
                         BeginInvoke(method);
                     }
-                    // When autosave is on (bool_2), a backup is queued every 500 rows, which
+                    // When autoSave is on, a backup is queued every 500 rows, which
                     // matches the 500-row interval described in mButton5_Click.
-                    if (bool_2 && ((int_4 % 500) == 0))
+                    if (autoSave && ((rowsDone % 500) == 0))
                     {
                         if (invoker2 == null)
                         {
@@ -279,8 +279,8 @@ namespace TaoWordHelper
                     }
                     Tools.ClearMemory();
                     // Non-VIP users stop at exactly 1000 completed rows. The check uses ==, so it
-                    // only fires when int_4 reaches 1000 during this loop.
-                    if ((Tools.VIP <= 0) && (int_4 == 1000))
+                    // only fires when rowsDone reaches 1000 during this loop.
+                    if ((Tools.VIP <= 0) && (rowsDone == 1000))
                     {
                         if (invoker3 == null)
                         {
@@ -304,9 +304,9 @@ namespace TaoWordHelper
                     // table on the UI thread, never while a backup reads it.
                     Invoke(new MethodInvoker(() =>
                     {
-                        lock (dataTable_2)
+                        lock (dt_Select)
                         {
-                            dataTable_2.Rows[cursor.i].ItemArray = row.ItemArray;
+                            dt_Select.Rows[cursor.i].ItemArray = row.ItemArray;
                         }
                     }));
                 }
@@ -319,14 +319,14 @@ namespace TaoWordHelper
         {
             try
             {
-                // int_4 (rows done) and DateTime.Now.Ticks are part of the file name, so
+                // rowsDone and DateTime.Now.Ticks are part of the file name, so
                 // successive backups do not overwrite each other. This assumes the Excel folder
                 // under the application directory exists. Any error is swallowed, so a failed
                 // backup never interrupts the query.
-                string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + int_4 + "_" + DateTime.Now.Ticks + ".csv";
-                lock (dataTable_2)
+                string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + rowsDone + "_" + DateTime.Now.Ticks + ".csv";
+                lock (dt_Select)
                 {
-                    CVShelper.Export(dataTable_2, excelPath, "");
+                    CVShelper.Export(dt_Select, excelPath, "");
                 }
             }
             catch
@@ -339,10 +339,10 @@ namespace TaoWordHelper
             try
             {
                 Tools.ClearMemory();
-                // Setting bool_1 is what ends method_6; it stops at its next check, not
+                // Setting isStop is what ends method_6; it stops at its next check, not
                 // immediately. The buttons are re-enabled and the context menu restored so the
                 // user can edit the grid again.
-                bool_1 = true;
+                isStop = true;
                 btn_SubWay_Search.Text = "开始查询";
                 lblsubway.Text = "已停止";
                 btn_Tag3_Clear.Enabled = true;
@@ -382,9 +382,9 @@ namespace TaoWordHelper
                     ((DataRowView)dataGridViewRow.DataBoundItem).Delete();
                     Tools.ClearMemory();
                 }
-                // AcceptChanges makes the deletions final so the removed rows leave dataTable_2
+                // AcceptChanges makes the deletions final so the removed rows leave dt_Select
                 // instead of lingering as Deleted.
-                dataTable_2.AcceptChanges();
+                dt_Select.AcceptChanges();
             }
             catch (Exception)
             {
@@ -448,17 +448,17 @@ namespace TaoWordHelper
         {
             // If the user answers No, the rows are merged into the existing title list instead of
             // replacing it.
-            if (dataTable_3.Rows.Count > 0 && MessageBox.Show("是否覆盖标题列表关键词？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            if (dt_Title.Rows.Count > 0 && MessageBox.Show("是否覆盖标题列表关键词？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                dataTable_3.Rows.Clear();
+                dt_Title.Rows.Clear();
             }
-            dataTable_3.Merge(dataTable_2);
+            dt_Title.Merge(dt_Select);
             mTabC_Nav.SelectedIndex = 3;
         }
 
         private void btn_Tag3_Excel_Click(object sender, EventArgs e)
         {
-            if (dataTable_2.Rows.Count > 0)
+            if (dt_Select.Rows.Count > 0)
             {
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.Filter = "导出文件|*.csv";
@@ -466,7 +466,7 @@ namespace TaoWordHelper
                 saveFileDialog1.Title = "导出文件到";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    tuikZaleXK.ShowOpaqueLayer(dgv_Select, 125, true);
+                    oc_Export.ShowOpaqueLayer(dgv_Select, 125, true);
                     string xls = saveFileDialog1.FileName;
                     // The export runs on a background thread so the UI stays responsive; the
                     // overlay is hidden back on the UI thread, and a failed export is shown there.
@@ -475,7 +475,7 @@ namespace TaoWordHelper
                         string error = null;
                         try
                         {
-                            CVShelper.Export(dataTable_2, xls, "");
+                            CVShelper.Export(dt_Select, xls, "");
                         }
                         catch (Exception exception)
                         {
@@ -483,7 +483,7 @@ namespace TaoWordHelper
                         }
                         this.BeginInvoke(new MethodInvoker(() =>
                         {
-                            this.tuikZaleXK.HideOpaqueLayer();
+                            this.oc_Export.HideOpaqueLayer();
                             if (error != null)
                             {
                                 MessageBox.Show(error, "导出失败");
@@ -508,7 +508,7 @@ namespace TaoWordHelper
                 task.ir = context;
                 // The overlay is shown before the thread starts. task.it is expected to load the
                 // file and then remove it.
-                opaqueCommand_0.ShowOpaqueLayer(dgv_Select, 125, true);
+                oc_Import.ShowOpaqueLayer(dgv_Select, 125, true);
                 task.fileName = context.openFileDialog1.FileName.ToString();
                 new Thread(new ParameterizedThreadStart(task.it)).Start();
             }
@@ -516,9 +516,9 @@ namespace TaoWordHelper
 
         private void btn_Tag3_Clear_Click(object sender, EventArgs e)
         {
-            if (dataTable_2.Rows.Count > 0 && MessageBox.Show("确认要清空列表吗？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            if (dt_Select.Rows.Count > 0 && MessageBox.Show("确认要清空列表吗？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                dataTable_2.Rows.Clear();
+                dt_Select.Rows.Clear();
             }
         }
 
@@ -582,7 +582,7 @@ namespace TaoWordHelper
         }
 
         /// <summary>
-        /// 开始查询 / 停止查询：未登录直通车时先登录；勾选的步骤中 VIP 项目只对 VIP 用户查询；从 int_4 行接着查，全部查完后从头开始
+        /// 开始查询 / 停止查询：未登录直通车时先登录；勾选的步骤中 VIP 项目只对 VIP 用户查询；从 rowsDone 行接着查，全部查完后从头开始
         /// </summary>
         private void btn_SubWay_Search_Click(object sender, EventArgs e)
         {
@@ -599,11 +599,11 @@ namespace TaoWordHelper
                     return;
                 }
             }
-            if (int_4 >= dataTable_2.Rows.Count)
+            if (rowsDone >= dt_Select.Rows.Count)
             {
-                int_4 = 0;
+                rowsDone = 0;
             }
-            if ((Tools.VIP <= 0) && (int_4 >= 1000))
+            if ((Tools.VIP <= 0) && (rowsDone >= 1000))
             {
                 NgoktSkkvL();
                 return;
@@ -619,7 +619,7 @@ namespace TaoWordHelper
             }
             string string_3 = dtp_Start.Value.ToString("yyyy-MM-dd");
             string string_4 = dtp_End.Value.ToString("yyyy-MM-dd");
-            bool_1 = false;
+            isStop = false;
             btn_SubWay_Search.Text = "停止查询";
             btn_Tag3_Clear.Enabled = false;
             btn_Tag3_Excel.Enabled = false;
@@ -651,7 +651,7 @@ namespace TaoWordHelper
         /// </summary>
         private void method_22()
         {
-            if (!bool_1)
+            if (!isStop)
             {
                 method_8();
                 lblsubway.Text = "查询完成";
@@ -668,7 +668,7 @@ namespace TaoWordHelper
 
         private void chk_AutoSave_CheckedChanged(object sender, EventArgs e)
         {
-            bool_2 = chk_AutoSave.Checked;
+            autoSave = chk_AutoSave.Checked;
         }
 
         private sealed class RowCursor
@@ -687,7 +687,7 @@ namespace TaoWordHelper
 
             public void ii()
             {
-                ih.lblsubway.Text = "正在查询(" + (ig.i + 1) + "/" + ih.dataTable_2.Rows.Count + ")：" + keyword;
+                ih.lblsubway.Text = "正在查询(" + (ig.i + 1) + "/" + ih.dt_Select.Rows.Count + ")：" + keyword;
             }
         }
 
@@ -722,7 +722,7 @@ namespace TaoWordHelper
 
             public void it(object state)
             {
-                DataTable table = ir.iq.dataTable_2.Clone();
+                DataTable table = ir.iq.dt_Select.Clone();
                 string error = null;
                 try
                 {
@@ -745,8 +745,8 @@ namespace TaoWordHelper
                 }
                 ir.iq.BeginInvoke(new MethodInvoker(() =>
                 {
-                    ir.iq.dataTable_2.Merge(table);
-                    ir.iq.opaqueCommand_0.HideOpaqueLayer();
+                    ir.iq.dt_Select.Merge(table);
+                    ir.iq.oc_Import.HideOpaqueLayer();
                     if (error != null)
                     {
                         MessageBox.Show(error, "导入失败");
