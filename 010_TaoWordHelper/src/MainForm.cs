@@ -50,11 +50,11 @@ namespace TaoWordHelper
         /// Worker loop that fills each keyword row of dt_Select, starting at row rowsDone, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
         /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
-        /// 1-3. string_3 and string_4 are the start and end dates. It fills a detached copy of each
+        /// 1-3. startDate and endDate bound the report period. It fills a detached copy of each
         /// row and writes it back into the bound table on the UI thread, so it is meant to run off
         /// the UI thread.
         /// </summary>
-        private void method_6(List<int> rList, string string_3, string string_4)
+        private void QueryRows(List<int> rList, string startDate, string endDate)
         {
             DataRow row = null;
             string str6;
@@ -77,7 +77,7 @@ namespace TaoWordHelper
                     query.ih = this;
                     row = copy.NewRow();
                     row.ItemArray = dt_Select.Rows[cursor.i].ItemArray;
-                    // isStop is the stop flag set by method_8. It is checked before each network
+                    // isStop is the stop flag set by StopQuery. It is checked before each network
                     // step so that a stop takes effect within one request rather than at the end
                     // of a row.
                     if (isStop)
@@ -109,7 +109,7 @@ namespace TaoWordHelper
                         // The keyword is wrapped as a one-element JSON array before URL encoding
                         // because this endpoint takes bidwordstr as a list. The other endpoints
                         // take the bare keyword.
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), string_3, string_4, Tools.subway_token });
+                        str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), startDate, endDate, Tools.subway_token });
                         str6 = Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
                         // rateDigits and priceDigits are passed through to HdTranList unchanged. Only the
                         // first entry of the result is used.
@@ -137,8 +137,8 @@ namespace TaoWordHelper
                     }
                     if (rList.Contains(2) && string.IsNullOrEmpty(row["优先类目"].ToString()))
                     {
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), string_3, Tools.subway_token);
-                        // Only string_3 is sent here, as the single theDate; string_4 is not used
+                        str6 = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), startDate, Tools.subway_token);
+                        // Only startDate is sent here, as the single theDate; endDate is not used
                         // by this step.
                         row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
                     }
@@ -155,7 +155,7 @@ namespace TaoWordHelper
                         // perspectiveType 1 asks for the on-site/off-site split. The response is
                         // matched by network code: "1" is on-site and "2" is off-site. Step 4 uses
                         // type 2 with codes "3" (PC) and "4" (mobile).
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 1 });
+                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 1 });
                         // The token and the _referer path go in the POST body, while the filters
                         // go in the query string.
                         str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
@@ -196,7 +196,7 @@ namespace TaoWordHelper
                     if (rList.Contains(4) && string.IsNullOrEmpty(row["展现占比(PC)"].ToString()))
                     {
                         List<Hashtable> list3;
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 2 });
+                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 2 });
                         str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
                         list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
                         if ((list3 != null) && (list3.Count > 0))
@@ -258,12 +258,12 @@ namespace TaoWordHelper
                     // when a row runs through without an exception, so a failed row is not counted
                     // and the next run starts from it again.
                     rowsDone++;
-                    // Every 10 completed rows method_20 is queued on the UI thread.
+                    // Every 10 completed rows RefreshGrid is queued on the UI thread.
                     if ((rowsDone % 10) == 0)
                     {
                         if (method == null)
                         {
-                            method = new MethodInvoker(method_20);
+                            method = new MethodInvoker(RefreshGrid);
                         }
                         BeginInvoke(method);
                     }
@@ -273,7 +273,7 @@ namespace TaoWordHelper
                     {
                         if (invoker2 == null)
                         {
-                            invoker2 = new MethodInvoker(method_21);
+                            invoker2 = new MethodInvoker(AutoBackup);
                         }
                         BeginInvoke(invoker2);
                     }
@@ -284,7 +284,7 @@ namespace TaoWordHelper
                     {
                         if (invoker3 == null)
                         {
-                            invoker3 = new MethodInvoker(NgoktSkkvL);
+                            invoker3 = new MethodInvoker(ShowVipLimit);
                         }
                         BeginInvoke(invoker3);
                         break;
@@ -311,11 +311,11 @@ namespace TaoWordHelper
                     }));
                 }
             }
-            // method_22 is queued whether the loop finished, was stopped, or hit the VIP limit.
-            BeginInvoke(new MethodInvoker(method_22));
+            // FinishQuery is queued whether the loop finished, was stopped, or hit the VIP limit.
+            BeginInvoke(new MethodInvoker(FinishQuery));
         }
 
-        private void method_7()
+        private void WriteBackup()
         {
             try
             {
@@ -334,12 +334,12 @@ namespace TaoWordHelper
             }
         }
 
-        private void method_8()
+        private void StopQuery()
         {
             try
             {
                 Tools.ClearMemory();
-                // Setting isStop is what ends method_6; it stops at its next check, not
+                // Setting isStop is what ends QueryRows; it stops at its next check, not
                 // immediately. The buttons are re-enabled and the context menu restored so the
                 // user can edit the grid again.
                 isStop = true;
@@ -588,7 +588,7 @@ namespace TaoWordHelper
         {
             if (btn_SubWay_Search.Text != "开始查询")
             {
-                method_8();
+                StopQuery();
                 return;
             }
             if (Tools.cookie_subway == "")
@@ -605,7 +605,7 @@ namespace TaoWordHelper
             }
             if ((Tools.VIP <= 0) && (rowsDone >= 1000))
             {
-                NgoktSkkvL();
+                ShowVipLimit();
                 return;
             }
             List<int> rList = new List<int>();
@@ -617,8 +617,8 @@ namespace TaoWordHelper
                     rList.Add(i);
                 }
             }
-            string string_3 = dtp_Start.Value.ToString("yyyy-MM-dd");
-            string string_4 = dtp_End.Value.ToString("yyyy-MM-dd");
+            string startDate = dtp_Start.Value.ToString("yyyy-MM-dd");
+            string endDate = dtp_End.Value.ToString("yyyy-MM-dd");
             isStop = false;
             btn_SubWay_Search.Text = "停止查询";
             btn_Tag3_Clear.Enabled = false;
@@ -627,13 +627,13 @@ namespace TaoWordHelper
             btn_Next_Tag4.Enabled = false;
             mButton7.Enabled = false;
             dgv_Select.ContextMenuStrip = null;
-            new Thread(() => method_6(rList, string_3, string_4)) { IsBackground = true }.Start();
+            new Thread(() => QueryRows(rList, startDate, endDate)) { IsBackground = true }.Start();
         }
 
         /// <summary>
         /// 每查完10条刷新表格
         /// </summary>
-        private void method_20()
+        private void RefreshGrid()
         {
             dgv_Select.Refresh();
         }
@@ -641,19 +641,19 @@ namespace TaoWordHelper
         /// <summary>
         /// 自动备份（每500条），在后台线程写文件
         /// </summary>
-        private void method_21()
+        private void AutoBackup()
         {
-            new Thread(method_7) { IsBackground = true }.Start();
+            new Thread(WriteBackup) { IsBackground = true }.Start();
         }
 
         /// <summary>
         /// 查询结束：未被停止时恢复按钮并显示完成
         /// </summary>
-        private void method_22()
+        private void FinishQuery()
         {
             if (!isStop)
             {
-                method_8();
+                StopQuery();
                 lblsubway.Text = "查询完成";
             }
         }
@@ -661,7 +661,7 @@ namespace TaoWordHelper
         /// <summary>
         /// 非VIP用户查满1000条
         /// </summary>
-        private void NgoktSkkvL()
+        private void ShowVipLimit()
         {
             new Form_弹出内容("提示", "对不起,非VIP用户最多查询1000条关键词", 300, 150, HorizontalAlignment.Center).ShowDialog();
         }
