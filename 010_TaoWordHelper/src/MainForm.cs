@@ -57,24 +57,24 @@ namespace TaoWordHelper
         private void QueryRows(List<int> rList, string startDate, string endDate)
         {
             DataRow row = null;
-            string str6;
-            string str2;
+            string url;
+            string postData;
             KeywordQuery query;
             QueryErrorReport report;
-            MethodInvoker method = null;
-            MethodInvoker invoker2 = null;
-            MethodInvoker invoker3 = null;
+            MethodInvoker refreshInvoker = null;
+            MethodInvoker backupInvoker = null;
+            MethodInvoker limitInvoker = null;
             RowCursor cursor = new RowCursor();
             DataTable copy = dt_Select.Clone();
-            // The queued delegates (query.ii, report.il) get their own copy of cursor.i, so they
-            // show the row that queued them.
+            // The queued delegates (query.ShowKeyword, report.ShowError) get their own copy of
+            // cursor.i, so they show the row that queued them.
             for (cursor.i = rowsDone; cursor.i < dt_Select.Rows.Count; cursor.i++)
             {
                 try
                 {
                     query = new KeywordQuery();
-                    query.ig = new RowCursor { i = cursor.i };
-                    query.ih = this;
+                    query.cursor = new RowCursor { i = cursor.i };
+                    query.form = this;
                     row = copy.NewRow();
                     row.ItemArray = dt_Select.Rows[cursor.i].ItemArray;
                     // isStop is the stop flag set by StopQuery. It is checked before each network
@@ -87,7 +87,7 @@ namespace TaoWordHelper
                     // Tabs are removed because imported text or CSV lines can carry them, and they
                     // would end up inside the URL-encoded keyword.
                     query.keyword = row["关键词"].ToString().Replace("\t", "").Trim();
-                    BeginInvoke(new MethodInvoker(query.ii));
+                    BeginInvoke(new MethodInvoker(query.ShowKeyword));
                     // Each step runs only when its target cell is still empty. Rows already filled
                     // are skipped, so re-running after a stop or an error only fetches what is
                     // missing.
@@ -109,11 +109,11 @@ namespace TaoWordHelper
                         // The keyword is wrapped as a one-element JSON array before URL encoding
                         // because this endpoint takes bidwordstr as a list. The other endpoints
                         // take the bare keyword.
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), startDate, endDate, Tools.subway_token });
-                        str6 = Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
+                        url = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), startDate, endDate, Tools.subway_token });
+                        url = Tools.GetWebContentByCookie(url, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
                         // rateDigits and priceDigits are passed through to HdTranList unchanged. Only the
                         // first entry of the result is used.
-                        list = HandlerSubWay.HdTranList(str6, rateDigits, priceDigits);
+                        list = HandlerSubWay.HdTranList(url, rateDigits, priceDigits);
                         if ((list != null) && (list.Count > 0))
                         {
                             row["展现指数"] = list[0]["impression"].ToString();
@@ -137,10 +137,10 @@ namespace TaoWordHelper
                     }
                     if (rList.Contains(2) && string.IsNullOrEmpty(row["优先类目"].ToString()))
                     {
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), startDate, Tools.subway_token);
+                        url = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), startDate, Tools.subway_token);
                         // Only startDate is sent here, as the single theDate; endDate is not used
                         // by this step.
-                        row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
+                        row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(url, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
                     }
                     if (isStop)
                     {
@@ -155,11 +155,11 @@ namespace TaoWordHelper
                         // perspectiveType 1 asks for the on-site/off-site split. The response is
                         // matched by network code: "1" is on-site and "2" is off-site. Step 4 uses
                         // type 2 with codes "3" (PC) and "4" (mobile).
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 1 });
+                        url = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 1 });
                         // The token and the _referer path go in the POST body, while the filters
                         // go in the query string.
-                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
+                        postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
                         if ((list2 != null) && (list2.Count > 0))
                         {
                             foreach (Hashtable item in list2)
@@ -196,9 +196,9 @@ namespace TaoWordHelper
                     if (rList.Contains(4) && string.IsNullOrEmpty(row["展现占比(PC)"].ToString()))
                     {
                         List<Hashtable> list3;
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 2 });
-                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
+                        url = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 2 });
+                        postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
                         if ((list3 != null) && (list3.Count > 0))
                         {
                             foreach (Hashtable item in list3)
@@ -261,42 +261,42 @@ namespace TaoWordHelper
                     // Every 10 completed rows RefreshGrid is queued on the UI thread.
                     if ((rowsDone % 10) == 0)
                     {
-                        if (method == null)
+                        if (refreshInvoker == null)
                         {
-                            method = new MethodInvoker(RefreshGrid);
+                            refreshInvoker = new MethodInvoker(RefreshGrid);
                         }
-                        BeginInvoke(method);
+                        BeginInvoke(refreshInvoker);
                     }
                     // When autoSave is on, a backup is queued every 500 rows, which
                     // matches the 500-row interval described in mButton5_Click.
                     if (autoSave && ((rowsDone % 500) == 0))
                     {
-                        if (invoker2 == null)
+                        if (backupInvoker == null)
                         {
-                            invoker2 = new MethodInvoker(AutoBackup);
+                            backupInvoker = new MethodInvoker(AutoBackup);
                         }
-                        BeginInvoke(invoker2);
+                        BeginInvoke(backupInvoker);
                     }
                     Tools.ClearMemory();
                     // Non-VIP users stop at exactly 1000 completed rows. The check uses ==, so it
                     // only fires when rowsDone reaches 1000 during this loop.
                     if ((Tools.VIP <= 0) && (rowsDone == 1000))
                     {
-                        if (invoker3 == null)
+                        if (limitInvoker == null)
                         {
-                            invoker3 = new MethodInvoker(ShowVipLimit);
+                            limitInvoker = new MethodInvoker(ShowVipLimit);
                         }
-                        BeginInvoke(invoker3);
+                        BeginInvoke(limitInvoker);
                         break;
                     }
                 }
                 catch (Exception exception)
                 {
                     report = new QueryErrorReport();
-                    report.ij = new RowCursor { i = cursor.i };
+                    report.cursor = new RowCursor { i = cursor.i };
                     report.ex = exception;
-                    report.ik = this;
-                    BeginInvoke(new MethodInvoker(report.il));
+                    report.form = this;
+                    BeginInvoke(new MethodInvoker(report.ShowError));
                 }
                 finally
                 {
@@ -497,7 +497,7 @@ namespace TaoWordHelper
         private void btn_Tag3_Import_Click(object sender, EventArgs e)
         {
             ImportContext context = new ImportContext();
-            context.iq = this;
+            context.form = this;
             context.openFileDialog1 = new OpenFileDialog();
             context.openFileDialog1.Filter = "导入文件|*.txt;*.xlsx;*.xls;*.csv;";
             context.openFileDialog1.FilterIndex = 0;
@@ -505,12 +505,12 @@ namespace TaoWordHelper
             if (context.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 ImportTask task = new ImportTask();
-                task.ir = context;
-                // The overlay is shown before the thread starts. task.it is expected to load the
+                task.context = context;
+                // The overlay is shown before the thread starts. task.Run is expected to load the
                 // file and then remove it.
                 oc_Import.ShowOpaqueLayer(dgv_Select, 125, true);
                 task.fileName = context.openFileDialog1.FileName.ToString();
-                new Thread(new ParameterizedThreadStart(task.it)).Start();
+                new Thread(new ParameterizedThreadStart(task.Run)).Start();
             }
         }
 
@@ -681,13 +681,13 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class KeywordQuery
         {
-            public RowCursor ig;
-            public MainForm ih;
+            public RowCursor cursor;
+            public MainForm form;
             public string keyword;
 
-            public void ii()
+            public void ShowKeyword()
             {
-                ih.lblsubway.Text = "正在查询(" + (ig.i + 1) + "/" + ih.dt_Select.Rows.Count + ")：" + keyword;
+                form.lblsubway.Text = "正在查询(" + (cursor.i + 1) + "/" + form.dt_Select.Rows.Count + ")：" + keyword;
             }
         }
 
@@ -696,19 +696,19 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class QueryErrorReport
         {
-            public RowCursor ij;
+            public RowCursor cursor;
             public Exception ex;
-            public MainForm ik;
+            public MainForm form;
 
-            public void il()
+            public void ShowError()
             {
-                ik.lblsubway.Text = "第" + (ij.i + 1) + "行查询出错：" + ex.Message;
+                form.lblsubway.Text = "第" + (cursor.i + 1) + "行查询出错：" + ex.Message;
             }
         }
 
         private sealed class ImportContext
         {
-            public MainForm iq;
+            public MainForm form;
             public OpenFileDialog openFileDialog1;
         }
 
@@ -717,12 +717,12 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class ImportTask
         {
-            public ImportContext ir;
+            public ImportContext context;
             public string fileName;
 
-            public void it(object state)
+            public void Run(object state)
             {
-                DataTable table = ir.iq.dt_Select.Clone();
+                DataTable table = context.form.dt_Select.Clone();
                 string error = null;
                 try
                 {
@@ -743,10 +743,10 @@ namespace TaoWordHelper
                 {
                     error = exception.Message;
                 }
-                ir.iq.BeginInvoke(new MethodInvoker(() =>
+                context.form.BeginInvoke(new MethodInvoker(() =>
                 {
-                    ir.iq.dt_Select.Merge(table);
-                    ir.iq.oc_Import.HideOpaqueLayer();
+                    context.form.dt_Select.Merge(table);
+                    context.form.oc_Import.HideOpaqueLayer();
                     if (error != null)
                     {
                         MessageBox.Show(error, "导入失败");
