@@ -412,7 +412,7 @@ namespace TaoWordHelper
             }
         }
 
-        private void zYltJwuoFr_Click(object sender, EventArgs e)
+        private void 地域透视ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {

@@ -195,15 +195,15 @@ namespace Tests
             List.Rows.Add("手机壳");
             Grid.CurrentCell = Grid.Rows[0].Cells[0];
             var seen = new List<string>();
-            Menu("zYltJwuoFr", d => seen.Add(d.Controls[0].Text));
+            Menu("地域透视ToolStripMenuItem", d => seen.Add(d.Controls[0].Text));
             Tools.VIP = 1;
             Tools.cookie_subway = "";
-            Menu("zYltJwuoFr", d => seen.Add(d.Text));
+            Menu("地域透视ToolStripMenuItem", d => seen.Add(d.Text));
             Assert.Equal(new[] { "对不起,该功能仅限于VIP用户使用", "登录直通车" }, seen);
 
             Tools.cookie_subway = "cookie2=1";
             DataTable area = null;
-            Menu("zYltJwuoFr", d => area = (DataTable)((DataGridView)d.Controls.Find("dgv_Area", true)[0]).DataSource);
+            Menu("地域透视ToolStripMenuItem", d => area = (DataTable)((DataGridView)d.Controls.Find("dgv_Area", true)[0]).DataSource);
             Assert.Equal(8, area.Rows.Count);
             // 广东 has 18% of the 7 days' 364000 impressions.
             Assert.Equal(new object[] { "广东", "18.00", "65520" }, area.Rows[0].ItemArray.Take(3));
