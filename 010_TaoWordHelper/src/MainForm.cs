@@ -47,7 +47,7 @@ namespace TaoWordHelper
         }
 
         /// <summary>
-        /// Worker loop that fills each keyword row of dt_Select, starting at row rowsDone, so a
+        /// Worker loop that fills each keyword row of dt_Select, starting at row int_4, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
         /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
         /// 1-3. startDate and endDate bound the report period. It fills a detached copy of each
@@ -63,12 +63,12 @@ namespace TaoWordHelper
             QueryErrorReport report;
             MethodInvoker refreshInvoker = null;
             MethodInvoker backupInvoker = null;
-            MethodInvoker limitInvoker = null;
+            MethodInvoker invoker3 = null;
             RowCursor cursor = new RowCursor();
             DataTable copy = dt_Select.Clone();
             // The queued delegates (query.ShowKeyword, report.ShowError) get their own copy of
             // cursor.i, so they show the row that queued them.
-            for (cursor.i = rowsDone; cursor.i < dt_Select.Rows.Count; cursor.i++)
+            for (cursor.i = int_4; cursor.i < dt_Select.Rows.Count; cursor.i++)
             {
                 try
                 {
@@ -254,12 +254,12 @@ namespace TaoWordHelper
                     {
                         row["第3页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 88);
                     }
-                    // rowsDone counts completed rows and is the resume point. It is incremented only
+                    // int_4 counts completed rows and is the resume point. It is incremented only
                     // when a row runs through without an exception, so a failed row is not counted
                     // and the next run starts from it again.
-                    rowsDone++;
+                    int_4++;
                     // Every 10 completed rows RefreshGrid is queued on the UI thread.
-                    if ((rowsDone % 10) == 0)
+                    if ((int_4 % 10) == 0)
                     {
                         if (refreshInvoker == null)
                         {
@@ -269,7 +269,7 @@ namespace TaoWordHelper
                     }
                     // When autoSave is on, a backup is queued every 500 rows, which
                     // matches the 500-row interval described in mButton5_Click.
-                    if (autoSave && ((rowsDone % 500) == 0))
+                    if (autoSave && ((int_4 % 500) == 0))
                     {
                         if (backupInvoker == null)
                         {
@@ -279,14 +279,14 @@ namespace TaoWordHelper
                     }
                     Tools.ClearMemory();
                     // Non-VIP users stop at exactly 1000 completed rows. The check uses ==, so it
-                    // only fires when rowsDone reaches 1000 during this loop.
-                    if ((Tools.VIP <= 0) && (rowsDone == 1000))
+                    // only fires when int_4 reaches 1000 during this loop.
+                    if ((Tools.VIP <= 0) && (int_4 == 1000))
                     {
-                        if (limitInvoker == null)
+                        if (invoker3 == null)
                         {
-                            limitInvoker = new MethodInvoker(ShowVipLimit);
+                            invoker3 = new MethodInvoker(NgoktSkkvL);
                         }
-                        BeginInvoke(limitInvoker);
+                        BeginInvoke(invoker3);
                         break;
                     }
                 }
@@ -319,11 +319,11 @@ namespace TaoWordHelper
         {
             try
             {
-                // rowsDone and DateTime.Now.Ticks are part of the file name, so
+                // int_4 (rows done) and DateTime.Now.Ticks are part of the file name, so
                 // successive backups do not overwrite each other. This assumes the Excel folder
                 // under the application directory exists. Any error is swallowed, so a failed
                 // backup never interrupts the query.
-                string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + rowsDone + "_" + DateTime.Now.Ticks + ".csv";
+                string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + int_4 + "_" + DateTime.Now.Ticks + ".csv";
                 lock (dt_Select)
                 {
                     CVShelper.Export(dt_Select, excelPath, "");
@@ -582,7 +582,7 @@ namespace TaoWordHelper
         }
 
         /// <summary>
-        /// 开始查询 / 停止查询：未登录直通车时先登录；勾选的步骤中 VIP 项目只对 VIP 用户查询；从 rowsDone 行接着查，全部查完后从头开始
+        /// 开始查询 / 停止查询：未登录直通车时先登录；勾选的步骤中 VIP 项目只对 VIP 用户查询；从 int_4 行接着查，全部查完后从头开始
         /// </summary>
         private void btn_SubWay_Search_Click(object sender, EventArgs e)
         {
@@ -599,13 +599,13 @@ namespace TaoWordHelper
                     return;
                 }
             }
-            if (rowsDone >= dt_Select.Rows.Count)
+            if (int_4 >= dt_Select.Rows.Count)
             {
-                rowsDone = 0;
+                int_4 = 0;
             }
-            if ((Tools.VIP <= 0) && (rowsDone >= 1000))
+            if ((Tools.VIP <= 0) && (int_4 >= 1000))
             {
-                ShowVipLimit();
+                NgoktSkkvL();
                 return;
             }
             List<int> rList = new List<int>();
@@ -661,7 +661,7 @@ namespace TaoWordHelper
         /// <summary>
         /// 非VIP用户查满1000条
         /// </summary>
-        private void ShowVipLimit()
+        private void NgoktSkkvL()
         {
             new Form_弹出内容("提示", "对不起,非VIP用户最多查询1000条关键词", 300, 150, HorizontalAlignment.Center).ShowDialog();
         }
