@@ -23,71 +23,71 @@ namespace TaoWordHelper
             InitializeComponent();
             foreach (string name in new string[] { "关键词", "宝贝数量", "倍数", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度", "市场每笔订单流量成本", "竞争点击数", "优先类目" })
             {
-                dataTable_2.Columns.Add(name);
+                dt_Select.Columns.Add(name);
             }
             foreach (string network in new string[] { "(站内)", "(站外)", "(PC)", "(无线)" })
             {
                 foreach (string name in new string[] { "展现占比", "展现指数", "点击指数", "点击率", "点击转化率", "市场均价", "竞争度" })
                 {
-                    dataTable_2.Columns.Add(name + network);
+                    dt_Select.Columns.Add(name + network);
                 }
                 if (network == "(PC)" || network == "(无线)")
                 {
-                    dataTable_2.Columns.Add("市场每笔订单流量成本" + network);
+                    dt_Select.Columns.Add("市场每笔订单流量成本" + network);
                 }
             }
-            dataTable_2.Columns.Add("第1页");
-            dataTable_2.Columns.Add("第2页");
-            dataTable_2.Columns.Add("第3页");
-            dataTable_3 = dataTable_2.Clone();
-            dgv_Select.DataSource = dataTable_2;
-            dgv_Title.DataSource = dataTable_3;
+            dt_Select.Columns.Add("第1页");
+            dt_Select.Columns.Add("第2页");
+            dt_Select.Columns.Add("第3页");
+            dt_Title = dt_Select.Clone();
+            dgv_Select.DataSource = dt_Select;
+            dgv_Title.DataSource = dt_Title;
             dtp_End.Value = DateTime.Today.AddDays(-1);
             dtp_Start.Value = DateTime.Today.AddDays(-7);
         }
 
         /// <summary>
-        /// Worker loop that fills each keyword row of dataTable_2, starting at row int_4, so a
+        /// Worker loop that fills each keyword row of dt_Select, starting at row int_4, so a
         /// stopped run resumes where it left off. rList picks the steps: 0 item count, 1 market
         /// analysis, 2 preferred category, 3 on-site/off-site split, 4 PC/mobile split, 5-7 pages
-        /// 1-3. string_3 and string_4 are the start and end dates. It fills a detached copy of each
+        /// 1-3. startDate and endDate bound the report period. It fills a detached copy of each
         /// row and writes it back into the bound table on the UI thread, so it is meant to run off
         /// the UI thread.
         /// </summary>
-        private void method_6(List<int> rList, string string_3, string string_4)
+        private void QueryRows(List<int> rList, string startDate, string endDate)
         {
             DataRow row = null;
-            string str6;
-            string str2;
+            string url;
+            string postData;
             KeywordQuery query;
             QueryErrorReport report;
-            MethodInvoker method = null;
-            MethodInvoker invoker2 = null;
+            MethodInvoker refreshInvoker = null;
+            MethodInvoker backupInvoker = null;
             MethodInvoker invoker3 = null;
             RowCursor cursor = new RowCursor();
-            DataTable copy = dataTable_2.Clone();
-            // The queued delegates (query.ii, report.il) get their own copy of cursor.i, so they
-            // show the row that queued them.
-            for (cursor.i = int_4; cursor.i < dataTable_2.Rows.Count; cursor.i++)
+            DataTable copy = dt_Select.Clone();
+            // The queued delegates (query.ShowKeyword, report.ShowError) get their own copy of
+            // cursor.i, so they show the row that queued them.
+            for (cursor.i = int_4; cursor.i < dt_Select.Rows.Count; cursor.i++)
             {
                 try
                 {
                     query = new KeywordQuery();
-                    query.ig = new RowCursor { i = cursor.i };
-                    query.ih = this;
+                    query.cursor = new RowCursor { i = cursor.i };
+                    query.form = this;
                     row = copy.NewRow();
-                    row.ItemArray = dataTable_2.Rows[cursor.i].ItemArray;
-                    // bool_1 is the stop flag set by method_8. It is checked before each network
+                    row.ItemArray = dt_Select.Rows[cursor.i].ItemArray;
+                    // isStop is the stop flag set by StopQuery. It is checked before each network
                     // step so that a stop takes effect within one request rather than at the end
                     // of a row.
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
                     // Tabs are removed because imported text or CSV lines can carry them, and they
                     // would end up inside the URL-encoded keyword.
                     query.keyword = row["关键词"].ToString().Replace("\t", "").Trim();
-                    BeginInvoke(new MethodInvoker(query.ii));
+                    BeginInvoke(new MethodInvoker(query.ShowKeyword));
                     // Each step runs only when its target cell is still empty. Rows already filled
                     // are skipped, so re-running after a stop or an error only fetches what is
                     // missing.
@@ -97,9 +97,9 @@ namespace TaoWordHelper
                         // The multiple is recomputed here because the impression index may already
                         // be filled from an earlier run. Step 1 recomputes it again when it
                         // fetches impressions.
-                        row["倍数"] = TaskSubWay.GetVal(dataTable_2.Rows[cursor.i]["展现指数"].ToString(), row["宝贝数量"].ToString());
+                        row["倍数"] = TaskSubWay.GetVal(dt_Select.Rows[cursor.i]["展现指数"].ToString(), row["宝贝数量"].ToString());
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -109,11 +109,11 @@ namespace TaoWordHelper
                         // The keyword is wrapped as a one-element JSON array before URL encoding
                         // because this endpoint takes bidwordstr as a list. The other endpoints
                         // take the bare keyword.
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), string_3, string_4, Tools.subway_token });
-                        str6 = Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
-                        // int_2 and int_3 are passed through to HdTranList unchanged. Only the
+                        url = string.Format("http://subway.simba.taobao.com/report/getMarketAnalysis.htm?bidwordstr={0}&startDate={1}&endDate={2}&isAjaxRequest=true&sla=json&token={3}", new object[] { Tools.UrlEncode("[\"" + query.keyword + "\"]", "utf-8"), startDate, endDate, Tools.subway_token });
+                        url = Tools.GetWebContentByCookie(url, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/");
+                        // rateDigits and priceDigits are passed through to HdTranList unchanged. Only the
                         // first entry of the result is used.
-                        list = HandlerSubWay.HdTranList(str6, int_2, int_3);
+                        list = HandlerSubWay.HdTranList(url, rateDigits, priceDigits);
                         if ((list != null) && (list.Count > 0))
                         {
                             row["展现指数"] = list[0]["impression"].ToString();
@@ -131,18 +131,18 @@ namespace TaoWordHelper
                             row["竞争点击数"] = TaskSubWay.GetVal(list[0]["click"].ToString(), list[0]["competition"].ToString());
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
                     if (rList.Contains(2) && string.IsNullOrEmpty(row["优先类目"].ToString()))
                     {
-                        str6 = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), string_3, Tools.subway_token);
-                        // Only string_3 is sent here, as the single theDate; string_4 is not used
+                        url = string.Format("http://subway.simba.taobao.com/report/getRelativeCat.htm?bidwordstr={0}&theDate={1}&sla=json&isAjaxRequest=true&token={2}", Tools.UrlEncode(query.keyword, "utf-8"), startDate, Tools.subway_token);
+                        // Only startDate is sent here, as the single theDate; endDate is not used
                         // by this step.
-                        row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(str6, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
+                        row["优先类目"] = HandlerSubWay.GetCatOrder(Tools.GetWebContentByCookie(url, Tools.cookie_subway, Encoding.UTF8, "https://subway.simba.taobao.com/"));
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -155,11 +155,11 @@ namespace TaoWordHelper
                         // perspectiveType 1 asks for the on-site/off-site split. The response is
                         // matched by network code: "1" is on-site and "2" is off-site. Step 4 uses
                         // type 2 with codes "3" (PC) and "4" (mobile).
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 1 });
+                        url = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 1 });
                         // The token and the _referer path go in the POST body, while the filters
                         // go in the query string.
-                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
+                        postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
                         if ((list2 != null) && (list2.Count > 0))
                         {
                             foreach (Hashtable item in list2)
@@ -187,7 +187,7 @@ namespace TaoWordHelper
                             }
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -196,9 +196,9 @@ namespace TaoWordHelper
                     if (rList.Contains(4) && string.IsNullOrEmpty(row["展现占比(PC)"].ToString()))
                     {
                         List<Hashtable> list3;
-                        str6 = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), string_3, string_4, 2 });
-                        str2 = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(str6, str2, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
+                        url = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 2 });
+                        postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
+                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
                         if ((list3 != null) && (list3.Count > 0))
                         {
                             foreach (Hashtable item in list3)
@@ -228,7 +228,7 @@ namespace TaoWordHelper
                             }
                         }
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -238,7 +238,7 @@ namespace TaoWordHelper
                         // and 3, which means 44 items per page.
                         row["第1页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 0);
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -246,7 +246,7 @@ namespace TaoWordHelper
                     {
                         row["第2页"] = HandlerCount.GetPageLastNumber(row["关键词"].ToString(), 44);
                     }
-                    if (bool_1)
+                    if (isStop)
                     {
                         break;
                     }
@@ -258,24 +258,24 @@ namespace TaoWordHelper
                     // when a row runs through without an exception, so a failed row is not counted
                     // and the next run starts from it again.
                     int_4++;
-                    // Every 10 completed rows method_20 is queued on the UI thread.
+                    // Every 10 completed rows RefreshGrid is queued on the UI thread.
                     if ((int_4 % 10) == 0)
                     {
-                        if (method == null)
+                        if (refreshInvoker == null)
                         {
-                            method = new MethodInvoker(method_20);
+                            refreshInvoker = new MethodInvoker(RefreshGrid);
                         }
-                        BeginInvoke(method);
+                        BeginInvoke(refreshInvoker);
                     }
-                    // When autosave is on (bool_2), a backup is queued every 500 rows, which
+                    // When autoSave is on, a backup is queued every 500 rows, which
                     // matches the 500-row interval described in mButton5_Click.
-                    if (bool_2 && ((int_4 % 500) == 0))
+                    if (autoSave && ((int_4 % 500) == 0))
                     {
-                        if (invoker2 == null)
+                        if (backupInvoker == null)
                         {
-                            invoker2 = new MethodInvoker(method_21);
+                            backupInvoker = new MethodInvoker(AutoBackup);
                         }
-                        BeginInvoke(invoker2);
+                        BeginInvoke(backupInvoker);
                     }
                     Tools.ClearMemory();
                     // Non-VIP users stop at exactly 1000 completed rows. The check uses ==, so it
@@ -293,10 +293,10 @@ namespace TaoWordHelper
                 catch (Exception exception)
                 {
                     report = new QueryErrorReport();
-                    report.ij = new RowCursor { i = cursor.i };
+                    report.cursor = new RowCursor { i = cursor.i };
                     report.ex = exception;
-                    report.ik = this;
-                    BeginInvoke(new MethodInvoker(report.il));
+                    report.form = this;
+                    BeginInvoke(new MethodInvoker(report.ShowError));
                 }
                 finally
                 {
@@ -304,18 +304,18 @@ namespace TaoWordHelper
                     // table on the UI thread, never while a backup reads it.
                     Invoke(new MethodInvoker(() =>
                     {
-                        lock (dataTable_2)
+                        lock (dt_Select)
                         {
-                            dataTable_2.Rows[cursor.i].ItemArray = row.ItemArray;
+                            dt_Select.Rows[cursor.i].ItemArray = row.ItemArray;
                         }
                     }));
                 }
             }
-            // method_22 is queued whether the loop finished, was stopped, or hit the VIP limit.
-            BeginInvoke(new MethodInvoker(method_22));
+            // FinishQuery is queued whether the loop finished, was stopped, or hit the VIP limit.
+            BeginInvoke(new MethodInvoker(FinishQuery));
         }
 
-        private void method_7()
+        private void WriteBackup()
         {
             try
             {
@@ -324,9 +324,9 @@ namespace TaoWordHelper
                 // under the application directory exists. Any error is swallowed, so a failed
                 // backup never interrupts the query.
                 string excelPath = AppDomain.CurrentDomain.BaseDirectory + "Excel\\淘词助手_数据查询_" + int_4 + "_" + DateTime.Now.Ticks + ".csv";
-                lock (dataTable_2)
+                lock (dt_Select)
                 {
-                    CVShelper.Export(dataTable_2, excelPath, "");
+                    CVShelper.Export(dt_Select, excelPath, "");
                 }
             }
             catch
@@ -334,15 +334,15 @@ namespace TaoWordHelper
             }
         }
 
-        private void method_8()
+        private void StopQuery()
         {
             try
             {
                 Tools.ClearMemory();
-                // Setting bool_1 is what ends method_6; it stops at its next check, not
+                // Setting isStop is what ends QueryRows; it stops at its next check, not
                 // immediately. The buttons are re-enabled and the context menu restored so the
                 // user can edit the grid again.
-                bool_1 = true;
+                isStop = true;
                 btn_SubWay_Search.Text = "开始查询";
                 lblsubway.Text = "已停止";
                 btn_Tag3_Clear.Enabled = true;
@@ -382,9 +382,9 @@ namespace TaoWordHelper
                     ((DataRowView)dataGridViewRow.DataBoundItem).Delete();
                     Tools.ClearMemory();
                 }
-                // AcceptChanges makes the deletions final so the removed rows leave dataTable_2
+                // AcceptChanges makes the deletions final so the removed rows leave dt_Select
                 // instead of lingering as Deleted.
-                dataTable_2.AcceptChanges();
+                dt_Select.AcceptChanges();
             }
             catch (Exception)
             {
@@ -412,7 +412,7 @@ namespace TaoWordHelper
             }
         }
 
-        private void zYltJwuoFr_Click(object sender, EventArgs e)
+        private void 地域透视ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
@@ -448,17 +448,17 @@ namespace TaoWordHelper
         {
             // If the user answers No, the rows are merged into the existing title list instead of
             // replacing it.
-            if (dataTable_3.Rows.Count > 0 && MessageBox.Show("是否覆盖标题列表关键词？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            if (dt_Title.Rows.Count > 0 && MessageBox.Show("是否覆盖标题列表关键词？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                dataTable_3.Rows.Clear();
+                dt_Title.Rows.Clear();
             }
-            dataTable_3.Merge(dataTable_2);
+            dt_Title.Merge(dt_Select);
             mTabC_Nav.SelectedIndex = 3;
         }
 
         private void btn_Tag3_Excel_Click(object sender, EventArgs e)
         {
-            if (dataTable_2.Rows.Count > 0)
+            if (dt_Select.Rows.Count > 0)
             {
                 SaveFileDialog saveFileDialog1 = new SaveFileDialog();
                 saveFileDialog1.Filter = "导出文件|*.csv";
@@ -466,7 +466,7 @@ namespace TaoWordHelper
                 saveFileDialog1.Title = "导出文件到";
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
-                    tuikZaleXK.ShowOpaqueLayer(dgv_Select, 125, true);
+                    oc_Export.ShowOpaqueLayer(dgv_Select, 125, true);
                     string xls = saveFileDialog1.FileName;
                     // The export runs on a background thread so the UI stays responsive; the
                     // overlay is hidden back on the UI thread, and a failed export is shown there.
@@ -475,7 +475,7 @@ namespace TaoWordHelper
                         string error = null;
                         try
                         {
-                            CVShelper.Export(dataTable_2, xls, "");
+                            CVShelper.Export(dt_Select, xls, "");
                         }
                         catch (Exception exception)
                         {
@@ -483,7 +483,7 @@ namespace TaoWordHelper
                         }
                         this.BeginInvoke(new MethodInvoker(() =>
                         {
-                            this.tuikZaleXK.HideOpaqueLayer();
+                            this.oc_Export.HideOpaqueLayer();
                             if (error != null)
                             {
                                 MessageBox.Show(error, "导出失败");
@@ -497,7 +497,7 @@ namespace TaoWordHelper
         private void btn_Tag3_Import_Click(object sender, EventArgs e)
         {
             ImportContext context = new ImportContext();
-            context.iq = this;
+            context.form = this;
             context.openFileDialog1 = new OpenFileDialog();
             context.openFileDialog1.Filter = "导入文件|*.txt;*.xlsx;*.xls;*.csv;";
             context.openFileDialog1.FilterIndex = 0;
@@ -505,20 +505,20 @@ namespace TaoWordHelper
             if (context.openFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 ImportTask task = new ImportTask();
-                task.ir = context;
-                // The overlay is shown before the thread starts. task.it is expected to load the
+                task.context = context;
+                // The overlay is shown before the thread starts. task.Run is expected to load the
                 // file and then remove it.
-                opaqueCommand_0.ShowOpaqueLayer(dgv_Select, 125, true);
+                oc_Import.ShowOpaqueLayer(dgv_Select, 125, true);
                 task.fileName = context.openFileDialog1.FileName.ToString();
-                new Thread(new ParameterizedThreadStart(task.it)).Start();
+                new Thread(new ParameterizedThreadStart(task.Run)).Start();
             }
         }
 
         private void btn_Tag3_Clear_Click(object sender, EventArgs e)
         {
-            if (dataTable_2.Rows.Count > 0 && MessageBox.Show("确认要清空列表吗？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+            if (dt_Select.Rows.Count > 0 && MessageBox.Show("确认要清空列表吗？", "消息", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
             {
-                dataTable_2.Rows.Clear();
+                dt_Select.Rows.Clear();
             }
         }
 
@@ -588,7 +588,7 @@ namespace TaoWordHelper
         {
             if (btn_SubWay_Search.Text != "开始查询")
             {
-                method_8();
+                StopQuery();
                 return;
             }
             if (Tools.cookie_subway == "")
@@ -599,7 +599,7 @@ namespace TaoWordHelper
                     return;
                 }
             }
-            if (int_4 >= dataTable_2.Rows.Count)
+            if (int_4 >= dt_Select.Rows.Count)
             {
                 int_4 = 0;
             }
@@ -617,9 +617,9 @@ namespace TaoWordHelper
                     rList.Add(i);
                 }
             }
-            string string_3 = dtp_Start.Value.ToString("yyyy-MM-dd");
-            string string_4 = dtp_End.Value.ToString("yyyy-MM-dd");
-            bool_1 = false;
+            string startDate = dtp_Start.Value.ToString("yyyy-MM-dd");
+            string endDate = dtp_End.Value.ToString("yyyy-MM-dd");
+            isStop = false;
             btn_SubWay_Search.Text = "停止查询";
             btn_Tag3_Clear.Enabled = false;
             btn_Tag3_Excel.Enabled = false;
@@ -627,13 +627,13 @@ namespace TaoWordHelper
             btn_Next_Tag4.Enabled = false;
             mButton7.Enabled = false;
             dgv_Select.ContextMenuStrip = null;
-            new Thread(() => method_6(rList, string_3, string_4)) { IsBackground = true }.Start();
+            new Thread(() => QueryRows(rList, startDate, endDate)) { IsBackground = true }.Start();
         }
 
         /// <summary>
         /// 每查完10条刷新表格
         /// </summary>
-        private void method_20()
+        private void RefreshGrid()
         {
             dgv_Select.Refresh();
         }
@@ -641,19 +641,19 @@ namespace TaoWordHelper
         /// <summary>
         /// 自动备份（每500条），在后台线程写文件
         /// </summary>
-        private void method_21()
+        private void AutoBackup()
         {
-            new Thread(method_7) { IsBackground = true }.Start();
+            new Thread(WriteBackup) { IsBackground = true }.Start();
         }
 
         /// <summary>
         /// 查询结束：未被停止时恢复按钮并显示完成
         /// </summary>
-        private void method_22()
+        private void FinishQuery()
         {
-            if (!bool_1)
+            if (!isStop)
             {
-                method_8();
+                StopQuery();
                 lblsubway.Text = "查询完成";
             }
         }
@@ -668,7 +668,7 @@ namespace TaoWordHelper
 
         private void chk_AutoSave_CheckedChanged(object sender, EventArgs e)
         {
-            bool_2 = chk_AutoSave.Checked;
+            autoSave = chk_AutoSave.Checked;
         }
 
         private sealed class RowCursor
@@ -681,13 +681,13 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class KeywordQuery
         {
-            public RowCursor ig;
-            public MainForm ih;
+            public RowCursor cursor;
+            public MainForm form;
             public string keyword;
 
-            public void ii()
+            public void ShowKeyword()
             {
-                ih.lblsubway.Text = "正在查询(" + (ig.i + 1) + "/" + ih.dataTable_2.Rows.Count + ")：" + keyword;
+                form.lblsubway.Text = "正在查询(" + (cursor.i + 1) + "/" + form.dt_Select.Rows.Count + ")：" + keyword;
             }
         }
 
@@ -696,19 +696,19 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class QueryErrorReport
         {
-            public RowCursor ij;
+            public RowCursor cursor;
             public Exception ex;
-            public MainForm ik;
+            public MainForm form;
 
-            public void il()
+            public void ShowError()
             {
-                ik.lblsubway.Text = "第" + (ij.i + 1) + "行查询出错：" + ex.Message;
+                form.lblsubway.Text = "第" + (cursor.i + 1) + "行查询出错：" + ex.Message;
             }
         }
 
         private sealed class ImportContext
         {
-            public MainForm iq;
+            public MainForm form;
             public OpenFileDialog openFileDialog1;
         }
 
@@ -717,12 +717,12 @@ namespace TaoWordHelper
         /// </summary>
         private sealed class ImportTask
         {
-            public ImportContext ir;
+            public ImportContext context;
             public string fileName;
 
-            public void it(object state)
+            public void Run(object state)
             {
-                DataTable table = ir.iq.dataTable_2.Clone();
+                DataTable table = context.form.dt_Select.Clone();
                 string error = null;
                 try
                 {
@@ -743,10 +743,10 @@ namespace TaoWordHelper
                 {
                     error = exception.Message;
                 }
-                ir.iq.BeginInvoke(new MethodInvoker(() =>
+                context.form.BeginInvoke(new MethodInvoker(() =>
                 {
-                    ir.iq.dataTable_2.Merge(table);
-                    ir.iq.opaqueCommand_0.HideOpaqueLayer();
+                    context.form.dt_Select.Merge(table);
+                    context.form.oc_Import.HideOpaqueLayer();
                     if (error != null)
                     {
                         MessageBox.Show(error, "导入失败");
