@@ -46,7 +46,7 @@ namespace SubwayCastNet
         /// type sets the recursion depth for the drop-down and AiTaobao searches. The "您是不是想找"
         /// search always runs one level deep. Result receives cishu once the loop has finished.
         /// </summary>
-        public void DownWordForWeb2(List<string> list, int type, Func<string, List<string>> handler1, Func<string, List<string>> handler2, Func<string, List<string>> handler3, Func<string, List<string>> handler4, Action<List<string>, string> callback, Action<DataTable, string> callback2, Action<int> Result)
+        public void DownWordForWeb2(List<string> list, int type, Func<string, List<string>> dropDownHandler, Func<string, List<string>> isFindHandler, Func<string, List<string>> tmallIsFindHandler, Func<string, List<string>> aiTaobaoHandler, Action<List<string>, string> callback, Action<DataTable, string> tableCallback, Action<int> Result)
         {
             isstop = false;
             ThreadPool.QueueUserWorkItem(w =>
@@ -65,24 +65,24 @@ namespace SubwayCastNet
                         break;
                     // The steps run one after another for each keyword. isstop is checked before
                     // each one, so a stop takes effect at the next step.
-                    SearchTaobaoDropDown(0, type, listw, handler1, callback, "淘宝下拉搜索框");
+                    SearchTaobaoDropDown(0, type, listw, dropDownHandler, callback, "淘宝下拉搜索框");
 
                     if (isstop)
                         break;
-                    SearchTmallDropDown(0, type, listw, handler1, callback, "天猫下拉搜索框");
+                    SearchTmallDropDown(0, type, listw, dropDownHandler, callback, "天猫下拉搜索框");
 
                     if (isstop)
                         break;
-                    SearchPhoneDropDown(0, type, listw, handler1, callback, "手机下拉搜索框");
+                    SearchPhoneDropDown(0, type, listw, dropDownHandler, callback, "手机下拉搜索框");
 
                     if (isstop)
                         break;
-                    SearchTaobaoIsFind(0, 1, listw, handler2, callback, "淘宝您是不是想找");
+                    SearchTaobaoIsFind(0, 1, listw, isFindHandler, callback, "淘宝您是不是想找");
 
 
                     if (isstop)
                         break;
-                    SearchAiTaobao(0, type, listw, handler4, callback, "爱淘宝");
+                    SearchAiTaobao(0, type, listw, aiTaobaoHandler, callback, "爱淘宝");
 
                     try
                     {
@@ -97,7 +97,7 @@ namespace SubwayCastNet
                             // Rows are fetched in pages of 1000. For example, 2500 matches gives 3
                             // pages, numbered 0 to 2.
                             double page = Math.Ceiling((count / double.Parse("1000")));
-                            NCloseRepeat(0, int.Parse(page.ToString()), item, "TaobaoTop20W", "TOP20万词", callback2);
+                            NCloseRepeat(0, int.Parse(page.ToString()), item, "TaobaoTop20W", "TOP20万词", tableCallback);
                         }
                     }
                     catch { isstop = true; break; }
@@ -112,7 +112,7 @@ namespace SubwayCastNet
                         if (count != 0)
                         {
                             double page = Math.Ceiling((count / double.Parse("1000")));
-                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_PC", "直通车潜在词PC端", callback2);
+                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_PC", "直通车潜在词PC端", tableCallback);
                         }
                     }
                     catch { isstop = true; break; }
@@ -125,7 +125,7 @@ namespace SubwayCastNet
                         if (count != 0)
                         {
                             double page = Math.Ceiling((count / double.Parse("1000")));
-                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_PH", "直通车潜在词无线端", callback2);
+                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_PH", "直通车潜在词无线端", tableCallback);
                         }
                     }
                     catch { isstop = true; break; }
@@ -138,7 +138,7 @@ namespace SubwayCastNet
                         if (count != 0)
                         {
                             double page = Math.Ceiling((count / double.Parse("1000")));
-                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_Index", "淘宝首页热搜词", callback2);
+                            NCloseRepeat(0, int.Parse(page.ToString()), item, "ZTC_Index", "淘宝首页热搜词", tableCallback);
                         }
                     }
                     catch { isstop = true; break; }
