@@ -410,7 +410,7 @@ namespace MarketAnalyst
             dgvSelect.EnableHeadersVisualStyles = false;
             dgvSelect.GridColor = System.Drawing.Color.White;
             dgvSelect.Location = new System.Drawing.Point(0, 0);
-            dgvSelect.Name = "S6kBhjEKCM";
+            dgvSelect.Name = "dgvSelect";
             dgvSelect.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.Single;
             dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(236, 236, 236);
@@ -468,7 +468,7 @@ namespace MarketAnalyst
             cmbAttribute.ItemForeColor = System.Drawing.Color.FromArgb(97, 97, 97);
             cmbAttribute.Location = new System.Drawing.Point(99, 15);
             cmbAttribute.MoveImage = global::MarketAnalyst.Properties.Resources.comboxbg250x23;
-            cmbAttribute.Name = "V5cB1TV1lD";
+            cmbAttribute.Name = "cmbAttribute";
             cmbAttribute.NormalImage = global::MarketAnalyst.Properties.Resources.comboxbg250x23;
             cmbAttribute.Size = new System.Drawing.Size(178, 22);
             cmbAttribute.TabIndex = 147;
@@ -495,7 +495,7 @@ namespace MarketAnalyst
             btnStatistics.MoveColor = System.Drawing.Color.FromArgb(63, 103, 191);
             btnStatistics.MoveFontColor = System.Drawing.Color.FromArgb(63, 103, 191);
             btnStatistics.MoveImage = global::MarketAnalyst.Properties.Resources.其他按钮选中;
-            btnStatistics.Name = "NcyBN0cBaO";
+            btnStatistics.Name = "btnStatistics";
             btnStatistics.NormalImage = global::MarketAnalyst.Properties.Resources.其他按钮;
             btnStatistics.Size = new System.Drawing.Size(64, 24);
             btnStatistics.TabIndex = 187;
