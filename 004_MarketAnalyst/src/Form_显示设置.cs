@@ -14,7 +14,7 @@ namespace MarketAnalyst
     /// </summary>
     public class Form_显示设置 : Form
     {
-        private MainForm mainForm33;
+        private MainForm mainForm;
         private DataGridView dgv_Select;
         private System.ComponentModel.IContainer components;
         private Panel panel2;
@@ -81,7 +81,7 @@ namespace MarketAnalyst
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitForm(MainForm _Fm, DataGridView _dgv_Select)
         {
-            this.mainForm33 = _Fm;
+            this.mainForm = _Fm;
             this.dgv_Select = _dgv_Select;
         }
 
@@ -123,8 +123,8 @@ namespace MarketAnalyst
                 {
                     if (((i != 0x7) && (i != 0x8)) && ((i != 9) && (i != 10)))
                     {
-                        CheckBox box2 = (CheckBox) this.Controls.Find("STK" + i, true)[0];
-                        box2.Checked = false;
+                        CheckBox box = (CheckBox) this.Controls.Find("STK" + i, true)[0];
+                        box.Checked = false;
                     }
                 }
                 this.ljzyzgSTK.Checked = false;
@@ -157,8 +157,8 @@ namespace MarketAnalyst
             {
                 for (i = 0x1c; i <= 0x27; i++)
                 {
-                    CheckBox box2 = (CheckBox) this.Controls.Find("STK" + i, true)[0];
-                    box2.Checked = false;
+                    CheckBox box = (CheckBox) this.Controls.Find("STK" + i, true)[0];
+                    box.Checked = false;
                 }
             }
         }
@@ -180,28 +180,28 @@ namespace MarketAnalyst
                         // The label, minus any check-mark glyph, is used as the grid column name;
                         // Columns[name] gives null for an unknown name, so the Visible assignment
                         // throws.
-                        string str2 = box.Text.Replace("✓", "");
+                        string columnName = box.Text.Replace("✓", "");
                         if (box.Checked)
                         {
-                            this.dgv_Select.Columns[str2].Visible = true;
+                            this.dgv_Select.Columns[columnName].Visible = true;
                             // The column is shown under its label, but the saved header list gets
                             // a different spelling for these two labels. The renames happen after
                             // Visible is set, so the lookup still uses the label.
-                            if (str2 == "周转率")
+                            if (columnName == "周转率")
                             {
-                                str2 = "周转_____";
+                                columnName = "周转_____";
                             }
-                            if (str2 == "战斗机机")
+                            if (columnName == "战斗机机")
                             {
-                                str2 = "战斗机战斗机";
+                                columnName = "战斗机战斗机";
                             }
                             // Every kept name ends with "|", so two ticked columns give "A|B|". If
                             // nothing is ticked, the list is empty.
-                            items = items + str2 + "|";
+                            items = items + columnName + "|";
                         }
                         else
                         {
-                            this.dgv_Select.Columns[str2].Visible = false;
+                            this.dgv_Select.Columns[columnName].Visible = false;
                         }
                     }
                 }
