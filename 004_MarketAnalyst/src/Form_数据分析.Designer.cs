@@ -118,23 +118,23 @@ namespace MarketAnalyst
             this.InfoLabel56 = new System.Windows.Forms.Label();
             this.InfoLabel57 = new System.Windows.Forms.Label();
             this.ContentPanel = new System.Windows.Forms.Panel();
-            this.FilterPanelA = new System.Windows.Forms.Panel();
+            this.ChartPanel = new System.Windows.Forms.Panel();
             this.TypeChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
-            this.FilterPanelB = new System.Windows.Forms.Panel();
-            this.FilterPanelC = new System.Windows.Forms.Panel();
+            this.SidePanel = new System.Windows.Forms.Panel();
+            this.GridPanel = new System.Windows.Forms.Panel();
             this.TypeGrid = new System.Windows.Forms.DataGridView();
-            this.FilterPanelD = new System.Windows.Forms.Panel();
+            this.TypeSelectPanel = new System.Windows.Forms.Panel();
             this.CaptionLabel = new System.Windows.Forms.Label();
             this.TypeComboBox = new Yun.WinForm.Metro.MComboBox();
             this.ToolbarPanel.SuspendLayout();
             this.StatsPanel.SuspendLayout();
             this.ContentPanel.SuspendLayout();
-            this.FilterPanelA.SuspendLayout();
+            this.ChartPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TypeChart)).BeginInit();
-            this.FilterPanelB.SuspendLayout();
-            this.FilterPanelC.SuspendLayout();
+            this.SidePanel.SuspendLayout();
+            this.GridPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.TypeGrid)).BeginInit();
-            this.FilterPanelD.SuspendLayout();
+            this.TypeSelectPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // ToolbarPanel
@@ -1165,22 +1165,22 @@ namespace MarketAnalyst
             // 
             // ContentPanel
             // 
-            this.ContentPanel.Controls.Add(this.FilterPanelA);
-            this.ContentPanel.Controls.Add(this.FilterPanelB);
+            this.ContentPanel.Controls.Add(this.ChartPanel);
+            this.ContentPanel.Controls.Add(this.SidePanel);
             this.ContentPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ContentPanel.Location = new System.Drawing.Point(0, 129);
             this.ContentPanel.Name = "panel2";
             this.ContentPanel.Size = new System.Drawing.Size(1008, 439);
             this.ContentPanel.TabIndex = 2;
             // 
-            // FilterPanelA
+            // ChartPanel
             // 
-            this.FilterPanelA.Controls.Add(this.TypeChart);
-            this.FilterPanelA.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FilterPanelA.Location = new System.Drawing.Point(286, 0);
-            this.FilterPanelA.Name = "panel5";
-            this.FilterPanelA.Size = new System.Drawing.Size(722, 439);
-            this.FilterPanelA.TabIndex = 1;
+            this.ChartPanel.Controls.Add(this.TypeChart);
+            this.ChartPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ChartPanel.Location = new System.Drawing.Point(286, 0);
+            this.ChartPanel.Name = "panel5";
+            this.ChartPanel.Size = new System.Drawing.Size(722, 439);
+            this.ChartPanel.TabIndex = 1;
             // 
             // TypeChart
             // 
@@ -1204,24 +1204,24 @@ namespace MarketAnalyst
             this.TypeChart.TabIndex = 2;
             this.TypeChart.Text = "chart1";
             // 
-            // FilterPanelB
+            // SidePanel
             // 
-            this.FilterPanelB.Controls.Add(this.FilterPanelC);
-            this.FilterPanelB.Controls.Add(this.FilterPanelD);
-            this.FilterPanelB.Dock = System.Windows.Forms.DockStyle.Left;
-            this.FilterPanelB.Location = new System.Drawing.Point(0, 0);
-            this.FilterPanelB.Name = "panel3";
-            this.FilterPanelB.Size = new System.Drawing.Size(286, 439);
-            this.FilterPanelB.TabIndex = 0;
+            this.SidePanel.Controls.Add(this.GridPanel);
+            this.SidePanel.Controls.Add(this.TypeSelectPanel);
+            this.SidePanel.Dock = System.Windows.Forms.DockStyle.Left;
+            this.SidePanel.Location = new System.Drawing.Point(0, 0);
+            this.SidePanel.Name = "panel3";
+            this.SidePanel.Size = new System.Drawing.Size(286, 439);
+            this.SidePanel.TabIndex = 0;
             // 
-            // FilterPanelC
+            // GridPanel
             // 
-            this.FilterPanelC.Controls.Add(this.TypeGrid);
-            this.FilterPanelC.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FilterPanelC.Location = new System.Drawing.Point(0, 47);
-            this.FilterPanelC.Name = "panel6";
-            this.FilterPanelC.Size = new System.Drawing.Size(286, 392);
-            this.FilterPanelC.TabIndex = 1;
+            this.GridPanel.Controls.Add(this.TypeGrid);
+            this.GridPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.GridPanel.Location = new System.Drawing.Point(0, 47);
+            this.GridPanel.Name = "panel6";
+            this.GridPanel.Size = new System.Drawing.Size(286, 392);
+            this.GridPanel.TabIndex = 1;
             // 
             // TypeGrid
             // 
@@ -1266,16 +1266,16 @@ namespace MarketAnalyst
             this.TypeGrid.Size = new System.Drawing.Size(286, 392);
             this.TypeGrid.TabIndex = 102;
             // 
-            // FilterPanelD
+            // TypeSelectPanel
             // 
-            this.FilterPanelD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
-            this.FilterPanelD.Controls.Add(this.CaptionLabel);
-            this.FilterPanelD.Controls.Add(this.TypeComboBox);
-            this.FilterPanelD.Dock = System.Windows.Forms.DockStyle.Top;
-            this.FilterPanelD.Location = new System.Drawing.Point(0, 0);
-            this.FilterPanelD.Name = "panel4";
-            this.FilterPanelD.Size = new System.Drawing.Size(286, 47);
-            this.FilterPanelD.TabIndex = 0;
+            this.TypeSelectPanel.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(244)))), ((int)(((byte)(244)))), ((int)(((byte)(244)))));
+            this.TypeSelectPanel.Controls.Add(this.CaptionLabel);
+            this.TypeSelectPanel.Controls.Add(this.TypeComboBox);
+            this.TypeSelectPanel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.TypeSelectPanel.Location = new System.Drawing.Point(0, 0);
+            this.TypeSelectPanel.Name = "panel4";
+            this.TypeSelectPanel.Size = new System.Drawing.Size(286, 47);
+            this.TypeSelectPanel.TabIndex = 0;
             // 
             // CaptionLabel
             // 
@@ -1320,13 +1320,13 @@ namespace MarketAnalyst
             this.StatsPanel.ResumeLayout(false);
             this.StatsPanel.PerformLayout();
             this.ContentPanel.ResumeLayout(false);
-            this.FilterPanelA.ResumeLayout(false);
+            this.ChartPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TypeChart)).EndInit();
-            this.FilterPanelB.ResumeLayout(false);
-            this.FilterPanelC.ResumeLayout(false);
+            this.SidePanel.ResumeLayout(false);
+            this.GridPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TypeGrid)).EndInit();
-            this.FilterPanelD.ResumeLayout(false);
-            this.FilterPanelD.PerformLayout();
+            this.TypeSelectPanel.ResumeLayout(false);
+            this.TypeSelectPanel.PerformLayout();
             this.ResumeLayout(false);
 
         }

@@ -163,11 +163,11 @@ namespace MarketAnalyst
             /// These static fields hold the row-to-key selectors for grouping, so every instance
             /// shares them.
             /// </summary>
-            private static Func<DataRow, GroupKey<string>> stringSelectorA;
+            private static Func<DataRow, GroupKey<string>> trimmedNameKey;
             private static Func<DataRow, GroupKey<string>> nameKey;
             private static Func<DataRow, GroupKey<string>> categoryKey;
-            private static Func<DataRow, GroupKey<double>> doubleSelectorA;
-            private static Func<DataRow, GroupKey<double>> doubleSelectorB;
+            private static Func<DataRow, GroupKey<double>> doubleKey;
+            private static Func<DataRow, GroupKey<double>> rangeKey;
             private static Func<DataRow, GroupKey<int>> countKey;
         }
     }

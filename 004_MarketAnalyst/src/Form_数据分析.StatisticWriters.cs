@@ -212,20 +212,20 @@ namespace MarketAnalyst
                     RangeMatcher matcher = new RangeMatcher();
                     matcher.Writer = this;
                     matcher.Builder = Builder;
-                    // NClist1 is lazy, and its filters read matcher.Index. Both Sum calls must run
+                    // inRange is lazy, and its filters read matcher.Index. Both Sum calls must run
                     // inside this iteration, before the index advances.
                     for (matcher.Index = 0; matcher.Index < Bounds.Count; matcher.Index++)
                     {
-                        IEnumerable<CategoryStatistic<double, int, int, decimal>> NClist1 = Statistics.Where(matcher.MatchesLabel);
+                        IEnumerable<CategoryStatistic<double, int, int, decimal>> inRange = Statistics.Where(matcher.MatchesLabel);
                         // The last check comes first. When Bounds has one element, index 0 is also
                         // the last, so it uses the open range rather than the half-open one.
                         if (matcher.Index == Bounds.Count - 1)
                         {
-                            NClist1 = Statistics.Where(matcher.MatchesOpenRange);
+                            inRange = Statistics.Where(matcher.MatchesOpenRange);
                         }
                         else
                         {
-                            NClist1 = Statistics.Where(matcher.MatchesHalfOpenRange);
+                            inRange = Statistics.Where(matcher.MatchesHalfOpenRange);
                         }
                         DataRow Dr = Builder.Owner.dt_TypeList.NewRow();
                         // A bound of 0 gets its own fixed label. Any other bound is scaled by ten
@@ -238,7 +238,7 @@ namespace MarketAnalyst
                         {
                             countSelector = SelectCount;
                         }
-                        Dr[1] = NClist1.Sum(countSelector);
+                        Dr[1] = inRange.Sum(countSelector);
                         Dr[2] = Builder.Owner.SelectedDataTable.Rows.Count;
                         if (proportionSelector == null)
                         {
@@ -246,7 +246,7 @@ namespace MarketAnalyst
                         }
                         // The bucket's share is the sum of the already-rounded group shares. It
                         // can differ slightly from the bucket count divided by the total.
-                        Dr[3] = NClist1.Sum(proportionSelector);
+                        Dr[3] = inRange.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
                     Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45796));
@@ -307,14 +307,14 @@ namespace MarketAnalyst
                         matcher.Writer = this;
                         matcher.Builder = Builder;
                         // A new matcher is made for each category, so each filter keeps its own
-                        // bounds, even though NClist1 is lazy.
+                        // bounds, even though inRange is lazy.
                         matcher.Bounds = Builder.Owner.ParseRange(Categories[ii]);
-                        IEnumerable<CategoryStatistic<double, int, int, decimal>> NClist1 = Statistics.Where(matcher.MatchesRange);
+                        IEnumerable<CategoryStatistic<double, int, int, decimal>> inRange = Statistics.Where(matcher.MatchesRange);
                         // The last category uses only its lower bound, so every value above it is
                         // gathered, with no upper limit.
                         if (ii == Categories.Count - 1)
                         {
-                            NClist1 = Statistics.Where(matcher.MatchesFromLowerBound);
+                            inRange = Statistics.Where(matcher.MatchesFromLowerBound);
                         }
                         DataRow Dr = Builder.Owner.dt_TypeList.NewRow();
                         Dr[0] = Categories[ii];
@@ -322,13 +322,13 @@ namespace MarketAnalyst
                         {
                             countSelector = SelectCount;
                         }
-                        Dr[1] = NClist1.Sum(countSelector);
+                        Dr[1] = inRange.Sum(countSelector);
                         Dr[2] = Builder.Owner.SelectedDataTable.Rows.Count;
                         if (proportionSelector == null)
                         {
                             proportionSelector = SelectProportion;
                         }
-                        Dr[3] = NClist1.Sum(proportionSelector);
+                        Dr[3] = inRange.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
                     Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45808));
@@ -386,10 +386,10 @@ namespace MarketAnalyst
                         matcher.Writer = this;
                         matcher.Builder = Builder;
                         matcher.Bounds = Builder.Owner.ParseRange(Categories[ii]);
-                        IEnumerable<CategoryStatistic<int, int, int, decimal>> NClist1 = Statistics.Where(matcher.MatchesRange);
+                        IEnumerable<CategoryStatistic<int, int, int, decimal>> inRange = Statistics.Where(matcher.MatchesRange);
                         if (ii == Categories.Count - 1)
                         {
-                            NClist1 = Statistics.Where(matcher.MatchesFromLowerBound);
+                            inRange = Statistics.Where(matcher.MatchesFromLowerBound);
                         }
                         DataRow Dr = Builder.Owner.dt_TypeList.NewRow();
                         Dr[0] = Categories[ii];
@@ -397,13 +397,13 @@ namespace MarketAnalyst
                         {
                             countSelector = SelectCount;
                         }
-                        Dr[1] = NClist1.Sum(countSelector);
+                        Dr[1] = inRange.Sum(countSelector);
                         Dr[2] = Builder.Owner.SelectedDataTable.Rows.Count;
                         if (proportionSelector == null)
                         {
                             proportionSelector = SelectProportion;
                         }
-                        Dr[3] = NClist1.Sum(proportionSelector);
+                        Dr[3] = inRange.Sum(proportionSelector);
                         Builder.Owner.dt_TypeList.Rows.Add(Dr);
                     }
                     Builder.Owner.ShowPieChart(Builder.Owner.dt_TypeList, NativeInterop.DecryptString(45820));

@@ -109,10 +109,10 @@ namespace MarketAnalyst
         private Label InfoLabel58;
         private Label InfoLabel59;
         private Label InfoLabel60;
-        private Panel FilterPanelA;
-        private Panel FilterPanelB;
-        private Panel FilterPanelC;
-        private Panel FilterPanelD;
+        private Panel ChartPanel;
+        private Panel SidePanel;
+        private Panel GridPanel;
+        private Panel TypeSelectPanel;
         private MComboBox TypeComboBox;
         private Label CaptionLabel;
         private DataGridView TypeGrid;
