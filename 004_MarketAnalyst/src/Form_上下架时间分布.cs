@@ -166,8 +166,8 @@ namespace MarketAnalyst
 
             if (Tools.VIP < 1)
             {
-                Form_弹出内容 form3 = new Form_弹出内容("对不起", "该功能为VIP功能！", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                form3.ShowDialog();
+                Form_弹出内容 popup = new Form_弹出内容("对不起", "该功能为VIP功能！", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                popup.ShowDialog();
                 return;
             }
 
@@ -177,8 +177,8 @@ namespace MarketAnalyst
                 // here.
                 if (this.SourceData == null && this.SourceData.Count == 0)
                 {
-                    Form_弹出内容 form3 = new Form_弹出内容("操作超时", "您的操作已超时，请重新执行查询后再进行操作!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                    form3.ShowDialog();
+                    Form_弹出内容 popup = new Form_弹出内容("操作超时", "您的操作已超时，请重新执行查询后再进行操作!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                    popup.ShowDialog();
                     return;
                 }
 
@@ -188,8 +188,8 @@ namespace MarketAnalyst
                 {
                     if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                     {
-                        Form_弹出内容 form3 = new Form_弹出内容("错误提示", "范围不能为空，请输入范围!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                        form3.ShowDialog();
+                        Form_弹出内容 popup = new Form_弹出内容("错误提示", "范围不能为空，请输入范围!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                        popup.ShowDialog();
                         return;
                     }
                     else
@@ -200,8 +200,8 @@ namespace MarketAnalyst
                             // like a start greater than the end.
                             if (!int.TryParse(txt_ChainageS.Text.Trim(), out int creditS) || !int.TryParse(txt_ChainageE.Text.Trim(), out int creditE) || creditS > creditE)
                             {
-                                Form_弹出内容 form3 = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                                form3.ShowDialog();
+                                Form_弹出内容 popup = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                                popup.ShowDialog();
                                 return;
                             }
                         }
@@ -209,16 +209,16 @@ namespace MarketAnalyst
                         {
                             if (!decimal.TryParse(txt_ChainageS.Text.Trim(), out decimal priceS) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out decimal priceE) || priceS > priceE)
                             {
-                                Form_弹出内容 form3 = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                                form3.ShowDialog();
+                                Form_弹出内容 popup = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                                popup.ShowDialog();
                                 return;
                             }
                         }
                         else if (cbx_Select.Text == "月份")
                         {
                             // Only a month range that is not two numbers gets here.
-                            Form_弹出内容 form3 = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                            form3.ShowDialog();
+                            Form_弹出内容 popup = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                            popup.ShowDialog();
                             return;
                         }
                         else
@@ -227,8 +227,8 @@ namespace MarketAnalyst
                             // rather than its label. The labels are not in sort order.
                             if (Convert.ToInt32(((DropDown)txt_ChainageS.SelectedItem).ID) > Convert.ToInt32(((DropDown)txt_ChainageE.SelectedItem).ID))
                             {
-                                Form_弹出内容 form3 = new Form_弹出内容("错误提示", "时间里程设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                                form3.ShowDialog();
+                                Form_弹出内容 popup = new Form_弹出内容("错误提示", "时间里程设置有误，开始值大于结果值!", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                                popup.ShowDialog();
                                 return;
                             }
                         }
@@ -422,8 +422,8 @@ namespace MarketAnalyst
         {
             if (SourceData == null && SourceData.Count == 0)
             {
-                Form_弹出内容 form3 = new Form_弹出内容("操作超时", "您的操作已超时，请重新执行查询后再进行操作!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                form3.ShowDialog();
+                Form_弹出内容 popup = new Form_弹出内容("操作超时", "您的操作已超时，请重新执行查询后再进行操作!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                popup.ShowDialog();
                 return;
             }
 
@@ -431,8 +431,8 @@ namespace MarketAnalyst
             {
                 if (txt_ChainageS.Text.Trim() == "" || txt_ChainageE.Text.Trim() == "")
                 {
-                    Form_弹出内容 form3 = new Form_弹出内容("错误提示", "范围不能为空，请输入范围!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                    form3.ShowDialog();
+                    Form_弹出内容 popup = new Form_弹出内容("错误提示", "范围不能为空，请输入范围!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                    popup.ShowDialog();
                     return;
                 }
                 else
@@ -441,8 +441,8 @@ namespace MarketAnalyst
                     {
                         if (!int.TryParse(txt_ChainageS.Text.Trim(), out int creditS) || !int.TryParse(txt_ChainageE.Text.Trim(), out int creditE) || creditS > creditE)
                         {
-                            Form_弹出内容 form3 = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                            form3.ShowDialog();
+                            Form_弹出内容 popup = new Form_弹出内容("错误提示", "信用范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                            popup.ShowDialog();
                             return;
                         }
                     }
@@ -450,23 +450,23 @@ namespace MarketAnalyst
                     {
                         if (!decimal.TryParse(txt_ChainageS.Text.Trim(), out decimal priceS) || !decimal.TryParse(txt_ChainageE.Text.Trim(), out decimal priceE) || priceS > priceE)
                         {
-                            Form_弹出内容 form3 = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                            form3.ShowDialog();
+                            Form_弹出内容 popup = new Form_弹出内容("错误提示", "金额范围设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                            popup.ShowDialog();
                             return;
                         }
                     }
                     else if (cbx_Select.Text == "月份")
                     {
-                        Form_弹出内容 form3 = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                        form3.ShowDialog();
+                        Form_弹出内容 popup = new Form_弹出内容("错误提示", "月份范围设置有误，请输入数字!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                        popup.ShowDialog();
                         return;
                     }
                     else
                     {
                         if (Convert.ToInt32(((DropDown)txt_ChainageS.SelectedItem).ID) > Convert.ToInt32(((DropDown)txt_ChainageE.SelectedItem).ID))
                         {
-                            Form_弹出内容 form3 = new Form_弹出内容("错误提示", "时间里程设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
-                            form3.ShowDialog();
+                            Form_弹出内容 popup = new Form_弹出内容("错误提示", "时间里程设置有误，开始值大于结果值!", 422, 150, System.Windows.Forms.HorizontalAlignment.Left);
+                            popup.ShowDialog();
                             return;
                         }
                     }
@@ -549,7 +549,7 @@ namespace MarketAnalyst
                     // The file is written on a separate thread so the UI keeps responding. The
                     // overlay is hidden through BeginInvoke because this thread cannot own the
                     // control.
-                    Thread exportThread = new Thread(new ParameterizedThreadStart((object param0) =>
+                    Thread exportThread = new Thread(new ParameterizedThreadStart((object param) =>
                     {
                         MarketAnalyst.Helper.CVShelper.Export(this.dtNew, xls, "2016稀土", "");
                         this.MForm.BeginInvoke(new EventHandler(delegate { this.command.HideOpaqueLayer(); }));//关闭透明窗口
@@ -1378,85 +1378,85 @@ namespace MarketAnalyst
             // when the grand total is zero.
             if (_isCurve)
             {
-                DataRow newRow2 = dtNew.NewRow();
-                newRow2["term"] = "总和";
-                newRow2["Monday"] = mondaySum;
-                newRow2["Tuesday"] = tuesdaySum;
-                newRow2["Wednesday"] = wednesdaySum;
-                newRow2["Thursday"] = thursdaySum;
-                newRow2["Friday"] = fridaySum;
-                newRow2["Saturday"] = saturdaySum;
-                newRow2["Sunday"] = sundaySum;
+                DataRow sumRow = dtNew.NewRow();
+                sumRow["term"] = "总和";
+                sumRow["Monday"] = mondaySum;
+                sumRow["Tuesday"] = tuesdaySum;
+                sumRow["Wednesday"] = wednesdaySum;
+                sumRow["Thursday"] = thursdaySum;
+                sumRow["Friday"] = fridaySum;
+                sumRow["Saturday"] = saturdaySum;
+                sumRow["Sunday"] = sundaySum;
                 if (numberSum > 0)
                 {
-                    newRow2["Total"] = numberSum;
+                    sumRow["Total"] = numberSum;
                 }
 
-                MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows.Add(newRow2); }));
+                MForm.Invoke(new MethodInvoker(delegate { dtNew.Rows.Add(sumRow); }));
             }
 
             // Appends the average and maximum rows from the weekly data. Here Date 1 to 7 maps to
             // Monday through Sunday.
             if (_isEbook && EBookData.IsValid)
             {
-                DataRow newRow = dtNew.NewRow();
-                DataRow newRow1 = dtNew.NewRow();
-                newRow["term"] = "平均值";
-                newRow1["term"] = "最大值";
+                DataRow averageRow = dtNew.NewRow();
+                DataRow maxRow = dtNew.NewRow();
+                averageRow["term"] = "平均值";
+                maxRow["term"] = "最大值";
 
                 var temp = EBookData.Week.SingleOrDefault(w => w.Date == 1);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Monday"] = 0;
+                    averageRow["Monday"] = 0;
                 else
-                    newRow["Monday"] = temp.DealSum / temp.Amount;
-                newRow1["Monday"] = temp.Sales;
+                    averageRow["Monday"] = temp.DealSum / temp.Amount;
+                maxRow["Monday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 2);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Tuesday"] = 0;
+                    averageRow["Tuesday"] = 0;
                 else
-                    newRow["Tuesday"] = temp.DealSum / temp.Amount;
-                newRow1["Tuesday"] = temp.Sales;
+                    averageRow["Tuesday"] = temp.DealSum / temp.Amount;
+                maxRow["Tuesday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 3);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Wednesday"] = 0;
+                    averageRow["Wednesday"] = 0;
                 else
-                    newRow["Wednesday"] = temp.DealSum / temp.Amount;
-                newRow1["Wednesday"] = temp.Sales;
+                    averageRow["Wednesday"] = temp.DealSum / temp.Amount;
+                maxRow["Wednesday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 4);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Thursday"] = 0;
+                    averageRow["Thursday"] = 0;
                 else
-                    newRow["Thursday"] = temp.DealSum / temp.Amount;
-                newRow1["Thursday"] = temp.Sales;
+                    averageRow["Thursday"] = temp.DealSum / temp.Amount;
+                maxRow["Thursday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 5);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Friday"] = 0;
+                    averageRow["Friday"] = 0;
                 else
-                    newRow["Friday"] = temp.DealSum / temp.Amount;
-                newRow1["Friday"] = temp.Sales;
+                    averageRow["Friday"] = temp.DealSum / temp.Amount;
+                maxRow["Friday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 6);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Saturday"] = 0;
+                    averageRow["Saturday"] = 0;
                 else
-                    newRow["Saturday"] = temp.DealSum / temp.Amount;
-                newRow1["Saturday"] = temp.Sales;
+                    averageRow["Saturday"] = temp.DealSum / temp.Amount;
+                maxRow["Saturday"] = temp.Sales;
 
                 temp = EBookData.Week.SingleOrDefault(w => w.Date == 7);
                 if (temp.DealSum == 0 || temp.Amount == 0)
-                    newRow["Sunday"] = 0;
+                    averageRow["Sunday"] = 0;
                 else
-                    newRow["Sunday"] = temp.DealSum / temp.Amount;
-                newRow1["Sunday"] = temp.Sales;
+                    averageRow["Sunday"] = temp.DealSum / temp.Amount;
+                maxRow["Sunday"] = temp.Sales;
 
                 MForm.Invoke(new MethodInvoker(delegate
                 {
-                    dtNew.Rows.Add(newRow);
-                    dtNew.Rows.Add(newRow1);
+                    dtNew.Rows.Add(averageRow);
+                    dtNew.Rows.Add(maxRow);
                 }));
             }
             // Called on the normal path. The early return in month mode calls it on its own.
