@@ -51,43 +51,43 @@ namespace MarketAnalyst
                 {
                     // One id per outer match. Entries inside it use this id as their own id or as
                     // their parent.
-                    string text = Guid.NewGuid().ToString();
+                    string blockId = Guid.NewGuid().ToString();
                     string value = matchCollection[i].Groups[1].Value;
-                    Regex regex2 = new Regex(Loader.Native.NativeInterop.DecryptString(246));
-                    if (regex2.IsMatch(value))
+                    Regex nameRegex = new Regex(Loader.Native.NativeInterop.DecryptString(246));
+                    if (nameRegex.IsMatch(value))
                     {
-                        MatchCollection matchCollection2 = regex2.Matches(value);
-                        foreach (Match match in matchCollection2)
+                        MatchCollection nameMatches = nameRegex.Matches(value);
+                        foreach (Match match in nameMatches)
                         {
                             // These entries get an empty code and a fixed parent value.
-                            sqLiteDBHelper.AddDb(text, match.Groups[1].Value, "", Loader.Native.NativeInterop.DecryptString(340));
+                            sqLiteDBHelper.AddDb(blockId, match.Groups[1].Value, "", Loader.Native.NativeInterop.DecryptString(340));
                         }
                     }
-                    Regex regex3 = new Regex(Loader.Native.NativeInterop.DecryptString(346));
-                    if (regex3.IsMatch(value))
+                    Regex sectionRegex = new Regex(Loader.Native.NativeInterop.DecryptString(346));
+                    if (sectionRegex.IsMatch(value))
                     {
-                        MatchCollection matchCollection3 = regex3.Matches(value);
-                        for (int j = 0; j < matchCollection3.Count; j++)
+                        MatchCollection sections = sectionRegex.Matches(value);
+                        for (int j = 0; j < sections.Count; j++)
                         {
-                            Regex regex4 = new Regex(Loader.Native.NativeInterop.DecryptString(418));
-                            if (regex4.IsMatch(matchCollection3[j].Groups[1].Value.ToString()))
+                            Regex entryRegex = new Regex(Loader.Native.NativeInterop.DecryptString(418));
+                            if (entryRegex.IsMatch(sections[j].Groups[1].Value.ToString()))
                             {
-                                MatchCollection matchCollection4 = regex4.Matches(matchCollection3[j].Groups[1].Value.ToString());
-                                string text2 = "";
-                                for (int k = 0; k < matchCollection4.Count; k++)
+                                MatchCollection entries = entryRegex.Matches(sections[j].Groups[1].Value.ToString());
+                                string groupId = "";
+                                for (int k = 0; k < entries.Count; k++)
                                 {
                                     // The first match in each section is stored as a group under
                                     // the outer match, and later matches become its children.
-                                    // text2 is reset for each section, so children never attach to
+                                    // groupId is reset for each section, so children never attach to
                                     // a group from another section.
                                     if (k == 0)
                                     {
-                                        text2 = Guid.NewGuid().ToString();
-                                        sqLiteDBHelper.AddDb(text2, matchCollection4[k].Groups[2].Value, matchCollection4[k].Groups[1].Value, text);
+                                        groupId = Guid.NewGuid().ToString();
+                                        sqLiteDBHelper.AddDb(groupId, entries[k].Groups[2].Value, entries[k].Groups[1].Value, blockId);
                                     }
                                     else
                                     {
-                                        sqLiteDBHelper.AddDb(Guid.NewGuid().ToString(), matchCollection4[k].Groups[2].Value, matchCollection4[k].Groups[1].Value, text2);
+                                        sqLiteDBHelper.AddDb(Guid.NewGuid().ToString(), entries[k].Groups[2].Value, entries[k].Groups[1].Value, groupId);
                                     }
                                 }
                             }
