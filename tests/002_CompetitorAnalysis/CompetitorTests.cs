@@ -186,7 +186,7 @@ namespace Tests
             db.AddCommitRateLog("520000000057", "华为Mate60手机壳 透明硅胶", "35.10", "740", "3.7", "740", "25974.00");
             Tab("MonitorTabPage");
             Click("MonitorButton1");
-            DataTable list = Get<DataTable>("gi7HSBftw8");
+            DataTable list = Get<DataTable>("RatedGoodsTable");
             Ui.WaitFor(() => list.Rows.Count > 0 && Log.Contains("加载完成！"), 20000, "the stored list");
             Assert.Equal(new object[] { "520000000057", "华为Mate60手机壳 透明硅胶" }, new object[] { list.Rows.Cast<DataRow>().Single()["商品ID"], list.Rows[0]["标题"] });
 

@@ -31,13 +31,13 @@ namespace CompetitorAnalysis
                     // has its own copy, so queued calls add distinct rows.
                     BeginInvoke((EventHandler)delegate(object sender, EventArgs s)
                     {
-                        DataRow row = gi7HSBftw8.NewRow();
+                        DataRow row = RatedGoodsTable.NewRow();
                         row[0] = DataTools.HandlerItems.GetImage(item["PicUrl"].ToString(), "true");
                         row[1] = item["Id"].ToString();
                         row[2] = item["Date"].ToString();
                         row[3] = item["Route"].ToString();
                         row[4] = item["Text"].ToString();
-                        gi7HSBftw8.Rows.Add(row);
+                        RatedGoodsTable.Rows.Add(row);
                     });
                 }
                 // Queued after all row additions, so the completion message shows only once every
@@ -48,7 +48,7 @@ namespace CompetitorAnalysis
 
         private void ShowDone(object e, EventArgs s)
         {
-            oB3M2sXQPO("加载完成！");
+            ShowStatus("加载完成！");
         }
         #endregion
 
@@ -87,12 +87,12 @@ namespace CompetitorAnalysis
 
         private void ReloadData()
         {
-            vfnMbymAZK();
+            EndSearch();
         }
 
         private void ReloadFromDisk()
         {
-            vfnMbymAZK();
+            EndSearch();
         }
 
         #region 查看数据
@@ -201,7 +201,7 @@ namespace CompetitorAnalysis
             /// </summary>
             public void LoadUser(object param0)
             {
-                string shopUrl = DataTools.HandlerItems.GetUserid(Form.sellerName, out Form.zNKHuIWZw9, out userid);
+                string shopUrl = DataTools.HandlerItems.GetUserid(Form.sellerName, out Form.sellerGenre, out userid);
                 if (string.IsNullOrEmpty(shopUrl) || string.IsNullOrEmpty(userid))
                 {
                     if (Form.IsDisposed || !Form.Created)
@@ -217,13 +217,13 @@ namespace CompetitorAnalysis
                 // Stored analysis rows for this seller are deleted before the new crawl, so a
                 // crawl that fails partway leaves only partial data.
                 Form.DbHelper.DelHisAnalysis(Form.sellerName);
-                Form.IojMtY91UK(shopUrl + path, userid, Form.Dj0H1wn77y, Form.zNKHuIWZw9);
+                Form.CrawlShop(shopUrl + path, userid, Form.startPage, Form.sellerGenre);
             }
 
             private void ShowUserDialog()
             {
                 Yun.WinForm.Unit.Dialog.Show(Form, "没有找到卖家：" + Form.sellerName);
-                Form.vfnMbymAZK();
+                Form.EndSearch();
             }
         }
 
@@ -256,7 +256,7 @@ namespace CompetitorAnalysis
 
             public void ShowError()
             {
-                Context.Host.vfnMbymAZK();
+                Context.Host.EndSearch();
                 MessageBox.Show("sorry,出错啦：" + ex.ToString());
             }
         }
@@ -302,7 +302,7 @@ namespace CompetitorAnalysis
 
             public void ShowError()
             {
-                Context.Host.vfnMbymAZK();
+                Context.Host.EndSearch();
                 MessageBox.Show("sorry,出错啦：" + ex.ToString());
             }
         }
@@ -363,12 +363,12 @@ namespace CompetitorAnalysis
                             // The stop flag is checked both before and after the blocking page
                             // report, so a stop requested while the UI thread is busy takes effect
                             // before the next network fetch.
-                            if (Host.ap5HW6Va37)
+                            if (Host.stopCommitRate)
                             {
                                 break;
                             }
                             Host.Invoke(new MethodInvoker(state.ReportPage));
-                            if (Host.ap5HW6Va37)
+                            if (Host.stopCommitRate)
                             {
                                 break;
                             }
@@ -399,7 +399,7 @@ namespace CompetitorAnalysis
                             // take at least about 13.5 seconds of waiting.
                             Thread.Sleep(1500);
                         }
-                        if (Host.ap5HW6Va37)
+                        if (Host.stopCommitRate)
                         {
                             // A stop leaves the goods loop entirely; ReportDone is skipped but
                             // Finish below still runs.
@@ -415,7 +415,7 @@ namespace CompetitorAnalysis
 
             private void Finish()
             {
-                Host.NQPM5PKxbD();
+                Host.EndCommitRate();
             }
 
             private sealed class RateLoadState
@@ -427,17 +427,17 @@ namespace CompetitorAnalysis
 
                 public void ReportExistingCount()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "已有" + CommitCount + "条记录");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "已有" + CommitCount + "条记录");
                 }
 
                 public void ReportPage()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "正在采集第" + PageNumber + "页评价");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "正在采集第" + PageNumber + "页评价");
                 }
 
                 public void ReportDone()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "评价采集完成");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "评价采集完成");
                 }
             }
 

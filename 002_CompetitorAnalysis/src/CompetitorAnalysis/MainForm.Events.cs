@@ -37,7 +37,7 @@ namespace CompetitorAnalysis
         /// <summary>宝贝列表写入 db 的表，即 resultTable</summary>
         private DataTable _dt;
         /// <summary>采集过评价的宝贝</summary>
-        private DataTable gi7HSBftw8;
+        private DataTable RatedGoodsTable;
         /// <summary>评价（月销）表</summary>
         private DataTable RateTable;
         /// <summary>评价对应的宝贝表</summary>
@@ -48,11 +48,11 @@ namespace CompetitorAnalysis
         /// <summary>当前卖家旺旺</summary>
         private string sellerName;
         /// <summary>当前卖家是淘宝店还是天猫店</summary>
-        private MineralGenre zNKHuIWZw9;
+        private MineralGenre sellerGenre;
         /// <summary>店铺宝贝从第几页开始采集</summary>
-        private int Dj0H1wn77y;
+        private int startPage;
         /// <summary>停止评价采集</summary>
-        private bool ap5HW6Va37;
+        private bool stopCommitRate;
         /// <summary>停止扫描</summary>
         private bool stopCrawl;
         /// <summary>停止店铺采集</summary>
@@ -70,8 +70,8 @@ namespace CompetitorAnalysis
                 "Price", "DiscountPrice", "Discount", "Postage", "sku", "Category", "Url", "UserId", "CreateDate", "pic", "additional", "bad", "good", "normal");
             resultTable.Columns["Image"].DataType = typeof(Bitmap);
             _dt = resultTable;
-            gi7HSBftw8 = NewTable("图片", "商品ID", "日期", "链接", "标题");
-            gi7HSBftw8.Columns["图片"].DataType = typeof(Bitmap);
+            RatedGoodsTable = NewTable("图片", "商品ID", "日期", "链接", "标题");
+            RatedGoodsTable.Columns["图片"].DataType = typeof(Bitmap);
             RateTable = NewTable("商品ID", "截屏日期", "图片链接", "原图链接", "图片", "文件路径", "类型", StringLookup.GetString(48622), StringLookup.GetString(48634),
                 StringLookup.GetString(48658), StringLookup.GetString(48702), StringLookup.GetString(48722), StringLookup.GetString(48742), StringLookup.GetString(48762));
             RateTable.Columns["图片链接"].DataType = typeof(Bitmap);
@@ -89,7 +89,7 @@ namespace CompetitorAnalysis
             SearchGrid.DataSource = resultTable;
             ScanGrid.DataSource = GoodsTable;
             MonitorGrid.DataSource = RateTable;
-            MonitorListGrid.DataSource = gi7HSBftw8;
+            MonitorListGrid.DataSource = RatedGoodsTable;
             SearchGrid.CellFormatting += PictureGrid_CellFormatting;
             ScanGrid.CellFormatting += PictureGrid_CellFormatting;
             MonitorGrid.CellFormatting += PictureGrid_CellFormatting;
@@ -143,7 +143,7 @@ namespace CompetitorAnalysis
         /// <summary>
         /// 状态栏显示消息，并记入日志列表
         /// </summary>
-        private void oB3M2sXQPO(string message)
+        private void ShowStatus(string message)
         {
             StatusLabel.Text = message;
             MonitorLogList.Items.Add(message);
@@ -158,7 +158,7 @@ namespace CompetitorAnalysis
         /// <summary>
         /// 采集结束或出错后恢复界面
         /// </summary>
-        private void vfnMbymAZK()
+        private void EndSearch()
         {
             EnableMainButtons();
         }
@@ -166,12 +166,12 @@ namespace CompetitorAnalysis
         /// <summary>
         /// 评价采集结束
         /// </summary>
-        private void NQPM5PKxbD()
+        private void EndCommitRate()
         {
             EnableMainButtons();
             ScanActionButton.Enabled = true;
             MonitorButton2.Enabled = true;
-            oB3M2sXQPO("评价采集完成，共" + RateTable.Rows.Count + "条");
+            ShowStatus("评价采集完成，共" + RateTable.Rows.Count + "条");
         }
 
         /// <summary>
@@ -180,7 +180,7 @@ namespace CompetitorAnalysis
         private void CompleateAllUrls()
         {
             EnableSecondaryButtons();
-            oB3M2sXQPO("扫描完成，共" + GoodsTable.Rows.Count + "个宝贝");
+            ShowStatus("扫描完成，共" + GoodsTable.Rows.Count + "个宝贝");
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace CompetitorAnalysis
             }
             sellerName = KeywordBox.Text.Trim();
             BeginSearch();
-            Dj0H1wn77y = 1;
+            startPage = 1;
             UserLoader loader = new UserLoader();
             loader.Form = this;
             new Thread(loader.LoadUser) { IsBackground = true }.Start();
@@ -221,7 +221,7 @@ namespace CompetitorAnalysis
             new Thread(() =>
             {
                 string userid;
-                HandlerItems.GetUserid(sellerName, out zNKHuIWZw9, out userid);
+                HandlerItems.GetUserid(sellerName, out sellerGenre, out userid);
                 FetchItemsForUser(userid);
             }) { IsBackground = true }.Start();
         }
@@ -245,7 +245,7 @@ namespace CompetitorAnalysis
         /// <summary>
         /// 逐页采集店铺宝贝：每个宝贝取手机详情和评价概况，加入结果表并保存
         /// </summary>
-        private void IojMtY91UK(string url, string userid, int page, MineralGenre genre)
+        private void CrawlShop(string url, string userid, int page, MineralGenre genre)
         {
             SearchContext context = new SearchContext();
             context.Host = this;
@@ -278,8 +278,8 @@ namespace CompetitorAnalysis
                         Invoke(new MethodInvoker(saver.SaveRow));
                     }
                 }
-                Invoke(new MethodInvoker(vfnMbymAZK));
-                Invoke(new MethodInvoker(() => oB3M2sXQPO("店铺采集完成，共" + resultTable.Rows.Count + "个宝贝")));
+                Invoke(new MethodInvoker(EndSearch));
+                Invoke(new MethodInvoker(() => ShowStatus("店铺采集完成，共" + resultTable.Rows.Count + "个宝贝")));
             }
             catch (Exception ex)
             {
@@ -340,7 +340,7 @@ namespace CompetitorAnalysis
         {
             isCancelled = true;
             stop = true;
-            ap5HW6Va37 = true;
+            stopCommitRate = true;
         }
 
         private void ClearButton_Click(object sender, EventArgs e)
@@ -612,7 +612,7 @@ namespace CompetitorAnalysis
         /// </summary>
         private void MonitorButton1_Click(object sender, EventArgs e)
         {
-            gi7HSBftw8.Clear();
+            RatedGoodsTable.Clear();
             ThreadPool.QueueUserWorkItem(LoadCommitRates);
         }
 
@@ -637,7 +637,7 @@ namespace CompetitorAnalysis
 
         private void MonitorButton3_Click(object sender, EventArgs e)
         {
-            ap5HW6Va37 = true;
+            stopCommitRate = true;
         }
 
         private void MonitorButton4_Click(object sender, EventArgs e)
@@ -751,7 +751,7 @@ namespace CompetitorAnalysis
         /// </summary>
         private void StartCommitRate(List<HashObject> items)
         {
-            ap5HW6Va37 = false;
+            stopCommitRate = false;
             CommitRateButton.Enabled = false;
             ScanActionButton.Enabled = false;
             MonitorButton2.Enabled = false;
