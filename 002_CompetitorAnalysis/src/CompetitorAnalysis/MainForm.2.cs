@@ -20,7 +20,7 @@ namespace CompetitorAnalysis
         /// Runs off the UI thread, so each row is built and added through BeginInvoke. With no
         /// stored rows, nothing is added and no completion message is shown.
         /// </summary>
-        private void LoadCommitRates(object e)
+        private void LoadCommitRates(object state)
         {
             DataTable dt = DbHelper.QueryCommitRate();
             if (dt.Rows.Count > 0)
@@ -46,7 +46,7 @@ namespace CompetitorAnalysis
             }
         }
 
-        private void ShowDone(object e, EventArgs s)
+        private void ShowDone(object sender, EventArgs e)
         {
             ShowStatus("加载完成！");
         }
@@ -58,29 +58,29 @@ namespace CompetitorAnalysis
             /// <summary>
             /// 数据
             /// </summary>
-            private DataTable uqPeLWodqG;
+            private DataTable saveDataTable;
             public DataTable _SaveDataTable
             {
-                get { return uqPeLWodqG; }
-                set { uqPeLWodqG = value; }
+                get { return saveDataTable; }
+                set { saveDataTable = value; }
             }
-            private int[] ISxexPnJRw;
+            private int[] indexes;
             /// <summary>
             /// 索引
             /// </summary>
             public int[] index
             {
-                get { return ISxexPnJRw; }
-                set { ISxexPnJRw = value; }
+                get { return indexes; }
+                set { indexes = value; }
             }
             /// <summary>
             /// 保存Excel文件路径
             /// </summary>
-            private string Rs4ej7t7N4;
+            private string excelPath;
             public string savePath
             {
-                get { return Rs4ej7t7N4; }
-                set { Rs4ej7t7N4 = value; }
+                get { return excelPath; }
+                set { excelPath = value; }
             }
         }
         #endregion
@@ -121,7 +121,7 @@ namespace CompetitorAnalysis
         /// here. The filtered copy is applied on the UI thread, and the call blocks until it
         /// finishes.
         /// </summary>
-        private void FilterLongRows(object e)
+        private void FilterLongRows(object state)
         {
             var list = ItemTable.AsEnumerable().Where(n => n.Field<string>("图片").Length > 3);
             // CopyToDataTable throws on an empty sequence, so this count check must stay before
@@ -135,7 +135,7 @@ namespace CompetitorAnalysis
             }            
         }
 
-        private void FilterExcludedRows(object e)
+        private void FilterExcludedRows(object state)
         {
             // Keeps rows whose 图片 does not contain the given host; the empty-result guard
             // below is needed for the same CopyToDataTable reason.
@@ -175,9 +175,9 @@ namespace CompetitorAnalysis
         #endregion
 
         #region 条件过滤
-        private static bool HasText(string e)
+        private static bool HasText(string text)
         {
-            return !string.IsNullOrWhiteSpace(e);
+            return !string.IsNullOrWhiteSpace(text);
         }
         #endregion
 
@@ -199,7 +199,7 @@ namespace CompetitorAnalysis
             /// empty, the dialog is shown on the UI thread, unless the form is already gone, since
             /// Invoke on a disposed form would throw.
             /// </summary>
-            public void LoadUser(object param0)
+            public void LoadUser(object state)
             {
                 string shopUrl = DataTools.HandlerItems.GetUserid(Form.sellerName, out Form.sellerGenre, out userid);
                 if (string.IsNullOrEmpty(shopUrl) || string.IsNullOrEmpty(userid))
@@ -338,7 +338,7 @@ namespace CompetitorAnalysis
             /// Each goods id either reports its stored review count or crawls review pages from
             /// page 1 until the source reports no more pages.
             /// </summary>
-            public void Load(object param0)
+            public void Load(object arg)
             {
                 for (int i = 0; i < itemlist.Count; i++)
                 {
@@ -381,7 +381,7 @@ namespace CompetitorAnalysis
                                 {
                                     CommitRateRowWriter writer = new CommitRateRowWriter();
                                     writer.Product = state;
-                                    writer.Form = this;
+                                    writer.Loader = this;
                                     writer.Rate = rate;
                                     // Rows are queued with BeginInvoke so the crawl does not wait
                                     // for the grid. Each writer gets its own state reference, so
@@ -444,7 +444,7 @@ namespace CompetitorAnalysis
             private sealed partial class CommitRateRowWriter
             {
                 public RateLoadState Product;
-                public CommitRateLoader Form;
+                public CommitRateLoader Loader;
                 public HashObject Rate;
             }
         }

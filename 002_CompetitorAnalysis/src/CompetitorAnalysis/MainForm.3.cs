@@ -44,7 +44,7 @@ namespace CompetitorAnalysis
                 /// </summary>
                 public void WriteCommitRates(object sender, EventArgs e)
                 {
-                    DataRow model = Form.Host.RateTable.NewRow();
+                    DataRow model = Loader.Host.RateTable.NewRow();
                     model["商品ID"] = Product.GoodsId;
                     model["截屏日期"] = Rate[StringLookup.GetString(48166)];
                     model["图片链接"] = Tools.GetTaobaoVipBelive(DataTools.HandlerItems.GetXingyong(Rate["卖家ID:"].ToString()));
@@ -54,9 +54,9 @@ namespace CompetitorAnalysis
                     model["图片"] = Rate["缩略图"];
                     model["文件路径"] = Rate["商品链接"];
                     model["类型"] = Rate[StringLookup.GetString(48316)].ToString();
-                    Form.Host.RateTable.Rows.Add(model);
+                    Loader.Host.RateTable.Rows.Add(model);
 
-                    DataRow catemodel = Form.Host.ItemTable.NewRow();
+                    DataRow catemodel = Loader.Host.ItemTable.NewRow();
                     catemodel["商品ID"] = Product.GoodsId;
                     catemodel["截屏日期"] = Rate[StringLookup.GetString(48358)];
                     catemodel["图片链接"] = Tools.GetTaobaoVipBelive(DataTools.HandlerItems.GetXingyong(Rate["卖家ID:"].ToString()));
@@ -64,14 +64,14 @@ namespace CompetitorAnalysis
                     catemodel["文件路径"] = Rate["文件路径"];
                     catemodel["图片"] = Rate["图片"];
                     catemodel["类型"] = Rate[StringLookup.GetString(48508)].ToString();
-                    Form.Host.ItemTable.Rows.Add(catemodel);
+                    Loader.Host.ItemTable.Rows.Add(catemodel);
                     //添加月销售记录
-                    Form.Host.DbHelper.AddCommitRateLog(Product.GoodsId, Rate["宝贝"].ToString(), Rate["价格"].ToString(), Rate["月销量"].ToString(), Rate["综合得分"].ToString(), Rate["总交易量"].ToString(), Rate["销售额"].ToString());
+                    Loader.Host.DbHelper.AddCommitRateLog(Product.GoodsId, Rate["宝贝"].ToString(), Rate["价格"].ToString(), Rate["月销量"].ToString(), Rate["综合得分"].ToString(), Rate["总交易量"].ToString(), Rate["销售额"].ToString());
                 }
             }
         }
 
-        private sealed class CommitRateLoader2
+        private sealed class CommitRateLogLoader
         {
             public string itemid;
             public MainForm Form;
@@ -98,7 +98,7 @@ namespace CompetitorAnalysis
 
             private sealed class RowCopier
             {
-                public CommitRateLoader2 Loader;
+                public CommitRateLogLoader Loader;
                 public DataTable Rows;
 
                 public void CopyRows(object sender, EventArgs e)

@@ -729,7 +729,7 @@ namespace CompetitorAnalysis
         private void LoadCommitRateLog(DataGridViewRow row)
         {
             Overlay.ShowOpaqueLayer(this, 125, true);
-            CommitRateLoader2 loader = new CommitRateLoader2();
+            CommitRateLogLoader loader = new CommitRateLogLoader();
             loader.Form = this;
             loader.itemid = row.Cells["商品ID"].Value.ToString();
             ThreadPool.QueueUserWorkItem(loader.LoadCommitRates);
