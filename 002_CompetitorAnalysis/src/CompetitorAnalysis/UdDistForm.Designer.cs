@@ -57,11 +57,11 @@ namespace CompetitorAnalysis
             this.label12 = new System.Windows.Forms.Label();
             this.Tuesday = new System.Windows.Forms.Label();
             this.label8 = new System.Windows.Forms.Label();
-            this.Friday = new System.Windows.Forms.Label();
-            this.label10 = new System.Windows.Forms.Label();
             this.Wednesday = new System.Windows.Forms.Label();
-            this.label14 = new System.Windows.Forms.Label();
+            this.label10 = new System.Windows.Forms.Label();
             this.Thursday = new System.Windows.Forms.Label();
+            this.label14 = new System.Windows.Forms.Label();
+            this.Friday = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
             this.Saturday = new System.Windows.Forms.Label();
             this.label20 = new System.Windows.Forms.Label();
@@ -312,15 +312,15 @@ namespace CompetitorAnalysis
             this.label8.TabIndex = 17;
             this.label8.Text = "周三：";
             // 
-            // Friday
+            // Wednesday
             // 
-            this.Friday.AutoSize = true;
-            this.Friday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
-            this.Friday.Location = new System.Drawing.Point(327, 387);
-            this.Friday.Name = "Friday";
-            this.Friday.Size = new System.Drawing.Size(11, 12);
-            this.Friday.TabIndex = 18;
-            this.Friday.Text = "0";
+            this.Wednesday.AutoSize = true;
+            this.Wednesday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
+            this.Wednesday.Location = new System.Drawing.Point(327, 387);
+            this.Wednesday.Name = "Wednesday";
+            this.Wednesday.Size = new System.Drawing.Size(11, 12);
+            this.Wednesday.TabIndex = 18;
+            this.Wednesday.Text = "0";
             // 
             // label10
             // 
@@ -332,15 +332,15 @@ namespace CompetitorAnalysis
             this.label10.TabIndex = 19;
             this.label10.Text = "周四：";
             // 
-            // Wednesday
+            // Thursday
             // 
-            this.Wednesday.AutoSize = true;
-            this.Wednesday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
-            this.Wednesday.Location = new System.Drawing.Point(415, 387);
-            this.Wednesday.Name = "Wednesday";
-            this.Wednesday.Size = new System.Drawing.Size(11, 12);
-            this.Wednesday.TabIndex = 20;
-            this.Wednesday.Text = "0";
+            this.Thursday.AutoSize = true;
+            this.Thursday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
+            this.Thursday.Location = new System.Drawing.Point(415, 387);
+            this.Thursday.Name = "Thursday";
+            this.Thursday.Size = new System.Drawing.Size(11, 12);
+            this.Thursday.TabIndex = 20;
+            this.Thursday.Text = "0";
             // 
             // label14
             // 
@@ -352,15 +352,15 @@ namespace CompetitorAnalysis
             this.label14.TabIndex = 21;
             this.label14.Text = "周五：";
             // 
-            // Thursday
+            // Friday
             // 
-            this.Thursday.AutoSize = true;
-            this.Thursday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
-            this.Thursday.Location = new System.Drawing.Point(511, 387);
-            this.Thursday.Name = "Thursday";
-            this.Thursday.Size = new System.Drawing.Size(11, 12);
-            this.Thursday.TabIndex = 22;
-            this.Thursday.Text = "0";
+            this.Friday.AutoSize = true;
+            this.Friday.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(97)))), ((int)(((byte)(97)))), ((int)(((byte)(97)))));
+            this.Friday.Location = new System.Drawing.Point(511, 387);
+            this.Friday.Name = "Friday";
+            this.Friday.Size = new System.Drawing.Size(11, 12);
+            this.Friday.TabIndex = 22;
+            this.Friday.Text = "0";
             // 
             // label11
             // 
@@ -416,11 +416,11 @@ namespace CompetitorAnalysis
             this.Controls.Add(this.label20);
             this.Controls.Add(this.Saturday);
             this.Controls.Add(this.label11);
-            this.Controls.Add(this.Thursday);
-            this.Controls.Add(this.label14);
-            this.Controls.Add(this.Wednesday);
-            this.Controls.Add(this.label10);
             this.Controls.Add(this.Friday);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.Thursday);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.Wednesday);
             this.Controls.Add(this.label8);
             this.Controls.Add(this.Tuesday);
             this.Controls.Add(this.label12);
@@ -454,10 +454,10 @@ namespace CompetitorAnalysis
         private SQLiteDBHelper1 sqlHelper;
         private DataTable dtSourceData;//显示源数据
         private Hashtable pointHt;
-        private int[] lastHozirSum;
-        private bool flags = false;
+        private int[] weekdayCounts;
+        private bool countsShown = false;
         private MainForm mWForm; //WForm MainForm
-        private string SolderNum;
+        private string wangwang;
 
         #endregion
         #region ========UdDistForm (-) Controls========
@@ -478,11 +478,11 @@ namespace CompetitorAnalysis
         private Label label12;
         private Label Tuesday;
         private Label label8;
-        private Label Friday;
-        private Label label10;
         private Label Wednesday;
-        private Label label14;
+        private Label label10;
         private Label Thursday;
+        private Label label14;
+        private Label Friday;
         private Label label11;
         private Label Saturday;
         private Label label20;

@@ -64,29 +64,27 @@ namespace CompetitorAnalysis
                         pointHt[d] = ht;
                         // Paint runs repeatedly, so the weekday totals are counted only on the
                         // first pass.
-                        if (!flags)
+                        if (!countsShown)
                         {
                             // This array is indexed by the raw DayOfWeek value (Sunday = 0), not
                             // by grid row.
-                            lastHozirSum[Convert.ToInt32(time.DayOfWeek)]++;
+                            weekdayCounts[Convert.ToInt32(time.DayOfWeek)]++;
                         }
                     }
                     catch { }
                 }
             }
 
-            if (!flags)
+            if (!countsShown)
             {
-                flags = true;
-                // The designer places the label named Friday beside 周三, Wednesday beside 周四
-                // and Thursday beside 周五, so each count lands under its own day's caption.
-                Monday.Text = lastHozirSum[1].ToString();
-                Tuesday.Text = lastHozirSum[2].ToString();
-                Friday.Text = lastHozirSum[3].ToString();
-                Wednesday.Text = lastHozirSum[4].ToString();
-                Thursday.Text = lastHozirSum[5].ToString();
-                Saturday.Text = lastHozirSum[6].ToString();
-                Sunday.Text = lastHozirSum[0].ToString();
+                countsShown = true;
+                Monday.Text = weekdayCounts[1].ToString();
+                Tuesday.Text = weekdayCounts[2].ToString();
+                Wednesday.Text = weekdayCounts[3].ToString();
+                Thursday.Text = weekdayCounts[4].ToString();
+                Friday.Text = weekdayCounts[5].ToString();
+                Saturday.Text = weekdayCounts[6].ToString();
+                Sunday.Text = weekdayCounts[0].ToString();
             }
             font.Dispose();
         }
@@ -176,12 +174,12 @@ namespace CompetitorAnalysis
         {
             this.sqlHelper = new SQLiteDBHelper1();
             pointHt = new Hashtable();
-            lastHozirSum = new int[7];
+            weekdayCounts = new int[7];
             InitializeComponent();
 
             mWForm = _Fm;
-            SolderNum = _wangwang;
-            dtSourceData = sqlHelper.QueryHisAnalysisDownDate(SolderNum);
+            wangwang = _wangwang;
+            dtSourceData = sqlHelper.QueryHisAnalysisDownDate(wangwang);
 
             Control[] list = new Control[this.Controls.Count];
             this.Controls.CopyTo(list, 0);
