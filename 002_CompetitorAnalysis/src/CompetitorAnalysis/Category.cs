@@ -8,14 +8,14 @@ using System.Drawing;
 using System.Threading;
 
 
-using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
+using SQLiteDBHelper = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public class Category : Form
     {
         private MainForm fm;
         private string wangwang;
-        private SQLiteDBHelper1 helper;
+        private SQLiteDBHelper helper;
         private System.ComponentModel.IContainer components = null;
         private Chart chartCategory;
 
@@ -23,7 +23,7 @@ namespace CompetitorAnalysis
         {
             InitializeComponent();
 
-            helper = new SQLiteDBHelper1();
+            helper = new SQLiteDBHelper();
             // The designer placed the chart on this form; copying the control array first is
             // needed because adding each control to the host panel removes it from this.Controls
             // while it is being walked.

@@ -16,7 +16,7 @@ using StringResources;
 using CVShelper = MarketAnalyst.Helper.CVShelper;
 using Function = Oldcustomers.DataTools.Function;
 using OpaqueCommand = OpponentSubway.OpaqueCommand;
-using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
+using SQLiteDBHelper = SubwayCastNet.SQLiteDBHelper;
 using Tools = Oldcustomers.Tools;
 
 namespace CompetitorAnalysis
@@ -24,7 +24,7 @@ namespace CompetitorAnalysis
     public partial class MainForm
     {
         /// <summary>本地数据库</summary>
-        private SQLiteDBHelper1 DbHelper;
+        private SQLiteDBHelper DbHelper;
         /// <summary>运行中遮住窗体的半透明层</summary>
         private OpaqueCommand Overlay = new OpaqueCommand();
         /// <summary>下载缩略图</summary>
@@ -65,7 +65,7 @@ namespace CompetitorAnalysis
         public MainForm()
         {
             InitializeComponent();
-            DbHelper = new SQLiteDBHelper1();
+            DbHelper = new SQLiteDBHelper();
             resultTable = NewTable("Image", "GoodsId", "GoodsName", "Author", "EndDate", "EndDateWeek", "EndDateContent", "Day30Deal", "VisitSize", "CollectionSize", "Evaluation",
                 "Price", "DiscountPrice", "Discount", "Postage", "sku", "Category", "Url", "UserId", "CreateDate", "pic", "additional", "bad", "good", "normal");
             resultTable.Columns["Image"].DataType = typeof(Bitmap);

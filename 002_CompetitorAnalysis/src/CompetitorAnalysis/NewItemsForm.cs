@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
+using SQLiteDBHelper = SubwayCastNet.SQLiteDBHelper;
 
 namespace CompetitorAnalysis
 {
@@ -12,7 +12,7 @@ namespace CompetitorAnalysis
     {
         private MainForm fm;
         private string wangwang;
-        private SQLiteDBHelper1 helper;
+        private SQLiteDBHelper helper;
 
         /// <summary>
         /// 载入卖家的上新宝贝，再把控件移到主窗体的面板里，窗体本身不显示
@@ -21,7 +21,7 @@ namespace CompetitorAnalysis
         {
             InitializeComponent();
 
-            helper = new SQLiteDBHelper1();
+            helper = new SQLiteDBHelper();
             fm = _Fm;
             wangwang = _wangwang;
             DataTable dt = helper.QueryHisAnalysisNew(wangwang, DateTime.Now.AddDays(-3));

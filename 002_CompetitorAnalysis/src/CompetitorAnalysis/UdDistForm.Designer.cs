@@ -6,7 +6,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System;
 using System.Windows.Forms.DataVisualization;
 using Yun.WinForm.Metro;
-using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
+using SQLiteDBHelper = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public partial class UdDistForm : Form
@@ -451,7 +451,7 @@ namespace CompetitorAnalysis
         #endregion
         #endregion
         #region ========UdDistForm (-) Property========
-        private SQLiteDBHelper1 sqlHelper;
+        private SQLiteDBHelper sqlHelper;
         private DataTable dtSourceData;//显示源数据
         private Hashtable pointHt;
         private int[] weekdayCounts;

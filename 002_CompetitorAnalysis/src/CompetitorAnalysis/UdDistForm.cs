@@ -7,7 +7,7 @@ using Yun.WinForm.Metro;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.DataVisualization;
 
-using SQLiteDBHelper1 = SubwayCastNet.SQLiteDBHelper;
+using SQLiteDBHelper = SubwayCastNet.SQLiteDBHelper;
 namespace CompetitorAnalysis
 {
     public partial class UdDistForm : System.Windows.Forms.Form
@@ -172,7 +172,7 @@ namespace CompetitorAnalysis
         /// </summary>
         public UdDistForm(MainForm _Fm, string _wangwang, Panel panel)
         {
-            this.sqlHelper = new SQLiteDBHelper1();
+            this.sqlHelper = new SQLiteDBHelper();
             pointHt = new Hashtable();
             weekdayCounts = new int[7];
             InitializeComponent();
