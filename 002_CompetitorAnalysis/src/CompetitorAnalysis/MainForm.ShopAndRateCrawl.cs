@@ -20,7 +20,7 @@ namespace CompetitorAnalysis
         /// Runs off the UI thread, so each row is built and added through BeginInvoke. With no
         /// stored rows, nothing is added and no completion message is shown.
         /// </summary>
-        private void LoadCommitRates(object e)
+        private void LoadCommitRates(object state)
         {
             DataTable dt = DbHelper.QueryCommitRate();
             if (dt.Rows.Count > 0)
@@ -31,13 +31,13 @@ namespace CompetitorAnalysis
                     // has its own copy, so queued calls add distinct rows.
                     BeginInvoke((EventHandler)delegate(object sender, EventArgs s)
                     {
-                        DataRow row = gi7HSBftw8.NewRow();
+                        DataRow row = RatedGoodsTable.NewRow();
                         row[0] = DataTools.HandlerItems.GetImage(item["PicUrl"].ToString(), "true");
                         row[1] = item["Id"].ToString();
                         row[2] = item["Date"].ToString();
                         row[3] = item["Route"].ToString();
                         row[4] = item["Text"].ToString();
-                        gi7HSBftw8.Rows.Add(row);
+                        RatedGoodsTable.Rows.Add(row);
                     });
                 }
                 // Queued after all row additions, so the completion message shows only once every
@@ -46,9 +46,9 @@ namespace CompetitorAnalysis
             }
         }
 
-        private void ShowDone(object e, EventArgs s)
+        private void ShowDone(object sender, EventArgs e)
         {
-            oB3M2sXQPO("加载完成！");
+            ShowStatus("加载完成！");
         }
         #endregion
 
@@ -58,41 +58,41 @@ namespace CompetitorAnalysis
             /// <summary>
             /// 数据
             /// </summary>
-            private DataTable uqPeLWodqG;
+            private DataTable saveDataTable;
             public DataTable _SaveDataTable
             {
-                get { return uqPeLWodqG; }
-                set { uqPeLWodqG = value; }
+                get { return saveDataTable; }
+                set { saveDataTable = value; }
             }
-            private int[] ISxexPnJRw;
+            private int[] indexes;
             /// <summary>
             /// 索引
             /// </summary>
             public int[] index
             {
-                get { return ISxexPnJRw; }
-                set { ISxexPnJRw = value; }
+                get { return indexes; }
+                set { indexes = value; }
             }
             /// <summary>
             /// 保存Excel文件路径
             /// </summary>
-            private string Rs4ej7t7N4;
+            private string excelPath;
             public string savePath
             {
-                get { return Rs4ej7t7N4; }
-                set { Rs4ej7t7N4 = value; }
+                get { return excelPath; }
+                set { excelPath = value; }
             }
         }
         #endregion
 
         private void ReloadData()
         {
-            vfnMbymAZK();
+            EndSearch();
         }
 
         private void ReloadFromDisk()
         {
-            vfnMbymAZK();
+            EndSearch();
         }
 
         #region 查看数据
@@ -121,7 +121,7 @@ namespace CompetitorAnalysis
         /// here. The filtered copy is applied on the UI thread, and the call blocks until it
         /// finishes.
         /// </summary>
-        private void FilterLongRows(object e)
+        private void FilterLongRows(object state)
         {
             var list = ItemTable.AsEnumerable().Where(n => n.Field<string>("图片").Length > 3);
             // CopyToDataTable throws on an empty sequence, so this count check must stay before
@@ -135,7 +135,7 @@ namespace CompetitorAnalysis
             }            
         }
 
-        private void FilterExcludedRows(object e)
+        private void FilterExcludedRows(object state)
         {
             // Keeps rows whose 图片 does not contain the given host; the empty-result guard
             // below is needed for the same CopyToDataTable reason.
@@ -175,9 +175,9 @@ namespace CompetitorAnalysis
         #endregion
 
         #region 条件过滤
-        private static bool HasText(string e)
+        private static bool HasText(string text)
         {
-            return !string.IsNullOrWhiteSpace(e);
+            return !string.IsNullOrWhiteSpace(text);
         }
         #endregion
 
@@ -199,9 +199,9 @@ namespace CompetitorAnalysis
             /// empty, the dialog is shown on the UI thread, unless the form is already gone, since
             /// Invoke on a disposed form would throw.
             /// </summary>
-            public void LoadUser(object param0)
+            public void LoadUser(object state)
             {
-                string shopUrl = DataTools.HandlerItems.GetUserid(Form.sellerName, out Form.zNKHuIWZw9, out userid);
+                string shopUrl = DataTools.HandlerItems.GetUserid(Form.sellerName, out Form.sellerGenre, out userid);
                 if (string.IsNullOrEmpty(shopUrl) || string.IsNullOrEmpty(userid))
                 {
                     if (Form.IsDisposed || !Form.Created)
@@ -217,13 +217,13 @@ namespace CompetitorAnalysis
                 // Stored analysis rows for this seller are deleted before the new crawl, so a
                 // crawl that fails partway leaves only partial data.
                 Form.DbHelper.DelHisAnalysis(Form.sellerName);
-                Form.IojMtY91UK(shopUrl + path, userid, Form.Dj0H1wn77y, Form.zNKHuIWZw9);
+                Form.CrawlShop(shopUrl + path, userid, Form.startPage, Form.sellerGenre);
             }
 
             private void ShowUserDialog()
             {
                 Yun.WinForm.Unit.Dialog.Show(Form, "没有找到卖家：" + Form.sellerName);
-                Form.vfnMbymAZK();
+                Form.EndSearch();
             }
         }
 
@@ -256,7 +256,7 @@ namespace CompetitorAnalysis
 
             public void ShowError()
             {
-                Context.Host.vfnMbymAZK();
+                Context.Host.EndSearch();
                 MessageBox.Show("sorry,出错啦：" + ex.ToString());
             }
         }
@@ -302,7 +302,7 @@ namespace CompetitorAnalysis
 
             public void ShowError()
             {
-                Context.Host.vfnMbymAZK();
+                Context.Host.EndSearch();
                 MessageBox.Show("sorry,出错啦：" + ex.ToString());
             }
         }
@@ -338,7 +338,7 @@ namespace CompetitorAnalysis
             /// Each goods id either reports its stored review count or crawls review pages from
             /// page 1 until the source reports no more pages.
             /// </summary>
-            public void Load(object param0)
+            public void Load(object arg)
             {
                 for (int i = 0; i < itemlist.Count; i++)
                 {
@@ -363,12 +363,12 @@ namespace CompetitorAnalysis
                             // The stop flag is checked both before and after the blocking page
                             // report, so a stop requested while the UI thread is busy takes effect
                             // before the next network fetch.
-                            if (Host.ap5HW6Va37)
+                            if (Host.stopCommitRate)
                             {
                                 break;
                             }
                             Host.Invoke(new MethodInvoker(state.ReportPage));
-                            if (Host.ap5HW6Va37)
+                            if (Host.stopCommitRate)
                             {
                                 break;
                             }
@@ -381,7 +381,7 @@ namespace CompetitorAnalysis
                                 {
                                     CommitRateRowWriter writer = new CommitRateRowWriter();
                                     writer.Product = state;
-                                    writer.Form = this;
+                                    writer.Loader = this;
                                     writer.Rate = rate;
                                     // Rows are queued with BeginInvoke so the crawl does not wait
                                     // for the grid. Each writer gets its own state reference, so
@@ -399,7 +399,7 @@ namespace CompetitorAnalysis
                             // take at least about 13.5 seconds of waiting.
                             Thread.Sleep(1500);
                         }
-                        if (Host.ap5HW6Va37)
+                        if (Host.stopCommitRate)
                         {
                             // A stop leaves the goods loop entirely; ReportDone is skipped but
                             // Finish below still runs.
@@ -415,7 +415,7 @@ namespace CompetitorAnalysis
 
             private void Finish()
             {
-                Host.NQPM5PKxbD();
+                Host.EndCommitRate();
             }
 
             private sealed class RateLoadState
@@ -427,24 +427,24 @@ namespace CompetitorAnalysis
 
                 public void ReportExistingCount()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "已有" + CommitCount + "条记录");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "已有" + CommitCount + "条记录");
                 }
 
                 public void ReportPage()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "正在采集第" + PageNumber + "页评价");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "正在采集第" + PageNumber + "页评价");
                 }
 
                 public void ReportDone()
                 {
-                    Loader.Host.oB3M2sXQPO("宝贝" + GoodsId + "评价采集完成");
+                    Loader.Host.ShowStatus("宝贝" + GoodsId + "评价采集完成");
                 }
             }
 
             private sealed partial class CommitRateRowWriter
             {
                 public RateLoadState Product;
-                public CommitRateLoader Form;
+                public CommitRateLoader Loader;
                 public HashObject Rate;
             }
         }
