@@ -151,7 +151,7 @@ namespace TaoWordHelper
                     // is therefore fetched again on the next run.
                     if (rList.Contains(3) && string.IsNullOrEmpty(row["展现占比(站外)"].ToString()))
                     {
-                        List<Hashtable> list2;
+                        List<Hashtable> siteList;
                         // perspectiveType 1 asks for the on-site/off-site split. The response is
                         // matched by network code: "1" is on-site and "2" is off-site. Step 4 uses
                         // type 2 with codes "3" (PC) and "4" (mobile).
@@ -159,10 +159,10 @@ namespace TaoWordHelper
                         // The token and the _referer path go in the POST body, while the filters
                         // go in the query string.
                         postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list2 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
-                        if ((list2 != null) && (list2.Count > 0))
+                        siteList = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 1);
+                        if ((siteList != null) && (siteList.Count > 0))
                         {
-                            foreach (Hashtable item in list2)
+                            foreach (Hashtable item in siteList)
                             {
                                 if (item["network"].ToString() == "1")
                                 {
@@ -195,13 +195,13 @@ namespace TaoWordHelper
                     // columns are written.
                     if (rList.Contains(4) && string.IsNullOrEmpty(row["展现占比(PC)"].ToString()))
                     {
-                        List<Hashtable> list3;
+                        List<Hashtable> deviceList;
                         url = string.Format("https://subway.simba.taobao.com/report/getNetworkPerspective.htm?bidwordstr={0}&startDate={1}&endDate={2}&perspectiveType={3}", new object[] { Tools.UrlEncode(query.keyword, "utf-8"), startDate, endDate, 2 });
                         postData = string.Format("isAjaxRequest=true&sla=json&token={0}&_referer={1}", Tools.subway_token, "/tools/insight/queryresult?kws=" + Tools.UrlEncode(query.keyword, "utf-8") + "&tab=tabs-region&start=&end=");
-                        list3 = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
-                        if ((list3 != null) && (list3.Count > 0))
+                        deviceList = HandlerSubWay.HdTranTSList(Tools.PostWebContentByCookie(url, postData, Tools.cookie_subway, "https://subway.simba.taobao.com/", Encoding.UTF8), 2);
+                        if ((deviceList != null) && (deviceList.Count > 0))
                         {
-                            foreach (Hashtable item in list3)
+                            foreach (Hashtable item in deviceList)
                             {
                                 if (item["network"].ToString() == "3")
                                 {
