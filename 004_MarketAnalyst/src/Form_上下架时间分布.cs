@@ -166,8 +166,8 @@ namespace MarketAnalyst
 
             if (Tools.VIP < 1)
             {
-                Form_弹出内容 popup = new Form_弹出内容("对不起", "该功能为VIP功能！", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
-                popup.ShowDialog();
+                Form_弹出内容 form3 = new Form_弹出内容("对不起", "该功能为VIP功能！", 300, 130, System.Windows.Forms.HorizontalAlignment.Center);
+                form3.ShowDialog();
                 return;
             }
 
