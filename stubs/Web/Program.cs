@@ -132,7 +132,8 @@ namespace Web
             foreach (string name in res.Headers)
                 foreach (string value in res.Headers.GetValues(name))
                     sb.Append(name).Append(": ").Append(value).Append("\r\n");
-            sb.Append("Connection: close\r\n\r\n");
+            // Mono decides whether to reuse a connection through a proxy by Proxy-Connection, not Connection.
+            sb.Append("Connection: close\r\nProxy-Connection: close\r\n\r\n");
             Write(stream, sb.ToString());
             if (req.Method != "HEAD") stream.Write(res.Body, 0, res.Body.Length);
             stream.Flush();
